@@ -1,7 +1,7 @@
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
 using DevComponents.DotNetBar.Controls;
-using FastReport.DevComponents.DotNetBar;
+using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

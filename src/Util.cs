@@ -853,7 +853,7 @@ namespace cn.tordelix.sky
                     // If the provider cannot open the file, the user is shown a message asking
                     // them to save the exported xls again before importing it, and the method
                     // returns null instead of throwing.
-                    ERPSystem.Generic.Show(null, ms.Message + "\r\n\r\n导出的 xls 文档需要另存为后才能导入！");
+                    data.ERPSystem.Generic.Show(null, ms.Message + "\r\n\r\n导出的 xls 文档需要另存为后才能导入！");
                     return null;
                 }
                 DataView dataView = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null).DefaultView;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using cn.tordelix.UI.FastReport;
 using cn.tordelix.data.sky;
 using System.Windows.Forms;
 using cn.tordelix.data.ERPSystem;//Please add references

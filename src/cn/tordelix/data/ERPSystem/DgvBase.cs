@@ -153,5 +153,10 @@ namespace cn.tordelix.data.ERPSystem
             dgv.Columns["IsSelected"].Visible = true;
             dgv.Columns["IsSelected"].Width = 23;
         }
+
+        public static void SetDgvTitle(this DataGridViewX dgv, params string[] strTitle)
+        {
+            Generic.SetDgvTitle(dgv, strTitle);
+        }
     }
 }

@@ -263,7 +263,7 @@ namespace cn.tordelix.data.ERPSystem
             return -1;
         }
 
-        public static void SetDgvTitle(DevComponents.DotNetBar.Controls.DataGridViewX dgvBase, string[] strTitle)
+        public static void SetDgvTitle(DevComponents.DotNetBar.Controls.DataGridViewX dgvBase, params string[] strTitle)
         {
             SetDgvTitle(dgvBase, strTitle, false);
         }

@@ -1,0 +1,24 @@
+#!/bin/bash
+# Builds SkyERP and its tests, starts MariaDB and Xvfb (scripts/env.sh), runs the xunit tests under
+# Mono and ends with the line "N passed, N failed".
+set -e
+export SKYERP_FRESH=1
+source "$(dirname "${BASH_SOURCE[0]}")/env.sh"
+cd "$ROOT"
+dotnet build tests/SkyERP.Tests/SkyERP.Tests.csproj -nologo -v q -clp:ErrorsOnly
+OUT="$ROOT/tests/SkyERP.Tests/bin/Debug"
+bash stubs/kernel32/build.sh "$OUT"
+RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe"
+set +e
+mono "$RUNNER" "$OUT/SkyERP.Tests.dll" -noshadow -xml "$OUT/results.xml" "$@" | tee "$OUT/results.txt"
+rc=${PIPESTATUS[0]}
+set -e
+python3 - "$OUT/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as E
+t = E.parse(sys.argv[1]).getroot()
+a = [x for x in t.iter("assembly")]
+p = sum(int(x.get("passed", 0)) for x in a); f = sum(int(x.get("failed", 0)) + int(x.get("errors", 0)) for x in a)
+print(f"{p} passed, {f} failed")
+sys.exit(1 if f or not p else 0)
+PY
+exit $rc
