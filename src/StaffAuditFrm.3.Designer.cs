@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using cn.tordelix.data.ERPSystem;
 
 namespace cn.tordelix.sky
 {

@@ -1,4 +1,5 @@
 using DevComponents.DotNetBar;
+using cn.tordelix.data.ERPSystem;
 
 namespace cn.tordelix.sky {
 	public partial class StaffAuditFrm : FormBase{

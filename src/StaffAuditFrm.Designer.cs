@@ -8,7 +8,7 @@ namespace cn.tordelix.sky
 	/// <summary>
 	/// StaffAuditFrm 的摘要说明。
 	/// </summary>
-	public partial class StaffAuditFrm : cn.tordelix.sky.FormBase
+	public partial class StaffAuditFrm : cn.tordelix.data.ERPSystem.FormBase
 	{
 		private void InitializeComponent()
 		{

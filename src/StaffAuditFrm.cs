@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using cn.tordelix.dal;
+using cn.tordelix.data.ERPSystem;
 using org.in2bits.MyXls;
 
 namespace cn.tordelix.sky
