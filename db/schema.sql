@@ -357,3 +357,23 @@ INSERT INTO trd_firmdata (firmcurrency) VALUES ('RMB');
 INSERT INTO trd_control (ctr1, ctr2, ctr3, ctr4, ctr5, ctr7, ctr9, ctr10, ctr11) VALUES ('false', 'false', 'false', 'false', 'false', 'false', 'false', 'false', 'false');
 
 -- views and procedures
+-- renames a customer's short name where other tables store it; errors 0 = done, 1 = failed
+DELIMITER //
+CREATE PROCEDURE pro_updatecustname(p_old varchar(200), p_new varchar(200))
+BEGIN
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION SELECT 1 AS errors;
+  UPDATE trd_entrust SET e_unit = p_new WHERE e_unit = p_old;
+  UPDATE trd_airentrust SET a_entrustunit = p_new WHERE a_entrustunit = p_old;
+  UPDATE trd_oceanwork SET entrustunit = p_new WHERE entrustunit = p_old;
+  UPDATE trd_airwork SET entrustunit = p_new WHERE entrustunit = p_old;
+  UPDATE trd_oceanpay SET op_settle = p_new WHERE op_settle = p_old;
+  UPDATE trd_oceanpayable SET ap_settle = p_new WHERE ap_settle = p_old;
+  UPDATE trd_oceanwork_receivepay SET settleunit = p_new WHERE settleunit = p_old;
+  UPDATE trd_airwork_receivepay SET settleunit = p_new WHERE settleunit = p_old;
+  UPDATE trd_haswriteoff SET set_object = p_new WHERE set_object = p_old;
+  UPDATE trd_prepayment_manage SET customer = p_new WHERE customer = p_old;
+  UPDATE trd_oceanquoteprice SET customer = p_new WHERE customer = p_old;
+  UPDATE trd_airquoteprice SET customer = p_new WHERE customer = p_old;
+  SELECT 0 AS errors;
+END //
+DELIMITER ;

@@ -8,7 +8,6 @@ using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.sky.MyControl;
 using cn.tordelix.data;
-using cn.tordelix.rpt;
 
 namespace cn.tordelix.sky
 {
@@ -154,6 +153,7 @@ namespace cn.tordelix.sky
                 this.cust_come.Text = dr_custinfo["cust_come"].ToString();
                 this.cust_group.Text = dr_custinfo["cust_group"].ToString();
                 this.taxrate.Text = dr_custinfo["taxrate"].ToString();
+                this.cbtax.Checked = !"".Equals(this.taxrate.Text);
                 this.filedate.Text = dr_custinfo["filedate"].ToString();
                 this.unifynumber.Text = dr_custinfo["unifynumber"].ToString();
                 this.city.Text = dr_custinfo["city"].ToString();
@@ -164,6 +164,7 @@ namespace cn.tordelix.sky
                 this.description.Text = dr_custinfo["description"].ToString();
                 this.belongarea.Text = dr_custinfo["belongarea"].ToString();
                 this.businesscycle.Text = dr_custinfo["businesscycle"].ToString();
+                this.businesstype.Text = dr_custinfo["businesstype"].ToString();
                 // Flags are stored as "是"/"否" text. Only an exact "是" ticks a box, so an empty,
                 // null or other value leaves it unchecked.
                 if (dr_custinfo["isFocuson"].ToString().Equals("是"))
