@@ -22,6 +22,7 @@ namespace cn.tordelix.sky
             WindowState = FormWindowState.Maximized;
             menu.Items.Add(menuwork);
             AddMenu("权限设置", () => new StaffAuditFrm());
+            AddMenu("客户管理", () => new CustomerManageFrm(0, "0"));
             menu.Items.Add(new ToolStripMenuItem("打印", null, print_Click));
             menu.Items.Add(new ToolStripMenuItem("退出", null, delegate { Close(); }));
             MainMenuStrip = menu;
