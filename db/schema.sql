@@ -339,10 +339,9 @@ CREATE TABLE trd_trailerlist (tl_id bigint AUTO_INCREMENT PRIMARY KEY, tl_boxtyp
   tl_backman text, tl_backtel text, tl_backdate varchar(50), tl_ctminno text, tl_ctmoutno text, tl_oceanctm text, tl_oceanctmno text, tl_ctmfirm text,
   tl_ctmmethod text, tl_ctmaddr text, tl_ctmman text, tl_ctmtel text, tl_hkctmfirm text, tl_hkctmmethod varchar(50), tl_hkctmaddr text, tl_hkctmman text,
   tl_hkctmtel text, tl_detail text, tl_serialnumber text, tl_packid int);
--- the model writes ectserialnumber; SKYERP-model.cs and SeatranOperFrm.8.cs look rows up by etcserialnumber, so that name mirrors it
 CREATE TABLE trd_warehouse (etcid bigint AUTO_INCREMENT PRIMARY KEY, etcfirm varchar(400), etccontract varchar(400), etctel varchar(400), warehouseno varchar(400),
   entrywaredate varchar(50), outwaredate varchar(50), ectgoodsaddr text, ectstate varchar(50), ectmawb text, ecthawb text, ectdetail text,
-  ectserialnumber varchar(400), etcstatelistid int, etcserialnumber varchar(400) AS (ectserialnumber) VIRTUAL);
+  ectserialnumber varchar(400), etcstatelistid int);
 CREATE TABLE trd_warehouseitem (id bigint AUTO_INCREMENT PRIMARY KEY, warehouseid int, inouttime varchar(50), [inout] varchar(50), goodsname varchar(400), counts varchar(50),
   packtype varchar(50), weight decimal(18,2), volumn decimal(18,2), baddetail text, badcounts int, sccounts int, leaveaddr text, license varchar(400),
   driver varchar(400), detail text);

@@ -42,3 +42,9 @@ if ! xdpyinfo -display "$DISPLAY" >/dev/null 2>&1 && ! pgrep -f "Xvfb $DISPLAY" 
   Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
   sleep 1
 fi
+
+# Upload receiver for document attachments (SERVER_URL in App.config), see stubs/fileserver.
+if ! (exec 3<>/dev/tcp/127.0.0.1/8765) 2>/dev/null; then
+  nohup python3 "$ROOT/stubs/fileserver/fileserver.py" 8765 >/dev/null 2>&1 &
+  sleep 0.5
+fi

@@ -338,8 +338,8 @@ namespace cn.tordelix.sky
                 
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append(
-                    " delete from [trd_warehouseitem] where warehouseid=(select etcid from trd_warehouse where etcserialnumber=@sm)");
-                strSql.Append(" delete from [trd_warehouse] where etcserialnumber=@sm");
+                    " delete from [trd_warehouseitem] where warehouseid=(select etcid from trd_warehouse where ectserialnumber=@sm)");
+                strSql.Append(" delete from [trd_warehouse] where ectserialnumber=@sm");
 
                 SqlParameter[] parameters = {
  new SqlParameter("@sm", SqlDbType.VarChar,400)};

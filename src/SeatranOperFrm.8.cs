@@ -1315,7 +1315,7 @@ namespace cn.tordelix.sky
                                     // A null copyserialno is sent as an empty string. Only the
                                     // first matching warehouse row is copied. With no match, the
                                     // new order gets no warehouse record.
-                                    dt = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from trd_warehouse where etcserialnumber=@serial", new System.Data.SqlClient.SqlParameter("@serial", copyserialno ?? ""));
+                                    dt = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from trd_warehouse where ectserialnumber=@serial", new System.Data.SqlClient.SqlParameter("@serial", copyserialno ?? ""));
                                     if (dt.Rows.Count > 0)
                                     {
                                         trd_warehouse wh = new trd_warehouse();
