@@ -84,6 +84,7 @@ namespace cn.tordelix.sky
             this.dgvfile.AllowUserToAddRows = false;
             this.dgvfile.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvfile.SelectionChanged += new EventHandler(this.dgvfile_SelectionChanged);
+            this.dgvfile.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvfile_DataBindingComplete);
             this.Controls.Add(this.dgvfile);
             this.ClientSize = new Size(1030, 500);
             this.Text = "文件";
@@ -93,6 +94,11 @@ namespace cn.tordelix.sky
         private void load()
         {
             dgvfile.DataSource = SqlHelper.DB_Select("select * from trd_files where f_serialnumber=@sm order by fid", new SqlParameter("@sm", serialnumber ?? ""));
+        }
+
+        // 表格每次生成列后设置标题（嵌入到页里时会重新生成）
+        private void dgvfile_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             Generic.SetDgvTitle(dgvfile, fields.Select(f => f[0] + "," + f[1]).Concat(new[] { "filenames,附件原名" }).ToArray());
         }
 

@@ -45,6 +45,11 @@ namespace cn.tordelix.sky
                 foreach (DataRow row in dtitem.Rows) row.SetAdded();
             }
             dgvitem.DataSource = dtitem;
+        }
+
+        // 表格每次生成列后设置标题（嵌入到页里时会重新生成）
+        private void dgvitem_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             Generic.SetDgvTitle(dgvitem, "inouttime,进出仓时间", "inout,进/出仓", "goodsname,品名", "counts,件数", "packtype,包装", "weight,重量", "volumn,体积",
                 "baddetail,破损情况", "badcounts,破损件数", "sccounts,实收件数", "leaveaddr,提货地址", "license,车牌", "driver,司机", "detail,备注");
         }
@@ -70,6 +75,7 @@ namespace cn.tordelix.sky
             this.dgvitem.SetBounds(10, 125, 930, 265);
             this.dgvitem.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dgvitem.Name = "dgvitem";
+            this.dgvitem.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvitem_DataBindingComplete);
             this.Controls.Add(this.dgvitem);
             this.ClientSize = new Size(950, 400);
             this.Text = "仓储";
