@@ -357,3 +357,25 @@ INSERT INTO trd_firmdata (firmcurrency) VALUES ('RMB');
 INSERT INTO trd_control (ctr1, ctr2, ctr3, ctr4, ctr5, ctr7, ctr9, ctr10, ctr11) VALUES ('false', 'false', 'false', 'false', 'false', 'false', 'false', 'false', 'false');
 
 -- views and procedures
+-- receivables (CollectionPayFrm): audit state codes 0/1/2 shown as 未审/已审/拒绝; types 0 = receivable row
+CREATE VIEW view_oceanpay AS SELECT op_id, op_payname, op_paycnname, op_payenname, op_settle, op_settlemethod, op_currency, op_numbers, op_price, op_paysum, op_tax,
+  op_taxsum, op_localtax, op_writeoff, op_payaccount, op_description,
+  CASE op_auditstate WHEN '0' THEN '未审' WHEN '1' THEN '已审' WHEN '2' THEN '拒绝' ELSE op_auditstate END AS op_auditstate,
+  op_accountno, op_packtype, op_boxtype, op_exchangecurrency, op_exchangetax, op_print, op_printtime, op_belongfirm, op_entryperson, op_entrytime, reoper,
+  reoperdate, op_auditer, op_audittime, op_serialnumber, op_types, op_sealno, op_nooff, op_thisoff, op_offtax, op_offcurrency, op_offtaxmoney,
+  op_noofftaxmoney, op_odrno, op_boxno, op_setdate, op_isback, op_spmethod, op_spid, op_iscommission, op_iscomm, op_commid, op_finish, op_stateid
+  FROM trd_oceanpay;
+CREATE VIEW view_oceanpay1 AS SELECT op_id, op_payname, op_paycnname, op_payenname, op_settle, op_settlemethod, op_currency, op_numbers, op_price, op_paysum, op_tax,
+  op_taxsum, op_localtax, op_writeoff, op_payaccount, op_description,
+  CASE op_auditstate WHEN '0' THEN '未审' WHEN '1' THEN '已审' WHEN '2' THEN '拒绝' ELSE op_auditstate END AS op_auditstate,
+  op_accountno, op_packtype, op_boxtype, op_exchangecurrency, op_exchangetax, op_print, op_printtime, op_belongfirm, op_entryperson, op_entrytime, reoper,
+  reoperdate, op_auditer, op_audittime, op_serialnumber, op_types, op_sealno, op_nooff, op_thisoff, op_offtax, op_offcurrency, op_offtaxmoney,
+  op_noofftaxmoney, op_odrno, op_boxno, op_setdate, op_isback, op_spmethod, op_spid, op_iscommission, op_iscomm, op_commid, op_finish, op_stateid, '0' AS types
+  FROM trd_oceanpay;
+-- write-off headers: examine 0/1 shown as 未审/已审
+CREATE VIEW view_haswriteoff AS SELECT id, op_id, CASE examine WHEN '1' THEN '已审' ELSE '未审' END AS examine, payment_order, set_object, currency, payment_date,
+  amount_money, fina_expenses, exch_gains, taxes, tax_total, remarks, handling, payment_type, serial_number, time_modifi, modifier, bank_account, audit,
+  review_time, trans_code FROM trd_haswriteoff;
+-- one row per sea (trd_statelist/trd_entrust) or air (trd_airoperlist/trd_airentrust) shipment: operation date and master/house B/L numbers
+CREATE VIEW view_oceanair AS SELECT s.serialnumber, e.e_operdate, e.e_odrnomb, e.e_odrnohb FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id
+  UNION ALL SELECT a.serialnumber, b.a_operdate, b.a_odrnos, b.a_odrnohb FROM trd_airoperlist a LEFT JOIN trd_airentrust b ON b.airoperid = a.id;

@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using cn.tordelix.data.sky;
-using cn.tordelix.Util;
-using cn.tordelix.print.ocean;
 using System.Management;
 using System.Data;
 using System.Drawing.Printing;
-using cn.tordelix.controls;
 using DevComponents.DotNetBar;
 using cn.tordelix.data.ERPSystem;
 
@@ -116,7 +113,7 @@ namespace cn.tordelix.sky
                                         op.op_nooff = Generic.ToDecimal(OP_DT.Rows[0]["op_nooff"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
                                         op.op_thisoff = Generic.ToDecimal(OP_DT.Rows[0]["op_thisoff"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
                                         op.op_offtaxmoney = Generic.ToDecimal(OP_DT.Rows[0]["op_offtaxmoney"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
-                                        op.op_writeoff = Generic.ToDecimal(OP_DT.Rows[0]["op_writeoff"].ToString()) - Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
+                                        op.op_writeoff = -1 * Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
                                         // Recomputes the net open amount from the gross one.
                                         // op_tax is stored as text such as "6%". Example: open 100
                                         // plus 50 restored gives 150, and 150 / (6 / 100 + 1) =
@@ -548,7 +545,7 @@ namespace cn.tordelix.sky
                 }
                 else if (cbdate.SelectedIndex == 8)
                 {
-                    strWhere = strWhere + " and op_serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + num + ",'" + DateTime.Now.ToString() + "') <=entrust_customsdate)) ";
+                    strWhere = strWhere + " and op_serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=entrust_customsdate)) ";
 
                 }
                 if (null != dgvBase1.CurrentRow)
@@ -571,11 +568,11 @@ namespace cn.tordelix.sky
                 strWhere3 = " 1=1 ";
                 if (radioButton8.Checked)
                 {
-                    strWhere3 = strWhere3 + " and op_types='未审'";
+                    strWhere3 = strWhere3 + " and examine='未审'";
                 }
                 else if (radioButton6.Checked)
                 {
-                    strWhere3 = strWhere3 + " and op_types='已审'";
+                    strWhere3 = strWhere3 + " and examine='已审'";
                 }
                 if (textBoxX11.Text != null && !"".Equals(textBoxX11.Text))
                 {
@@ -594,11 +591,11 @@ namespace cn.tordelix.sky
                 strWhere3 = " 1=1 ";
                 if (radioButton6.Checked)
                 {
-                    strWhere3 = strWhere3 + " and op_types='已审'";
+                    strWhere3 = strWhere3 + " and examine='已审'";
                 }
                 else if (radioButton8.Checked)
                 {
-                    strWhere3 = strWhere3 + " and op_types='未审'";
+                    strWhere3 = strWhere3 + " and examine='未审'";
                 }
                 if (!"".Equals(textBoxX14.Text.Trim()))
                 {
@@ -626,11 +623,11 @@ namespace cn.tordelix.sky
                 // When bmad is set, open charges are limited to audited ones.
                 if (bmad)
                 {
-                    strWhere2 = " op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 // The settlement party comes from dgvBase6 here, not from dgvBase1.
                 if (null != dgvBase6.CurrentRow)
@@ -656,11 +653,11 @@ namespace cn.tordelix.sky
             {
                 if (bmad)
                 {
-                    strWhere2 = " op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (null != dgvBase6.CurrentRow)
                 {
@@ -683,11 +680,11 @@ namespace cn.tordelix.sky
             {
                 if (bmad)
                 {
-                    strWhere2 = " op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (null != dgvBase6.CurrentRow)
                 {

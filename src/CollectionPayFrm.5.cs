@@ -16,11 +16,11 @@ namespace cn.tordelix.sky
             {
                 if (bmad)
                 {
-                    strWhere2 = " op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 and op_auditstate='已审' or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (dgvBase6.CurrentRow != null)
                 {
@@ -158,11 +158,11 @@ namespace cn.tordelix.sky
                 {
                     if (bmad)
                     {
-                        strWhere2 = " 1=1 " + f.str + " and op_auditstate='已审' and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                        strWhere2 = " 1=1 " + f.str + " and (op_auditstate='已审' and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                     }
                     else
                     {
-                        strWhere2 = " 1=1 " + f.str + " and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                        strWhere2 = " 1=1 " + f.str + " and (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                     }
                     pager2.PageCurrent = 1;
                     pager2.Bind();
@@ -198,10 +198,10 @@ FROM         trd_oceanpay LEFT OUTER JOIN
 
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value))
                     {
-                        dgvBase5["op_offtax", i].Value = offtax.Text.Trim().ToDecimal();
-                        dgvBase5["op_thisoff", i].Value = dgvBase5["op_nooff", i].Value.ToDecimal();
-                        dgvBase5["op_offtaxmoney", i].Value = Math.Round(dgvBase5["op_thisoff", i].Value.ToString().ToDecimal() * dgvBase5["op_offtax", i].Value.ToDecimal(),2);
-                        dgvBase5["op_noofftaxmoney", i].Value = Math.Round(dgvBase5["op_offtaxmoney", i].Value.ToString().ToDecimal() / (1 + dgvBase5["op_tax", i].Value.ToString().Replace("%", "").ToDecimal() / 100),2);
+                        dgvBase5["op_offtax", i].Value = Generic.ToDecimal(offtax.Text.Trim());
+                        dgvBase5["op_thisoff", i].Value = Generic.ToDecimal(dgvBase5["op_nooff", i].Value);
+                        dgvBase5["op_offtaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_thisoff", i].Value.ToString()) * Generic.ToDecimal(dgvBase5["op_offtax", i].Value),2);
+                        dgvBase5["op_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_offtaxmoney", i].Value.ToString()) / (1 + Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100),2);
                     }
                 }
                 selectWriteOff();

@@ -842,7 +842,7 @@ namespace cn.tordelix.sky
                 strSql.Append("update [trd_oceanpay] set ");
                 strSql.Append("op_nooff=@op_nooff,");
                 strSql.Append("op_thisoff=@op_thisoff,");
-                strSql.Append("op_writeoff=@op_writeoff,");
+                strSql.Append("op_writeoff=op_writeoff+@op_writeoff,");
                 strSql.Append("op_offtaxmoney=@op_offtaxmoney,");
                 strSql.Append("op_noofftaxmoney=@op_noofftaxmoney,");
                 strSql.Append("op_isback=@op_isback");
