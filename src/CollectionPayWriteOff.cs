@@ -65,9 +65,12 @@ namespace cn.tordelix.sky
             btnok.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnok.Click += btnok_Click;
             Controls.AddRange(new Control[] { dgvlist, btnok });
-            Generic.SetDgvTitle(dgvlist, p + "_serialnumber,流水号", p + "_paycnname,费用名称", p + "_settle,结算单位", p + "_currency,币种", p + "_taxsum,含税金额",
-                p + "_nooff,未核销金额", p + "_auditstate,审核状态", "types,收付(0应收/1应付)");
-            dgvlist.Columns["IsSelected"].HeaderText = "";
+            Load += delegate
+            {
+                Generic.SetDgvTitle(dgvlist, p + "_serialnumber,流水号", p + "_paycnname,费用名称", p + "_settle,结算单位", p + "_currency,币种", p + "_taxsum,含税金额",
+                    p + "_nooff,未核销金额", p + "_auditstate,审核状态", "types,收付(0应收/1应付)");
+                dgvlist.Columns["IsSelected"].HeaderText = "";
+            };
         }
 
         private void btnok_Click(object sender, EventArgs e)
