@@ -398,3 +398,12 @@ CREATE VIEW view_haswriteoff AS SELECT id, op_id, CASE examine WHEN '1' THEN '�
 -- one row per sea (trd_statelist/trd_entrust) or air (trd_airoperlist/trd_airentrust) shipment: operation date and master/house B/L numbers
 CREATE VIEW view_oceanair AS SELECT s.serialnumber, e.e_operdate, e.e_odrnomb, e.e_odrnohb FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id
   UNION ALL SELECT a.serialnumber, b.a_operdate, b.a_odrnos, b.a_odrnohb FROM trd_airoperlist a LEFT JOIN trd_airentrust b ON b.airoperid = a.id;
+-- payables (CollectionPayAuditFrm): audit state codes 0/1/2 shown as 未审/已审/拒绝; types 1 = payable row
+CREATE VIEW view_oceanpayable AS SELECT ap_id, ap_payname, ap_paycnname, ap_payenname, ap_settle, ap_settlemethod, ap_currency, ap_numbers, ap_price, ap_paysum, ap_tax,
+  ap_taxsum, ap_localtax, ap_writeoff, ap_payaccount, ap_applypay, ap_applypaydate, ap_description,
+  CASE ap_auditstate WHEN '0' THEN '未审' WHEN '1' THEN '已审' WHEN '2' THEN '拒绝' ELSE ap_auditstate END AS ap_auditstate,
+  ap_accountno, ap_packtype, ap_boxtype, ap_exchangecurrency, ap_exchangetax, ap_print, ap_printtime, ap_belongfirm, ap_entryperson, ap_entrytime, reoper,
+  reoperdate, ap_auditer, ap_audittime, ap_payapplicant, ap_serialnumber, ap_types, ap_setdate, ap_sealno, ap_nooff, ap_thisoff, ap_offtax, ap_offcurrency,
+  ap_offtaxmoney, ap_noofftaxmoney, ap_odrno, ap_boxno, ap_isback, ap_spmethod, ap_spid, ap_iscommission, ap_iscomm, ap_commid, ap_finish, ap_stateid
+  FROM trd_oceanpayable;
+CREATE VIEW view_oceanpayable1 AS SELECT *, '1' AS types FROM view_oceanpayable;

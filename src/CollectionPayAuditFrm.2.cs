@@ -5,11 +5,8 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
-using cn.tordelix.util;
 using cn.tordelix.sky.MyControl;
-using cn.tordelix.sky.module.wordexcel;
 using Excel=Microsoft.Office.Interop.Excel; 
-using cn.tordelix.sky.module.Msg;
 using System.Data.SqlClient;
 
 namespace cn.tordelix.sky
@@ -88,7 +85,7 @@ namespace cn.tordelix.sky
                                   if (tp.Update1(ids, FormMain.user) > 0)
                                   {
                                       MessageBox.Show("生成对账单成功!");
-                                      dgvBind1();
+                                      dgvBind();
                                   }
                                   else
                                   {
@@ -140,7 +137,7 @@ namespace cn.tordelix.sky
                     {
                         MessageBox.Show("取消对账单失败!");
                     }
-                    dgvBind1();
+                    dgvBind();
                 }
                 else
                 {
@@ -179,11 +176,11 @@ namespace cn.tordelix.sky
                 string settleSql = op_settle.Replace("'", "''");
                  if (bmad)
                 {
-                    strWhere2 = " ap_settle='" + settleSql + "' and ap_auditstate='已审' and ap_nooff>0 or (ap_taxsum=0 and ap_serialnumber not in (select serial_number from trd_haswriteoff_list))";
+                    strWhere2 = " ap_settle='" + settleSql + "' and ap_auditstate='已审' and ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
                 }
                 else
                 {
-                    strWhere2 = " ap_settle='" + settleSql + "' and ap_nooff>0 or (ap_taxsum=0 and ap_serialnumber not in (select serial_number from trd_haswriteoff_list))";
+                    strWhere2 = " ap_settle='" + settleSql + "' and ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
                 }
 
                  pager2.PageCurrent = 1;
@@ -289,8 +286,8 @@ namespace cn.tordelix.sky
                 {
                     // Only selected rows with a non-negative rate are applied. types "1" is a
                     // payable row (trd_oceanpayable) and types "0" is a receivable row
-                    // (trd_oceanpay). Only payable rows set bl, so a selection with no payable
-                    // rows creates no voucher header.
+                    // (trd_oceanpay). Both kinds set bl, so any selected row creates the voucher
+                    // header.
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString()) >= 0 && dgvBase5["types", i].Value.ToString().Equals("1"))
                     {
                         bl = true;
@@ -323,6 +320,10 @@ namespace cn.tordelix.sky
                     }
                     else if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString()) >= 0 && dgvBase5["types", i].Value.ToString().Equals("0"))
                     {
+                        bl = true;
+                        op_paycnname = dgvBase5["ap_settle", i].Value.ToString();
+                        CollectionNo += dgvBase5["ap_serialnumber", i].Value.ToString() + "/";
+                        currency = dgvBase5["ap_offcurrency", i].Value.ToString();
                         trd_oceanpay tv = new trd_oceanpay();
                         tv.op_id = Generic.ToInt32(dgvBase5["ap_id", i].Value.ToString());
                         tv.op_writeoff = Generic.ToDecimal(dgvBase5["ap_thisoff", i].Value.ToString());//已经核销

@@ -4,13 +4,12 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using cn.tordelix.data;
-using cn.tordelix.UI;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
 
 namespace cn.tordelix.sky
 {
-    public partial class CollectionPayAuditFrm : cn.tordelix.UI.FormBase
+    public partial class CollectionPayAuditFrm : FormBase
     {
         private void comboBoxEx4_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -268,9 +267,8 @@ namespace cn.tordelix.sky
                                                 payable.ap_nooff = Generic.ToDecimal(op_dt.Rows[0]["ap_nooff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
                                                 payable.ap_thisoff = Generic.ToDecimal(op_dt.Rows[0]["ap_thisoff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
                                                 payable.ap_offtaxmoney = Generic.ToDecimal(op_dt.Rows[0]["ap_thisoff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
-                                                // For payables, ap_writeoff is set to the negative
-                                                // of the reversed amount. For receivables the amount
-                                                // is subtracted from the stored total instead.
+                                                // ap_writeoff is set to the negative of the
+                                                // reversed amount; Update2 adds it to the stored total.
                                                 payable.ap_writeoff = (-1 * Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString()));
                                                 // The amount without tax is recalculated from the
                                                 // restored balance and the stored percent rate.
@@ -297,7 +295,7 @@ namespace cn.tordelix.sky
                                                 pay.op_nooff = Generic.ToDecimal(op_dt.Rows[0]["op_nooff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
                                                 pay.op_thisoff = Generic.ToDecimal(op_dt.Rows[0]["op_thisoff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
                                                 pay.op_offtaxmoney = Generic.ToDecimal(op_dt.Rows[0]["op_offtaxmoney"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
-                                                pay.op_writeoff = (Generic.ToDecimal(op_dt.Rows[0]["op_writeoff"].ToString()) - Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString()));
+                                                pay.op_writeoff = (-1 * Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString()));
                                                 pay.op_noofftaxmoney = pay.op_nooff / (1 + (Generic.ToDecimal(op_dt.Rows[0]["op_tax"].ToString().Replace("%", "")) / 100));
                                                 pay.op_isback = "1";
                                                 if (pay.Update2(connection, transaction, FormMain.user) == 0)
@@ -557,7 +555,6 @@ namespace cn.tordelix.sky
                 this.dgvBind2();
             }
         }
-        string op_settle;
         //根据查询条件查询对应的数据
         private void txtserial_KeyDown(object sender, KeyEventArgs e)
         {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
-using cn.tordelix.pub.sky;
 using cn.tordelix.sky.MyControl;
 
 namespace cn.tordelix.sky
@@ -38,11 +37,11 @@ namespace cn.tordelix.sky
                 // the air view directly.
                 if (cbdate.SelectedIndex == 0)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_startboatdate))) ";
+                    ids += " and ap_serialnumber in (select serialnumber from view_oceanoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_startboatdate))) ";
                 }
                 else if (cbdate.SelectedIndex == 1)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_arriveportdate))) ";
+                    ids += " and ap_serialnumber in (select serialnumber from view_oceanoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_arriveportdate))) ";
                 }
                 else if (cbdate.SelectedIndex == 2)
                 {
@@ -70,7 +69,7 @@ namespace cn.tordelix.sky
                 }
                 else if  (cbdate.SelectedIndex == 8)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString() + "') <=c_date)) ";
+                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=c_date)) ";
                 }
                 // The settlement party filter is applied only when a party row is current. If none
                 // is, strWhere keeps its previous value, but the pager is still reset and rebound.
@@ -123,7 +122,7 @@ namespace cn.tordelix.sky
         private void taxes_TextChanged(object sender, EventArgs e)
         {
             // The sum is rounded to 2 places. Both boxes are parsed with ToDecimal.
-            total.Text = (Math.Round(op_nooff.Text.ToDecimal() + taxes.Text.ToDecimal(), 2)).ToString();
+            total.Text = (Math.Round(Generic.ToDecimal(op_nooff.Text) + Generic.ToDecimal(taxes.Text), 2)).ToString();
         }
 
         //客户名称
@@ -166,11 +165,11 @@ namespace cn.tordelix.sky
                 // already audited.
                 if (bmad)
                 {
-                    strWhere2 = " ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (this.dgvBase6.CurrentRow != null)
                 {
@@ -194,11 +193,11 @@ namespace cn.tordelix.sky
             {
                 if (bmad)
                 {
-                    strWhere2 = " ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (this.dgvBase6.CurrentRow != null)
                 {
@@ -222,11 +221,11 @@ namespace cn.tordelix.sky
             {
                 if (bmad)
                 {
-                    strWhere2 = " ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (this.dgvBase6.CurrentRow != null)
                 {
@@ -248,11 +247,11 @@ namespace cn.tordelix.sky
             {
                 if (bmad)
                 {
-                    strWhere2 = " ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 and ap_auditstate='已审' or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " (ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 if (this.dgvBase6.CurrentRow != null)
                 {
@@ -417,7 +416,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        strWhere2 += " and ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                        strWhere2 += " and (ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                     }
                     pager2.PageCurrent = 1;
                     pager2.Bind();

@@ -6,13 +6,9 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
-using cn.tordelix.bll;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
-using cn.tordelix.Model;
-using cn.tordelix.util;
 using cn.tordelix.sky.MyControl;
-using cn.tordelix.sky.Report;
 
 using FastReport;
 using org.in2bits.MyXls;
@@ -865,7 +861,7 @@ FROM            trd_oceanpayable LEFT OUTER JOIN
                     // entries with zero tax sum and no write-off record are listed for every
                     // partner, not only the first one shown. Quotes in the partner name are
                     // doubled before the name is put into the SQL text.
-                    strWhere2 = " ap_settle='" + dgvBase6["ap_settle", 0].Value.ToString().Replace("'", "''") + "' and ap_auditstate='已审' and ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " ap_settle='" + dgvBase6["ap_settle", 0].Value.ToString().Replace("'", "''") + "' and " + (bmad ? "ap_auditstate='已审' and " : "") + "ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
                 }
 
                 this.pager2.PageCurrent = 1;
