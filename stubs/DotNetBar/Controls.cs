@@ -41,5 +41,17 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { }
+    public class DataGridViewX : DataGridView
+    {
+        // Mono clears the rows of a reset list only after the list has been replaced, and ends a pending edit
+        // (EditOnEnter keeps one open) on the way, so the edit and its CellEndEdit land in the new list's row
+        // at the old index and column; the edited row is gone, so its edit is dropped before the rows are.
+        protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
+
+        private class RowCollection : DataGridViewRowCollection
+        {
+            public RowCollection(DataGridView grid) : base(grid) { }
+            public override void Clear() { DataGridView.CancelEdit(); base.Clear(); }
+        }
+    }
 }
