@@ -6,7 +6,6 @@ using DevComponents.DotNetBar.Controls;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
 using System.Data.SqlClient;
-using cn.tordelix.util;
 using org.in2bits.MyXls;
 using Microsoft.Office.Interop.Excel;
 

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.business.sky;
 
 namespace cn.tordelix.sky
 {
@@ -70,14 +69,14 @@ namespace cn.tordelix.sky
 
         private void btncopyorder_Click(object sender, EventArgs e)
         {
-            // The new DataTable row shows up as the last grid row. Every column except a_number is
-            // then copied into it from the row that is current when the button is pressed, so the
-            // copy gets no booking number of its own.
+            // The new DataTable row shows up as the last grid row. Every column except a_number and
+            // a_id is then copied into it from the row that is current when the button is pressed,
+            // so the copy gets no booking number of its own and is saved as a new bill.
             dtorder.Rows.Add();
             DataGridViewRow dr = dgvBase3.Rows[dgvBase3.Rows.Count -1];//得到当前行
             for (int i = 0; i < dgvBase3.Columns.Count; i++)
             {
-                if (!dgvBase3.Columns[i].Name.Equals("a_number"))
+                if (!dgvBase3.Columns[i].Name.Equals("a_number") && !dgvBase3.Columns[i].Name.Equals("a_id"))
                 {
                     dr.Cells[i].Value = dgvBase3.CurrentRow.Cells[i].Value;
                 }
@@ -609,6 +608,118 @@ namespace cn.tordelix.sky
                 }
                 a_total.Text = boxestype;
             }
+        }
+        /// <summary>
+        /// 当前提单的打印数据
+        /// </summary>
+        public DataTable dtprint()
+        {
+            DataTable dt = null;
+            if (null != dgvBase3.CurrentRow)
+            {
+                dt = dtorder.Clone();
+                dt.ImportRow(((DataRowView)dgvBase3.CurrentRow.DataBoundItem).Row);
+            }
+            return dt;
+        }
+
+        //提单录入框输入字母时转为大写
+        private void a_consignordetail_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.KeyChar = char.ToUpper(e.KeyChar);
+        }
+
+        //复制当前提单为新行（不带a_id和提单号），选中并显示新行
+        private DataRow newOrder()
+        {
+            DataRow dr = dtorder.NewRow();
+            dr.ItemArray = ((DataRowView)dgvBase3.CurrentRow.DataBoundItem).Row.ItemArray;
+            dr["IsSelected"] = false;
+            dr["a_id"] = DBNull.Value;
+            dr["a_number"] = "";
+            dtorder.Rows.Add(dr);
+            dgvBase3.CurrentCell = dgvBase3.Rows[dgvBase3.Rows.Count - 1].Cells[2];
+            return dr;
+        }
+
+        //提单并单：勾选的提单并入第一张，件数、毛重、体积相加，其余提单删除
+        private void btnunion_Click(object sender, EventArgs e)
+        {
+            int first = -1;
+            int m = 0;
+            for (int i = 0; i < dgvBase3.Rows.Count; i++)
+            {
+                if (Generic.ToBoolean(dgvBase3["IsSelected", i].Value.ToString()))
+                {
+                    if (first < 0)
+                    {
+                        first = i;
+                        continue;
+                    }
+                    m++;
+                    dgvBase3["a_packcount", first].Value = Generic.ToInt32(dgvBase3["a_packcount", first].Value.ToString()) + Generic.ToInt32(dgvBase3["a_packcount", i].Value.ToString());
+                    dgvBase3["a_roughweight", first].Value = Generic.ToDecimal(dgvBase3["a_roughweight", first].Value.ToString()) + Generic.ToDecimal(dgvBase3["a_roughweight", i].Value.ToString());
+                    dgvBase3["a_volumn", first].Value = Generic.ToDecimal(dgvBase3["a_volumn", first].Value.ToString()) + Generic.ToDecimal(dgvBase3["a_volumn", i].Value.ToString());
+                    if (Generic.ToInt32(dgvBase3["a_id", i].Value.ToString()) > 0)
+                    {
+                        strorder += ("".Equals(strorder) ? "" : ",") + dgvBase3["a_id", i].Value.ToString();
+                    }
+                    dgvBase3.Rows.RemoveAt(i);
+                    i--;
+                }
+            }
+            if (m == 0)
+            {
+                MessageBox.Show("请选择两张以上要合并的提单!");
+                return;
+            }
+            bool_askorder = true;
+            dgvBase3.CurrentCell = dgvBase3.Rows[first].Cells[2];
+            dgvBase3_CellClick(null, null);
+        }
+
+        //提单分单：当前提单拆出一张新提单，件数各半，毛重、体积按件数分摊
+        private void btnsingle_Click(object sender, EventArgs e)
+        {
+            if (null == dgvBase3.CurrentRow)
+            {
+                MessageBox.Show("请选择要分单的提单!");
+                return;
+            }
+            int row = dgvBase3.CurrentRow.Index;
+            int count = Generic.ToInt32(dgvBase3["a_packcount", row].Value.ToString());
+            if (count < 2)
+            {
+                MessageBox.Show("件数不足两件,不能分单!");
+                return;
+            }
+            decimal weight = Generic.ToDecimal(dgvBase3["a_roughweight", row].Value.ToString());
+            decimal volumn = Generic.ToDecimal(dgvBase3["a_volumn", row].Value.ToString());
+            int half = count / 2;
+            decimal w = Math.Round(weight * half / count, 2);
+            decimal v = Math.Round(volumn * half / count, 2);
+            dgvBase3["a_packcount", row].Value = count - half;
+            dgvBase3["a_roughweight", row].Value = weight - w;
+            dgvBase3["a_volumn", row].Value = volumn - v;
+            DataRow dr = newOrder();
+            dr["a_packcount"] = half;
+            dr["a_roughweight"] = w;
+            dr["a_volumn"] = v;
+            dgvBase3_CellClick(null, null);
+        }
+
+        //HBL To MBL：由当前货代提单(HBL)生成一张船东提单(MBL)
+        private void buttonX40_Click(object sender, EventArgs e)
+        {
+            if (null == dgvBase3.CurrentRow || dgvBase3["a_type", dgvBase3.CurrentRow.Index].Value.ToString().Contains("船东提单"))
+            {
+                MessageBox.Show("请选择HBL提单!");
+                return;
+            }
+            DataRow dr = newOrder();
+            dr["a_type"] = "船东提单";
+            dr["a_mblnumber"] = "";
+            dgvBase3_CellClick(null, null);
         }
     }
 }

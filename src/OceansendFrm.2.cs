@@ -6,8 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using System.Data.Common;
 using cn.tordelix.data.ERPSystem;
-using cg;
-using cn.tordelix.util;
 namespace cn.tordelix.sky
 {
     public partial class OceansendFrm : FormBase
@@ -43,7 +41,7 @@ namespace cn.tordelix.sky
                 dr["s_business"]	=s_business.Text;
                 // The date, departure time and warehouse in/out dates are stored as converted
                 // values. The other columns take the raw text.
-                dr["s_getorderdate"]	=s_getorderdate.Text.ToDateTime();
+                dr["s_getorderdate"]	=Generic.ToDateTime(s_getorderdate.Text);
                 dr["s_ticketdemand"]	=s_ticketdemand.Text;
                 dr["s_goodsname"]	=s_goodsname.Text;
                 dr["s_boxs"]	=s_boxs.Text;
@@ -64,7 +62,7 @@ namespace cn.tordelix.sky
                 dr["s_bookstate"]	=s_bookstate.Text;
                 dr["s_boadname"]	=s_boadname.Text;
                 dr["s_voyage"]	=s_voyage.Text;
-                dr["s_offtime"]	=s_offtime.Text.ToDateTime();
+                dr["s_offtime"]	=Generic.ToDateTime(s_offtime.Text);
                 dr["s_orddemand"]	=s_orddemand.Text;
                 dr["s_carname"]	=s_carname.Text;
                 dr["s_carcontact"]	=s_carcontact.Text;
@@ -91,8 +89,8 @@ namespace cn.tordelix.sky
                 dr["s_waretel"]	=s_waretel.Text;
                 dr["s_warestate"]	=s_warestate.Text;
                 dr["s_wareno"]	=s_wareno.Text;
-                dr["s_wareindate"]	=s_wareindate.Text.ToDateTime();
-                dr["s_wareoutdate"]	=s_wareoutdate.Text.ToDateTime();
+                dr["s_wareindate"]	=Generic.ToDateTime(s_wareindate.Text);
+                dr["s_wareoutdate"]	=Generic.ToDateTime(s_wareoutdate.Text);
                 dr["s_wareaddress"]	=s_wareaddress.Text;
                 dr["s_waredetail"]	=s_waredetail.Text;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using cn.tordelix.data.ERPSystem;
 
 namespace cn.tordelix.sky
 {

@@ -172,6 +172,15 @@ namespace cn.tordelix.sky
         /// </summary>
         public void save(SqlConnection conn, SqlTransaction tran, int id, string serialnumber)
         {
+            // Rows removed on screen (ids queued in strsend by btndelsend) are deleted first.
+            if (strsend.Length > 0)
+            {
+                if (!new trd_goodsend().Delete(strsend.Split(','), FormMain.user))
+                {
+                    throw new Exception("货物派送信息删除失败!");
+                }
+                strsend = "";
+            }
             // A positive id takes the update-or-insert path. Zero or a negative id inserts every
             // row as new and ignores the row's s_id.
             if (id > 0)
