@@ -664,7 +664,7 @@ namespace cn.tordelix.sky
                     {
                         strorder += ("".Equals(strorder) ? "" : ",") + dgvBase3["a_id", i].Value.ToString();
                     }
-                    dgvBase3.Rows.RemoveAt(i);
+                    ((DataRowView)dgvBase3.Rows[i].DataBoundItem).Delete();
                     i--;
                 }
             }

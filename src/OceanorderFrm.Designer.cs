@@ -968,6 +968,7 @@ namespace cn.tordelix.sky
             this.a_notice.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.a_notice.TabIndex = 166;
             this.a_notice.TextChanged += new System.EventHandler(this.a_loadport_TextChanged);
+            this.a_notice.TextChanged += new System.EventHandler(this.a_notice_TextChanged);
             // 
             // labelX140
             // 
@@ -1565,6 +1566,7 @@ namespace cn.tordelix.sky
             this.dgvBase3.TabIndex = 63;
             this.dgvBase3.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBase3_CellValueChanged);
             this.dgvBase3.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvBase3_RowsAdded);
+            this.dgvBase3.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvBase3_RowsRemoved);
             this.dgvBase3.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBase3_CellClick);
             // 
             // OceanorderFrm

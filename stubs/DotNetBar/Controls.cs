@@ -41,5 +41,22 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { }
+    public class DataGridViewX : DataGridView
+    {
+        protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
+
+        /// <summary>As in WinForms: removing a row of a grid bound to a list removes the list item (Mono drops only the grid row).</summary>
+        class RowCollection : DataGridViewRowCollection
+        {
+            bool removing;
+            public RowCollection(DataGridView grid) : base(grid) { }
+            public override void RemoveAt(int index)
+            {
+                CurrencyManager cm = DataGridView.DataSource == null ? null : DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember] as CurrencyManager;
+                if (removing || cm == null || !(cm.List is System.ComponentModel.IBindingList)) { base.RemoveAt(index); return; }
+                removing = true;
+                try { cm.RemoveAt(index); } finally { removing = false; }
+            }
+        }
+    }
 }
