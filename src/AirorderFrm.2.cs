@@ -4,10 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.AdvTree;
-using cn.tordelix.fastReport.sky;
-using com.elrolor.ext.tordelix.assist;
-using cn.tordelix.util.sch;
 using cn.tordelix.data.sky;
 
 
@@ -208,7 +204,7 @@ namespace cn.tordelix.sky
             // it is cleared whenever another booking is selected.
             if (otherstr.Length > 0)
             {
-                string[] other = otherstr.Split(new char[] { ',' });
+                string[] other = otherstr.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 trd_airaskorder_pay orderpay = new trd_airaskorder_pay();
                 orderpay.Delete(conn, tran, other, FormMain.user);
             }

@@ -568,10 +568,10 @@ namespace cn.tordelix.sky
                     System.Windows.Forms.DataGridViewRow dr = dgvBase3.Rows[i];
                     if (cn.tordelix.data.ERPSystem.Generic.ToBoolean(dgvBase3["IsSelected", i].Value))// 行选中
                     {
-                        // Duplicate charge names are dropped, but payname is never added to, so as
-                        // written every selected row is copied.
+                        // Duplicate charge names are dropped: only the first row of each name is copied.
                         if (!payname.Contains(dgvBase3["airpay_enname", i].Value.ToString()))
                         {
+                            payname.Add(dgvBase3["airpay_enname", i].Value.ToString());
                             // The currency warning is shown once, on the first copied row, and
                             // copying carries on even when no currency is set.
                             if (curno == 0)

@@ -655,7 +655,6 @@ namespace cn.tordelix.sky
             this.btndelsend.TabIndex = 0;
             this.btndelsend.Text = "删除派送方式";
             this.btndelsend.Click += new System.EventHandler(this.btndelsend_Click);
-            this.btndelsend.FontChanged += new System.EventHandler(this.btndelsend_Click);
             // btnaddsend
             this.btnaddsend.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnaddsend.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
@@ -1556,6 +1555,7 @@ namespace cn.tordelix.sky
             this.s_cardetail.Size = new System.Drawing.Size(136, 59);
             this.s_cardetail.TabIndex = 207;
             this.s_cardetail.TextChanged += new System.EventHandler(this.s_entrust_TextChanged);
+            this.s_cardetail.DoubleClick += new System.EventHandler(this.s_cardetail_DoubleClick);
             // s_entrustdetail
             this.s_entrustdetail.Border.Class = "TextBoxBorder";
             this.s_entrustdetail.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -1566,6 +1566,7 @@ namespace cn.tordelix.sky
             this.s_entrustdetail.Size = new System.Drawing.Size(136, 41);
             this.s_entrustdetail.TabIndex = 208;
             this.s_entrustdetail.TextChanged += new System.EventHandler(this.s_entrust_TextChanged);
+            this.s_entrustdetail.DoubleClick += new System.EventHandler(this.s_entrustdetail_DoubleClick);
             // s_aimport
             this.s_aimport.Border.Class = "TextBoxBorder";
             this.s_aimport.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using cn.tordelix.schedule;
-using cn.tordelix.freightbookkeeping;
-using cn.tordelix.util;
 
 namespace cn.tordelix.sky
 {

@@ -976,11 +976,8 @@ namespace cn.tordelix.sky
                 StringBuilder strSql = new StringBuilder();
                 // The first statement removes the order's charge rows before the order rows, so
                 // both go in one batch under one transaction; if either statement fails, the
-                // rollback in the catch block undoes both. The subquery selects every column of
-                // the matched order rows, yet it is compared with a single value, so the database
-                // accepts it only when it yields one column and at most one row. With more than
-                // one row sharing the serial number, the batch fails and nothing is deleted.
-                strSql.Append(" delete from [trd_airaskorder_pay] where airpayid=(select * from trd_airaskorder where odr_serialnumber=@sm)");
+                // rollback in the catch block undoes both.
+                strSql.Append(" delete from [trd_airaskorder_pay] where airaskorderid in (select odr_id from trd_airaskorder where odr_serialnumber=@sm)");
                 // Every order row with this serial number is removed, not just one, because the
                 // serial number is matched by equality with no other filter.
                 strSql.Append(" delete from [trd_airaskorder] where odr_serialnumber=@sm ");
