@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
 
 

@@ -1,3 +1,4 @@
+using cn.tordelix.data.ERPSystem;
 namespace cn.tordelix.sky
 {
     public partial class AirorderFrm : FormBase

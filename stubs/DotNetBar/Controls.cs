@@ -41,5 +41,23 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { }
+    /// <summary>
+    /// A DataGridView; as in .NET (Mono's grid misses it), a column added to (or moved in) the bound DataTable shows up as a grid column.
+    /// </summary>
+    public class DataGridViewX : DataGridView
+    {
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            System.Data.DataTable t = DataSource as System.Data.DataTable;
+            if (t == null || t.ExtendedProperties.Contains(this)) return;
+            t.ExtendedProperties[this] = true;
+            t.Columns.CollectionChanged += delegate (object s, System.ComponentModel.CollectionChangeEventArgs a)
+            {
+                bool same = DataSource != t;
+                for (int i = 0; !same && i < t.Columns.Count; i++)
+                    if (!Columns.Contains(t.Columns[i].ColumnName) || Columns[t.Columns[i].ColumnName].Index != i) { DataSource = null; DataSource = t; same = true; }
+            };
+        }
+    }
 }
