@@ -357,3 +357,11 @@ INSERT INTO trd_firmdata (firmcurrency) VALUES ('RMB');
 INSERT INTO trd_control (ctr1, ctr2, ctr3, ctr4, ctr5, ctr7, ctr9, ctr10, ctr11) VALUES ('false', 'false', 'false', 'false', 'false', 'false', 'false', 'false', 'false');
 
 -- views and procedures
+-- a customer's unwritten-off receivables in local currency less its debt limit (trd_customer.arrearsmoney); >0 = over the limit
+DELIMITER //
+CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))
+BEGIN
+  SELECT IFNULL((SELECT SUM(IFNULL(op_nooff, 0) * IFNULL(op_localtax, 1)) FROM trd_oceanpay WHERE op_settle = strwhere), 0)
+    - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
+END //
+DELIMITER ;

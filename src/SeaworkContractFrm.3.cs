@@ -263,7 +263,6 @@ namespace cn.tordelix.sky
                 setlist2.DropDownStyle = ComboBoxStyle.DropDownList;
                 // Kept hidden until a column 4 cell is clicked in grid 2.
                 setlist2.Visible = false;
-                setlist.SelectedIndexChanged += new EventHandler(setlist2_SelectedIndexChanged);
                 dgvBase2.Controls.Add(setlist2);
             }
             catch (Exception ep) { }

@@ -171,7 +171,7 @@ namespace cn.tordelix.sky
             if (dgvBase3.Rows.Count > 0)
             {
                 int curr = dgvBase3.CurrentRow.Index;
-                dt_pay.Rows.Add(dgvBase3["payid", curr].Value, oceanworkid, dgvBase3["payname", curr].Value, dgvBase3["payfullname", curr].Value, dgvBase3["settleunit", curr].Value, dgvBase3["settlemethod", curr].Value, dgvBase3["numbers", curr].Value, dgvBase3["price", curr].Value, dgvBase3["currency", curr].Value, dgvBase3["receiveaccount", curr].Value, dgvBase3["tax", curr].Value, dgvBase3["taxaccount", curr].Value, dgvBase3["paydate", curr].Value, dgvBase3["currencytax", curr].Value, dgvBase3["commision", curr].Value, dgvBase3["boxtype", curr].Value, dgvBase3["detail", curr].Value, 1); 
+                dt_pay.Rows.Add(0, oceanworkid, dgvBase3["payname", curr].Value, dgvBase3["payfullname", curr].Value, dgvBase3["settleunit", curr].Value, dgvBase3["settlemethod", curr].Value, dgvBase3["numbers", curr].Value, dgvBase3["price", curr].Value, dgvBase3["currency", curr].Value, dgvBase3["receiveaccount", curr].Value, dgvBase3["tax", curr].Value, dgvBase3["taxaccount", curr].Value, dgvBase3["paydate", curr].Value, dgvBase3["currencytax", curr].Value, dgvBase3["commision", curr].Value, dgvBase3["boxtype", curr].Value, dgvBase3["detail", curr].Value, 1); 
                 
                 
             }
@@ -256,6 +256,7 @@ namespace cn.tordelix.sky
         void dgvBase1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             oceanworkid = Generic.ToInt32(dgvBase1["oceanworkid", dgvBase1.CurrentRow.Index].Value.ToString());
+            bfirst = true;
             tabControl1.SelectedTabIndex = 1;
             int curr = dgvBase1.CurrentRow.Index;
             setcontent(curr);

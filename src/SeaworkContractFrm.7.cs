@@ -3,12 +3,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using cn.tordelix.client.helper;
 using DevComponents.DotNetBar;
-using cn.tordelix.component;
 using System.Data.SqlClient;
 using cn.tordelix.data.sky;
-using cn.tordelix.util;
 using cn.tordelix.data.ERPSystem;
 using FastReport;
 
@@ -560,7 +557,7 @@ namespace cn.tordelix.sky
 		private void load(){
 			// The filter is reset to the unhandled state on every reload, whatever filter the user
 			// had set.
-			this.strWhere = " dealstate='未处理' ";
+			this.strWhere = " dealstate='未处理' " + straudit;
 			this.pager1.PageCurrent = 1;
 			this.pager1.Bind();
 			

@@ -1,6 +1,4 @@
-using cn.tordelix.CommonUI;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.ERP;
 using cn.tordelix.data.sky;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -224,7 +222,7 @@ namespace cn.tordelix.sky
 
         //应付应收报表用
         public DataTable dtprint2() {
-            DataTable dt = SqlHelper.DB_Select("select * from trd_oceanwork_receivepay where oceanworkid=1", new SqlParameter[0]);
+            DataTable dt = SqlHelper.DB_Select("select * from trd_oceanwork_receivepay where oceanworkid=@oid", new SqlParameter("@oid", oceanworkid));
             return dt;
         }
         #endregion

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using cn.tordelix.dal;
-using cn.tordelix.util;
+using cn.tordelix.data.ERPSystem;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
-using cn.tordelix.ew.Comm;
 
 namespace cn.tordelix.sky
 {

@@ -47,8 +47,10 @@ namespace DevComponents.Editors.DateTimeAdv
     /// A date picker that can be empty: Text is "" when no date is set, otherwise the date in Format/CustomFormat.
     /// Setting Text parses it ("" or an unreadable value empties it). Delete clears it when the calendar shows its clear button.
     /// </summary>
-    public class DateTimeInput : DateTimePicker, VisualControlBase
+    public class DateTimeInput : DateTimePicker, VisualControlBase, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         bool empty = true;
         eDateTimePickerFormat format;
         string customFormat = "", shown = "";

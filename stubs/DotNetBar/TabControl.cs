@@ -46,8 +46,10 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tab buttons docked at the top; the selected tab's panel fills the rest.</summary>
-    public class TabControl : Control
+    public class TabControl : Control, ISupportInitialize
     {
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         readonly TabStrip strip = new TabStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
         TabItem selected;
         int wanted;
