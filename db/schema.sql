@@ -398,3 +398,11 @@ CREATE VIEW view_haswriteoff AS SELECT id, op_id, CASE examine WHEN '1' THEN 'å·
 -- one row per sea (trd_statelist/trd_entrust) or air (trd_airoperlist/trd_airentrust) shipment: operation date and master/house B/L numbers
 CREATE VIEW view_oceanair AS SELECT s.serialnumber, e.e_operdate, e.e_odrnomb, e.e_odrnohb FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id
   UNION ALL SELECT a.serialnumber, b.a_operdate, b.a_odrnos, b.a_odrnohb FROM trd_airoperlist a LEFT JOIN trd_airentrust b ON b.airoperid = a.id;
+-- a customer's unwritten-off receivables in local currency less its debt limit (trd_customer.arrearsmoney); >0 = over the limit
+DELIMITER //
+CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))
+BEGIN
+  SELECT IFNULL((SELECT SUM(IFNULL(op_nooff, 0) * IFNULL(op_localtax, 1)) FROM trd_oceanpay WHERE op_settle = strwhere), 0)
+    - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
+END //
+DELIMITER ;

@@ -49,8 +49,8 @@ namespace DevComponents.Editors.DateTimeAdv
     /// </summary>
     public class DateTimeInput : DateTimePicker, VisualControlBase, System.ComponentModel.ISupportInitialize
     {
-        public void BeginInit() { }
-        public void EndInit() { }
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         bool empty = true;
         eDateTimePickerFormat format;
         string customFormat = "", shown = "";
