@@ -357,3 +357,9 @@ INSERT INTO trd_firmdata (firmcurrency) VALUES ('RMB');
 INSERT INTO trd_control (ctr1, ctr2, ctr3, ctr4, ctr5, ctr7, ctr9, ctr10, ctr11) VALUES ('false', 'false', 'false', 'false', 'false', 'false', 'false', 'false', 'false');
 
 -- views and procedures
+DELIMITER //
+CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))
+BEGIN
+  SELECT IFNULL(SUM(op_taxsum - IFNULL(op_writeoff, 0)), 0) AS totalall FROM trd_oceanpay WHERE op_settle = strwhere AND op_auditstate = '已审';
+END //
+DELIMITER ;

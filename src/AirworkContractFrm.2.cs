@@ -84,7 +84,7 @@ namespace cn.tordelix.sky
 
                     setlist.ValueMember = "custname";
                     setlist.DisplayMember = "custname";
-                    setlist.DataSource = dtst;
+                    setlist.DataSource = dtpn;
                     setlist.DropDownStyle = ComboBoxStyle.DropDownList;
                     setlist.Visible = false;
                     setlist.SelectedIndexChanged += new EventHandler(setlist_SelectedIndexChanged);

@@ -295,7 +295,7 @@ namespace cn.tordelix.sky
         private void btncopy_Click(object sender, EventArgs e)
         {
             int rowindex = dgvBase2.CurrentRow.Index;
-            dt_pay.Rows.Add(new object[]{ dgvBase2["airpayid",rowindex].Value,airworkid, dgvBase2["payname",rowindex].Value, 
+            dt_pay.Rows.Add(new object[]{ 0,airworkid, dgvBase2["payname",rowindex].Value, 
                 dgvBase2["payfullname",rowindex].Value,dgvBase2["settleunit",rowindex].Value,dgvBase2["settlemethod",rowindex].Value, 
                 dgvBase2["numbers",rowindex].Value, dgvBase2["price",rowindex].Value,dgvBase2["currency",rowindex].Value, 
                 dgvBase2["receiveaccount",rowindex].Value, dgvBase2["tax",rowindex].Value,dgvBase2["taxaccount",rowindex].Value, 
@@ -348,8 +348,8 @@ namespace cn.tordelix.sky
                 if (temp != null && temp.Rows.Count > 0)
                 {
                     dt_pay.Rows.Add(new object[]{ 0, airworkid, "", "", 
-                        "", "", 1, 0d, "0.00%", 
-                        0d,  "", 0d, DateTime.Now.ToString("yyyy-MM-dd"), "", "", "", "", 
+                        "", "", 1, 0d, "", 
+                        0d,  "0.00%", 0d, DateTime.Now.ToString("yyyy-MM-dd"), "", "", "", "", 
                         "1" });
                     int rindex = dt_pay.Rows.Count - 1;
                     dt_pay.Rows[rindex]["payname"] = temp.Rows[0]["ao_paycodename"].ToString();
@@ -370,6 +370,7 @@ namespace cn.tordelix.sky
         private void dgvBase1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             airworkid = Generic.ToInt32(dgvBase1["airworkid", dgvBase1.CurrentRow.Index].Value.ToString());
+            bfirst = true;
             tabControl1.SelectedTabIndex = 1;
             int curindex = dgvBase1.CurrentRow.Index;
             setcontent(curindex);

@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using cn.tordelix.data;
-using cn.tordelix.util;
-using cn.tordelix.ent;
-using cn.tordelix.service;
 using DevComponents.DotNetBar;
 using FastReport;
-using cn.tordelix.print;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.ent.ERPSystem;
 using cn.tordelix.data.sky;
 namespace cn.tordelix.sky
 {
@@ -36,6 +31,7 @@ namespace cn.tordelix.sky
             this.contract.Text = this.dgvBase1["contract", curr].Value.ToString();
             this.contracttel.Text = this.dgvBase1["contracttel", curr].Value.ToString();
             this.contractfax.Text = this.dgvBase1["contractfax", curr].Value.ToString();
+            this.entrustdetail.Text = this.dgvBase1["entrustdetail", curr].Value.ToString();
             this.loadport.Text = this.dgvBase1["loadport", curr].Value.ToString();
             this.changeport.Text = this.dgvBase1["changeport", curr].Value.ToString();
             this.destinationport.Text = this.dgvBase1["destinationport", curr].Value.ToString();
@@ -62,9 +58,10 @@ namespace cn.tordelix.sky
             this.transport.Text = this.dgvBase1["transport", curr].Value.ToString();
             this.trancontract.Text = this.dgvBase1["trancontract", curr].Value.ToString();
             this.trantel.Text = this.dgvBase1["trantel", curr].Value.ToString();
+            this.tranfax.Text = this.dgvBase1["tranfax", curr].Value.ToString();
             this.leaveportdate.Text = this.dgvBase1["leaveportdate", curr].Value.ToString();
             this.arriveportdate.Text = this.dgvBase1["arriveportdate", curr].Value.ToString();
-            this.lablecontact.Text = this.dgvBase1["offcontacttime", curr].Value.ToString();
+            this.offcontacttime.Text = this.dgvBase1["offcontacttime", curr].Value.ToString();
             this.askorder_demand.Text = this.dgvBase1["askorder_demand", curr].Value.ToString();
             this.bookdetail.Text = this.dgvBase1["bookdetail", curr].Value.ToString();
             this.carname.Text = this.dgvBase1["carname", curr].Value.ToString();

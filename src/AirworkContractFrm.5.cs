@@ -119,7 +119,7 @@ namespace cn.tordelix.sky
                 leaveportdate.Text = "";
                 arriveportdate.Text = "";
 
-                lablecontact.Text = "";
+                offcontacttime.Text = "";
                 askorder_demand.Text = "";
                 bookdetail.Text= "";
                 carname.Text = "";
@@ -143,7 +143,7 @@ namespace cn.tordelix.sky
                 ctmdetail.Text = "";
                 noticeoper.Text = "";
                 noticemarketmanage.Text = "";
-                noticeoper.Text = "";
+                noticemarket.Text = "";
                 noticefile.Text = "";
 
                 auditstate.Checked = false ;
@@ -166,11 +166,11 @@ namespace cn.tordelix.sky
                 setReadonly(false);
 
                 // The next contract number is "A" + yyMM + a four-digit sequence, taken from the
-                // largest existing number that contains "A" + yyMM + "000". With a largest number
+                // largest existing number that contains "A" + yyMM. With a largest number
                 // of A + yyMM + "0007", the A is stripped, the rest is parsed, and one is added,
                 // giving A + yyMM + "0008". If the query returns no table, the contract number
                 // stays empty.
-                DataTable dt = SqlHelper.DB_Select("select max(contractno) as no from trd_airwork where contractno like '%A" + DateTime.Now.ToString("yyMM") + "000%'");
+                DataTable dt = SqlHelper.DB_Select("select max(contractno) as no from trd_airwork where contractno like '%A" + DateTime.Now.ToString("yyMM") + "%'");
                 if (null != dt)
                 {
                     // An empty max value means no order matches the pattern yet, so the sequence

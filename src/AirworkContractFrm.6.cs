@@ -3,12 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using cn.tordelix.data.ERPSystem;
-using data.idataup;
 using System.Data.SqlClient;
 using cn.tordelix.data.sky;
 using org.in2bits.MyXls;
-using Excel;
-using cn.tordelix.data.db;
 
 namespace cn.tordelix.sky
 {
@@ -556,7 +553,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void load()
         {
-            strWhere = " dealstate='未处理' ";
+            strWhere = " dealstate='未处理' " + straudit;
             // The list is reset to page one before binding, so a saved order on a later page is
             // not reselected.
             pager1.PageCurrent = 1;

@@ -6,12 +6,9 @@ using System.Data.SqlClient;
 using org.in2bits.MyXls;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.sky.Report;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
-using cn.tordelix.bll.trd;
-using cn.tordelix.model.trd;
 
 namespace cn.tordelix.sky
 {

@@ -1,6 +1,6 @@
 using System;
 using DevComponents.DotNetBar.Metro;
-using cn.tordelix.utility;
+using cn.tordelix.data.ERPSystem;
 using DevComponents.DotNetBar;
 
 namespace cn.tordelix.sky
@@ -363,6 +363,7 @@ namespace cn.tordelix.sky
             this.dgvBase1.Size = new System.Drawing.Size(1134, 775);
             this.dgvBase1.TabIndex = 49;
             this.dgvBase1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBase1_CellDoubleClick);
+            this.dgvBase1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBase1_CellClick);
             // 
             // pager1
             // 
@@ -668,6 +669,7 @@ namespace cn.tordelix.sky
             this.dgvBase3.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBase3_CellEndEdit);
             this.dgvBase3.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBase3_CellClick);
             this.dgvBase3.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvBase3_DataError);
+            this.dgvBase3.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgvBase3_Scroll);
             // 
             // panel10
             // 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
 using cn.tordelix.sky.MyControl;
-using cn.tordelix.sky.SystemBase;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Controls;
 

@@ -21,6 +21,7 @@ namespace cn.tordelix.sky
             IsMdiContainer = true;
             WindowState = FormWindowState.Maximized;
             menu.Items.Add(menuwork);
+            AddMenu("空运合同", () => new AirworkContractFrm());
             menu.Items.Add(new ToolStripMenuItem("打印", null, print_Click));
             menu.Items.Add(new ToolStripMenuItem("退出", null, delegate { Close(); }));
             MainMenuStrip = menu;
