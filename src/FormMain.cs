@@ -25,6 +25,7 @@ namespace cn.tordelix.sky
             AddMenu("客户管理", () => new CustomerManageFrm(0, "0"));
             AddMenu("应收对账", () => new CollectionPayFrm());
             AddMenu("海运合同", () => new SeaworkContractFrm());
+            AddMenu("空运合同", () => new AirworkContractFrm());
             menu.Items.Add(new ToolStripMenuItem("打印", null, print_Click));
             menu.Items.Add(new ToolStripMenuItem("退出", null, delegate { Close(); }));
             MainMenuStrip = menu;
