@@ -404,9 +404,5 @@ CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))
 BEGIN
   SELECT IFNULL((SELECT SUM(IFNULL(op_nooff, 0) * IFNULL(op_localtax, 1)) FROM trd_oceanpay WHERE op_settle = strwhere), 0)
     - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
-DELIMITER //
-CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))
-BEGIN
-  SELECT IFNULL(SUM(op_taxsum - IFNULL(op_writeoff, 0)), 0) AS totalall FROM trd_oceanpay WHERE op_settle = strwhere AND op_auditstate = '已审';
 END //
 DELIMITER ;
