@@ -21,6 +21,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void paylist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             // The cell takes the chosen text before the lookup, so it keeps the choice even when
             // no trd_pay row matches.
             dgvBase2.CurrentCell.Value = paylist.Text;
@@ -84,6 +85,7 @@ namespace cn.tordelix.sky
 
                     setlist.ValueMember = "custname";
                     setlist.DisplayMember = "custname";
+                    setlist.SelectedIndexChanged -= setlist_SelectedIndexChanged;
                     setlist.DataSource = dtpn;
                     setlist.DropDownStyle = ComboBoxStyle.DropDownList;
                     setlist.Visible = false;
@@ -138,11 +140,13 @@ namespace cn.tordelix.sky
 
         private void setlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = setlist.Text;
         }
 
         private void mdlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = mdlist.Text;
         }
 
@@ -152,6 +156,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void boxlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = boxlist.Text;
 
             #region 获取报价单其他信息
@@ -207,6 +212,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void curlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = curlist.Text;
 
             #region 获取运输币种与收入币对应的汇率
@@ -375,6 +381,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void paylist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = paylist2.Text;
             int inx2 = paylist2.SelectedIndex;
             dgvBase3["payfullname", dgvBase3.CurrentCell.RowIndex].Value = dtpn2.Rows[inx2]["payfullname"].ToString();//收款方名称
@@ -409,16 +416,19 @@ namespace cn.tordelix.sky
 
         private void setlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = setlist2.Text;
         }
 
         private void mdlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = mdlist2.Text;
         }
 
         private void boxlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = boxlist2.Text;
 
             #region 获取报价单其他信息
@@ -469,6 +479,7 @@ namespace cn.tordelix.sky
 
         private void curlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = curlist2.Text;
             #region 获取运输币种与收入币对应的汇率
             if (!"".Equals(ordersdate.Text) && !"".Equals(lcur))//获取运输币种
