@@ -152,8 +152,8 @@ namespace SkyERP.Tests
         public void ClientOverDebtLimitIsRefused()
         {
             SqlHelper.ExecuteNonQuery("update trd_control set ctr5='true'");
-            SqlHelper.ExecuteNonQuery("insert into trd_customer(custname,cust_contact) values('acme','Tom'),('bob','Bo')");
-            SqlHelper.ExecuteNonQuery("insert into trd_oceanpay(op_settle,op_taxsum,op_writeoff,op_auditstate) values('acme',100,20,'已审'),('bob',50,50,'已审')");
+            SqlHelper.ExecuteNonQuery("insert into trd_customer(custname,cust_contact,arrearsmoney) values('acme','Tom',50),('bob','Bo',50)");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanpay(op_settle,op_nooff,op_localtax) values('acme',60,1),('bob',30,1)");
             AirworkContractFrm f = Open();
             Do(f, "btnadd_Click");
             using (Modal m = new Modal(Pick("acme")))
