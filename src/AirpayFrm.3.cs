@@ -97,7 +97,7 @@ namespace cn.tordelix.sky
                     // The query only considers trd_tax rows whose enddate is on or after operdate
                     // and takes the latest one. It yields -1.00 when neither currency direction
                     // has such a row, so -1 in ap_localtax means no rate was found.
-                    string s = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) else -1.00 end as tax ";
+                    string s = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) else -1.00 end as tax ";
                     DataTable dttemp = SqlHelper.DB_Select(s, new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@sucur", sucur), new SqlParameter("@operdate", operdate) });
                     if (dttemp != null && dttemp.Rows.Count > 0)
                     {
@@ -187,7 +187,7 @@ namespace cn.tordelix.sky
                         string sucur = dgvBase6["ap_currency", this.dgvBase6.CurrentCell.RowIndex].Value.ToString();
                         // Same rate rules as in pnlist_SelectedIndexChanged: -1.00 means no rate
                         // is valid on operdate.
-                        string s = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ";
+                        string s = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ";
                         DataTable dttemp = SqlHelper.DB_Select(s, new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@sucur", sucur), new SqlParameter("@operdate", operdate) });
                         if (dttemp != null && dttemp.Rows.Count > 0)
                         {
@@ -252,7 +252,7 @@ namespace cn.tordelix.sky
                     if (!dgvBase6.CurrentCell.Value.ToString().Equals(lcur))
                     {
                         string sucur = dgvBase6.CurrentCell.Value.ToString();
-                        string s = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) else -1.00 end as tax ";
+                        string s = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@sucur and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@sucur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) else -1.00 end as tax ";
                         DataTable dttemp = SqlHelper.DB_Select(s, new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@sucur", sucur), new SqlParameter("@operdate", operdate) });
                         if (dttemp != null && dttemp.Rows.Count > 0)
                         {
@@ -282,7 +282,7 @@ namespace cn.tordelix.sky
         }
 
         /// <summary>
-        /// Index 0 of the apply list stamps today's date as yyyy-MM-dd into ap_applypay; any other
+        /// Index 0 of the apply list stamps today's date as yyyy-MM-dd into ap_applypaydate; any other
         /// choice clears the cell.
         /// </summary>
         private void apply_SelectedIndexChanged(object sender, EventArgs e)
@@ -295,11 +295,11 @@ namespace cn.tordelix.sky
             dgvBase6["ap_applypay", this.dgvBase6.CurrentRow.Index].Value = item.text;
             if (apply.SelectedIndex == 0)
             {
-                dgvBase6["ap_applypay", this.dgvBase6.CurrentRow.Index].Value = DateTime.Now.ToString("yyyy-MM-dd");
+                dgvBase6["ap_applypaydate", this.dgvBase6.CurrentRow.Index].Value = DateTime.Now.ToString("yyyy-MM-dd");
             }
             else
             {
-                dgvBase6["ap_applypay", this.dgvBase6.CurrentRow.Index].Value = String.Empty;
+                dgvBase6["ap_applypaydate", this.dgvBase6.CurrentRow.Index].Value = String.Empty;
             }
         }
 

@@ -334,7 +334,7 @@ namespace cn.tordelix.sky
                     dr["ap_numbers"] = Generic.ToInt32(dgvBasepay["op_numbers", i].Value.ToString());
                     dr["ap_price"] = Generic.ToDecimal(dgvBasepay["op_price", i].Value.ToString());
                     dr["ap_paysum"] = Generic.ToDecimal(dgvBasepay["op_paysum", i].Value.ToString());
-                    dr["ap_tax"] = Generic.ToDecimal(dgvBasepay["op_tax", i].Value.ToString());
+                    dr["ap_tax"] = dgvBasepay["op_tax", i].Value.ToString();
                     dr["ap_taxsum"] = Generic.ToDecimal(dgvBasepay["op_taxsum", i].Value.ToString());
                     dr["ap_localtax"] = Generic.ToDecimal(dgvBasepay["op_localtax", i].Value.ToString());
                     dr["ap_writeoff"] = dgvBasepay["op_writeoff", i].Value.ToString();
@@ -343,7 +343,6 @@ namespace cn.tordelix.sky
                     dr["ap_applypaydate"] = "";
                     dr["ap_auditstate"] = "未审";
                     dr["ap_description"] = dgvBasepay["op_description", i].Value.ToString();
-                    dr["ap_auditstate"] = dgvBasepay["op_auditstate", i].Value.ToString();
                     dr["ap_accountno"] = dgvBasepay["op_accountno", i].Value.ToString();
                     dr["ap_packtype"] = dgvBasepay["op_packtype", i].Value.ToString();
                     dr["ap_boxtype"] = dgvBasepay["op_boxtype", i].Value.ToString();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using cn.tordelix.BLL;
 using cn.tordelix.data;
 using System.Data.SqlClient;
 using cn.tordelix.data.sky;
@@ -15,28 +14,8 @@ namespace cn.tordelix.sky
     /// Air-shipment charge form: receivable lines live in dgvBasepay and payable lines in dgvBase6,
     /// both saved against the shipment's serial number.
     /// </summary>
-    public class AirpayFrm : FormBase
+    public partial class AirpayFrm : FormBase
     {
-        public string serialnumber;
-        /// <summary>
-        /// Comma-separated ids of receivable rows to delete on save; save calls Length on it, so it
-        /// must be non-null, and empty means nothing to delete.
-        /// </summary>
-        public string strreceive;
-        /// <summary>
-        /// Comma-separated ids of payable rows to delete on save; same rules as strreceive:
-        /// non-null, empty for none.
-        /// </summary>
-        public string strpayable;
-
-        public string op_settle;
-        public string operdate;
-        private DevComponents.DotNetBar.ButtonX btnrecfinish;
-        private DevComponents.DotNetBar.ButtonX btnpayfinish;
-        private DgvBase dgvBasepay;
-        private DgvBase dgvBase6;
-        private DataTable dt2;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtserialnumber;
 
         /// <summary>
         /// 汇总应收币制
@@ -197,9 +176,9 @@ namespace cn.tordelix.sky
         /// <returns></returns>
         public int save(int stateid, string sm, bool copy, SqlConnection conn, SqlTransaction tran)
         {
-            // Box number and order number (main plus house order joined with no separator) are
+            // Box number (none for air) and order number (main plus house order joined with no separator) are
             // copied onto every saved line; if no shipment row exists, both stay empty.
-            DataTable dt4 = SqlHelper.DB_Select(conn, tran, "select e_boxno,e_odrnomb,e_odrnohb from trd_entrust where e_serialnumber=@serialnumber", new SqlParameter("@serialnumber", serialnumber ?? ""));
+            DataTable dt4 = SqlHelper.DB_Select(conn, tran, "select '' as e_boxno,a_odrnos as e_odrnomb,a_odrnohb as e_odrnohb from trd_airentrust where a_serialnumber=@serialnumber", new SqlParameter("@serialnumber", serialnumber ?? ""));
            string strboxno = "";
             string strodrno = "";
            if (dt4.Rows.Count > 0)
@@ -522,6 +501,40 @@ namespace cn.tordelix.sky
             }
             //2018-08-25 将应收应付完成状态保存至数据库 end
             return 1;
+        }
+
+        public void setserialnumber()
+        {
+            txtserialnumber.Text = serialnumber;
+        }
+
+        /// <summary>
+        /// A cancelled or finished job locks both grids, their pick lists and every editing button;
+        /// false gives back what the rights and the receivable/payable finish states allow.
+        /// </summary>
+        public void setReadOnly(bool b)
+        {
+            bool rec = !b && btnrecfinish.Text.Equals("设置应收完成"), pay = !b && btnpayfinish.Text.Equals("设置应付完成");
+            dgvBasepay.ReadOnly = b || Util.IsAudit(FormMain.user.audit, "G_H7_3");
+            dgvBase6.ReadOnly = b || Util.IsAudit(FormMain.user.audit, "G_H7_7");
+            foreach (Control c in new Control[] { paylist, setlist, mdlist, boxlist, packlist, curlist, auditlist }) { c.Enabled = rec; c.Visible &= rec; }
+            foreach (Control c in new Control[] { pnlist, aslist, mdlist2, boxlist2, packlist2, curlist2, apply }) { c.Enabled = pay; c.Visible &= pay; }
+            foreach (Control c in new Control[] { btnreceiveadd, btnreceivedel, buttonX58, btncustpay, btncopytopay, btnrecfinish, btnpayadd, btnpaydel, btngetpay, btnpayfinish }) c.Enabled = !b;
+        }
+
+        /// <summary>
+        /// A read-only row's checkbox does not tick itself, so the click ticks or unticks it.
+        /// </summary>
+        private void dgvBasepay_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && dgvBasepay.Columns[e.ColumnIndex].Name.Equals("IsSelected") && dgvBasepay[e.ColumnIndex, e.RowIndex].ReadOnly)
+                dgvBasepay[e.ColumnIndex, e.RowIndex].Value = !Generic.ToBoolean(dgvBasepay[e.ColumnIndex, e.RowIndex].Value);
+        }
+
+        private void dgvBase6_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && dgvBase6.Columns[e.ColumnIndex].Name.Equals("IsSelected") && dgvBase6[e.ColumnIndex, e.RowIndex].ReadOnly)
+                dgvBase6[e.ColumnIndex, e.RowIndex].Value = !Generic.ToBoolean(dgvBase6[e.ColumnIndex, e.RowIndex].Value);
         }
     }
 }
