@@ -40,9 +40,9 @@ namespace cn.tordelix.sky
 
         private void load()
         {
-            dgvpay.DataSource = SqlHelper.DB_Select("select '应收' as kind,op_id as id,op_payname as payname,op_settle as settle,op_currency as currency,op_paysum as paysum,op_tax as tax,op_taxsum as taxsum,op_spmethod as spmethod from trd_oceanpay where op_serialnumber=@sn and op_types=@type and isnull(op_spid,0)<=0"
-                + " union all select '应付',ap_id,ap_payname,ap_settle,ap_currency,ap_paysum,ap_tax,ap_taxsum,ap_spmethod from trd_oceanpayable where ap_serialnumber=@sn and ap_types=@type and isnull(ap_spid,0)<=0",
-                new SqlParameter("@sn", serialnumber), new SqlParameter("@type", Generic.ToInt32(type)));
+            dgvpay.DataSource = SqlHelper.DB_Select("select '应收' as kind,op_id as id,op_payname as payname,op_settle as settle,op_currency as currency,op_paysum as paysum,op_tax as tax,op_taxsum as taxsum,op_spmethod as spmethod from trd_oceanpay where op_serialnumber=@sn and isnull(op_spid,0)<=0"
+                + " union all select '应付',ap_id,ap_payname,ap_settle,ap_currency,ap_paysum,ap_tax,ap_taxsum,ap_spmethod from trd_oceanpayable where ap_serialnumber=@sn and isnull(ap_spid,0)<=0",
+                new SqlParameter("@sn", serialnumber));
         }
 
         private void share()
