@@ -63,6 +63,15 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
 
+        /// <summary>As in WinForms, where a cell set to the value it holds raises nothing: a cell's CellValueChanged is not raised again from its own handlers (Mono would recurse).</summary>
+        readonly System.Collections.Generic.HashSet<System.Drawing.Point> changing = new System.Collections.Generic.HashSet<System.Drawing.Point>();
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            System.Drawing.Point p = new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
+            if (!changing.Add(p)) return;
+            try { base.OnCellValueChanged(e); } finally { changing.Remove(p); }
+        }
+
         /// <summary>As in WinForms: removing a row of a grid bound to a list removes the list item (Mono drops only the grid row).</summary>
         class RowCollection : DataGridViewRowCollection
         {
