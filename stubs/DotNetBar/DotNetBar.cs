@@ -75,6 +75,14 @@ namespace DevComponents.DotNetBar
             base.OnClick(e);
             if (menu != null && menu.Items.Count > 0) menu.Show(this, 0, Height);
         }
+        /// <summary>Mono's button leaves out a caption taller than its inner area (the 20-pixel buttons); draw it on one line.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (TextRenderer.MeasureText(Text, Font).Height > Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     /// <summary>One choice of a ButtonX drop-down.</summary>
