@@ -406,3 +406,35 @@ BEGIN
     - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
 END //
 DELIMITER ;
+-- air jobs (AirtranOperFrm list): trd_airoperlist with its entrust, booking, trucking, customs and warehouse columns
+CREATE VIEW view_airoper AS SELECT o.id, o.serialnumber, a.reoper, a.reoperdate, a.a_id, a.a_operater, a.a_operdate, a.a_operstatus, a.a_entrustunit, a.a_business,
+  a.a_recstate, a.a_paystate, a.a_loadingport, a.a_transhipmentport, a.a_destinationport, a.a_odrnos, a.a_odrnohb, a.a_detail, a.a_consignor, a.a_consignee,
+  a.a_notifyman, a.a_proname, a.a_shippingmark, a.a_destination, b.ab_id, b.ab_state, b.ab_airline, b.ab_flight, b.ab_proxy, b.ab_transport, b.ab_date,
+  b.ab_writeoffdate, b.ab_flydate, b.ab_arrivedate, b.ab_detail1, b.ab_transport2, b.ab_changeairline, b.ab_changeflight, b.ab_flyport, b.ab_changeflydate,
+  b.ab_arrivedate2, c.ac_id, c.ac_landstate, c.ac_landfleet, c.ac_loadaddress, c.ac_loadcontract, c.ac_loadtel, c.ac_loadtime, c.ac_preloadtime, c.ac_landdetail,
+  t.c_id, t.c_state, t.c_broker, t.c_orderno, t.c_type, t.c_method, t.c_date, t.c_writeoff_orderno, w.etcid, w.etcfirm, w.etcentrydate, w.etcoutdate, w.etcstate,
+  w.etcnumber, w.etcdetail
+  FROM trd_airoperlist o LEFT JOIN trd_airentrust a ON a.airoperid = o.id LEFT JOIN trd_airbooking b ON b.airoperid = o.id
+  LEFT JOIN trd_aircar c ON c.airoperid = o.id LEFT JOIN trd_airtran t ON t.airoperid = o.id LEFT JOIN trd_airetc w ON w.airoperid = o.id;
+-- an air job's serial number changes: the job (sid) and every record filed under its old number take the new one
+DELIMITER //
+CREATE PROCEDURE pro_updateserial2(sid int, serial varchar(100))
+BEGIN
+  DECLARE old varchar(400);
+  SELECT serialnumber INTO old FROM trd_airoperlist WHERE id = sid;
+  IF old IS NOT NULL AND old <> serial THEN
+    UPDATE trd_airoperlist SET serialnumber = serial WHERE id = sid;
+    UPDATE trd_airentrust SET a_serialnumber = serial WHERE a_serialnumber = old;
+    UPDATE trd_airpacklist SET box_serialnumber = serial WHERE box_serialnumber = old;
+    UPDATE trd_airbooking SET ab_serialnumber = serial WHERE ab_serialnumber = old;
+    UPDATE trd_aircar SET ac_serialnumber = serial WHERE ac_serialnumber = old;
+    UPDATE trd_aircardesc SET tl_serialnumber = serial WHERE tl_serialnumber = old;
+    UPDATE trd_airtran SET c_serialno = serial WHERE c_serialno = old;
+    UPDATE trd_airetc SET etcserialnumber = serial WHERE etcserialnumber = old;
+    UPDATE trd_airaskorder SET odr_serialnumber = serial WHERE odr_serialnumber = old;
+    UPDATE trd_files SET f_serialnumber = serial WHERE f_serialnumber = old;
+    UPDATE trd_oceanpay SET op_serialnumber = serial WHERE op_serialnumber = old;
+    UPDATE trd_oceanpayable SET ap_serialnumber = serial WHERE ap_serialnumber = old;
+  END IF;
+END //
+DELIMITER ;

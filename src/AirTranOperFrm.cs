@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using cn.tordelix.BLL.ERPSystem;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
 using cn.tordelix.sky;
@@ -83,7 +82,7 @@ namespace cn.tordelix.sky
         string thissm = "1";
         bool boolcopy = false;
         public DataTable dtairwork = null;
-        bool bpayget = true;
+        bool bpayget = false;
         public int frmtype = 12;
         #endregion
 

@@ -631,10 +631,7 @@ namespace cn.tordelix.sky
                     }
                     else if (cbdate.SelectedIndex == 8)  //报关日期
                     {
-                        // Here the full current DateTime.ToString() is used, including the time
-                        // and in the machine's culture format, so the match depends on that format
-                        // and on c_date's time part.
-                        strdate = strdate + " and (DATEADD(d, " + days + ",'" + DateTime.Now.ToString() + "')=c_date) ";
+                        strdate = strdate + " and (DATEADD(d, " + days + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "')=c_date) ";
                     }
                     // An index outside 0 to 8 leaves only "1=1", which shows every order within
                     // the audit and show filters.

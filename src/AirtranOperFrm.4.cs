@@ -5,16 +5,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using org.in2bits.MyXls;
 using DevComponents.DotNetBar;
-using cn.tordelix.util;
-using cn.tordelix.print;
-using cn.tordelix.bll;
-using cn.tordelix.help;
-using cn.tordelix.ui;
-using cn.tordelix.frm;
-using cn.tordelix.win;
-using cn.tordelix.win.frm;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.frm.sky;
 
 namespace cn.tordelix.sky
 {

@@ -1,5 +1,4 @@
 using cn.tordelix.data.sky;
-using cn.tordelix.bll.sky;
 using System.Data;
 using System.Data.SqlClient;
 using System;
@@ -68,9 +67,8 @@ namespace cn.tordelix.sky
                 dept.Text = dt.Rows[0]["a_dept"].ToString();
                 entrusttype.Text = dt.Rows[0]["a_entrusttype"].ToString();
                 // Flags are stored as the strings "true" and "false", and only exact lower-case
-                // "true" counts. getEntrust writes the same spelling, so values round-trip. These
-                // branches only ever tick a box and never clear one, so they rely on the
-                // checkboxes starting unchecked.
+                // "true" counts. getEntrust writes the same spelling, so values round-trip.
+                iszipin.Checked = isbulk.Checked = isdelivery.Checked = issend.Checked = isams.Checked = false;
                 if (dt.Rows[0]["a_iszipin"].ToString().Equals("true"))
                 {
                     iszipin.Checked = true;

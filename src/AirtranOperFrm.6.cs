@@ -1,43 +1,13 @@
 using System;
 using System.Windows.Forms;
-using cn.tordelix.Component;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.Fee;
 using System.Data;
-using cn.tordelix.BLL;
-using cn.tordelix.Model;
 
 
 namespace cn.tordelix.sky
 {
     public partial class AirtranOperFrm : FormBase
     {
-        private DevComponents.DotNetBar.TabControl tabControl1;
-        private cn.tordelix.data.ERPSystem.DgvBase dgvBase1;
-        private DevComponents.DotNetBar.Controls.TextBoxX entrust_serialnumber;
-        private int id;
-        private string serialnumber;
-        private string copyserialno;
-        private System.Data.DataTable dtds;
-        private bool booladd;
-        private DevComponents.DotNetBar.TabItem tabItem2;
-        private DevComponents.DotNetBar.TabItem tabItem9;
-        private bool boolfirst;
-        private bool boolorderfirst;
-        private bool boolctmfirst;
-        private bool boolbookfirst;
-        private bool boolwarefirst;
-        private bool boolcarfirst;
-        private bool boolsendfirst;
-        private bool boolfilefirst;
-        private AirorderFrm ordfrm;
-        private AirbookFrm bookfrm;
-        private AirctmFrm ctmfrm;
-        private AirwareFrm warefrm;
-        private AirpayFrm payfrm;
-        private AirsendFrm sendfrm;
-        private AirfileFrm filefrm;
-
         /// <summary>
         /// Steps to the previous row and reloads every tab for it. The next-row handler below
         /// mirrors it, so a change here usually belongs in both.
@@ -93,6 +63,7 @@ namespace cn.tordelix.sky
                     boolbookfirst = true;
                     boolwarefirst = true;
                     boolcarfirst = true;
+                    boolpayfirst = true;
                     boolsendfirst = true;
                     boolfilefirst = true;
                     ordfrm = null;
@@ -164,6 +135,7 @@ namespace cn.tordelix.sky
                     boolbookfirst = true;
                     boolwarefirst = true;
                     boolcarfirst = true;
+                    boolpayfirst = true;
                     boolsendfirst = true;
                     boolfilefirst = true;
                     ordfrm = null;
@@ -223,8 +195,5 @@ namespace cn.tordelix.sky
             id = 0;
             tabControl1.SelectedTabIndex = 1;
         }
-        private string lastsm;
-        private string thissm;
-        private bool boolcopy;
     }
 }

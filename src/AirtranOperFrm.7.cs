@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using cn.tordelix.util;
-using cn.tordelix.BLL;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
 namespace cn.tordelix.sky
@@ -657,7 +655,7 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    taoo.ab_airline = "";
+                                    taoo.ab_airline = airline;
                                 }
                                 if ("".Equals(flight))
                                 {
@@ -666,7 +664,7 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    taoo.ab_flight = "";
+                                    taoo.ab_flight = flight;
                                 }
                                 if ("".Equals(flydate))
                                 {
@@ -675,7 +673,7 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    taoo.ab_flydate = "";
+                                    taoo.ab_flydate = flydate;
                                 }
                                 if ("".Equals(transport))
                                 {
@@ -684,7 +682,7 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    taoo.ab_transport = "";
+                                    taoo.ab_transport = transport;
                                 }
                                 if (taoo.UpdateAirline(conn, tran, FormMain.user) == 0)
                                 {
@@ -1192,7 +1190,7 @@ namespace cn.tordelix.sky
                         trd_airoperlist.serialnumber = serialnumber;
                         int stateid = trd_airoperlist.Add(conn, tran, FormMain.user);
                         #endregion
-                        if (!(id > 0))
+                        if (!(stateid > 0))
                         {
                             throw new Exception("添加失败！");
                         }
@@ -1286,6 +1284,7 @@ namespace cn.tordelix.sky
                                 tco.c_actdeliverdate = dt_ctm.Rows[0]["c_actdeliverdate"].ToString();
                                 tco.c_portdetail = dt_ctm.Rows[0]["c_portdetail"].ToString();
                                 tco.c_notice = dt_ctm.Rows[0]["c_notice"].ToString();
+                                tco.c_serialno = serialnumber;
                                 tco.airoperid = stateid;
 
                                 if (null!=dtairwork)
@@ -1746,6 +1745,7 @@ namespace cn.tordelix.sky
                 }
                 
                 tran.Commit();
+                delbox = "";
                 // Appends the saved serial to the list filter so the job shows up after the
                 // rebind. Single quotes are doubled so that the value stays one SQL string
                 // literal.

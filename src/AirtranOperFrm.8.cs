@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
+using cn.tordelix.data.ERPSystem;
 using DevComponents.DotNetBar;
 using org.in2bits.MyXls;
 using DevComponents.DotNetBar.Controls;

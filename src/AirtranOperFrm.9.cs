@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using cn.tordelix.data.ERPSystem;
 using System.Data.SqlClient;
-using cn.tordelix.util;
-using cn.tordelix.sky.bll;
 using DevComponents.Editors;
-using cn.tordelix.DAL;
-using cn.tordelix.sky.lib.util;
 
 namespace cn.tordelix.sky
 {
