@@ -31,6 +31,9 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+        // Mono's text lookup throws on an item text shorter than the new text (a designer sets Text
+        // before its items' texts); .NET finds no item and keeps the text, as this does.
+        public override string Text { get { return base.Text; } set { try { base.Text = value; } catch (System.ArgumentOutOfRangeException) { } } }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
