@@ -77,5 +77,105 @@ namespace SkyERP.Tests
                 f.Close();
             }
         }
+
+        private static string Q(string sql) { return Convert.ToString(Db.Scalar(sql)); }
+
+        [Fact]
+        public void NewJobSavesAllRecordsThenCopyGetsItsOwnCustomsRow()
+        {
+            Job("A001", "正操作");
+            using (Modal m = new Modal())
+            {
+                AirtranOperFrm f = Open();
+                Run(f, "btnairadd_Click");
+                Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN01";
+                Ctl<TextBox>(f, "entrustunit").Text = "客户丙";
+                Run(f, "btnsave_Click");
+                Assert.Contains("保存成功!", m.All);
+                Assert.Equal("1", Q("select count(*) from trd_airoperlist where serialnumber='AN01'"));
+                Assert.Equal("客户丙", Q("select a_entrustunit from trd_airentrust where a_serialnumber='AN01'"));
+                Assert.Equal("1", Q("select count(*) from trd_aircar where airoperid=(select id from trd_airoperlist where serialnumber='AN01')"));
+                // copy: a new job with the source's customs record under the new serial
+                SqlHelper.ExecuteNonQuery("update trd_airtran set c_broker='报关行A' where c_serialno='AN01'");
+                // the copy branch passes empty warehouse dates as null (noted in the report)
+                SqlHelper.ExecuteNonQuery("update trd_airetc set etcentrydate='2024-01-01',etcoutdate='2024-01-02'");
+                Run(f, "btncopy_Click");
+                Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN02";
+                Run(f, "btnsave_Click");
+                Assert.Equal("3", Q("select count(*) from trd_airoperlist"));
+                Assert.Equal("报关行A", Q("select c_broker from trd_airtran where c_serialno='AN02'"));
+                f.Close();
+            }
+        }
+
+        private static void Tick(AirtranOperFrm f, string sm)
+        {
+            foreach (DataGridViewRow r in Grid(f).Rows) r.Cells["IsSelected"].Value = sm.Equals(r.Cells["serialnumber"].Value);
+        }
+
+        private static string State(string sm) { return Q("select a_operstatus from trd_airentrust where a_serialnumber='" + sm + "'"); }
+
+        [Fact]
+        public void CancelRestoreDeleteWithChargeAndRightChecks()
+        {
+            Job("A001", "正操作"); Job("A002", "正操作");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanpay(op_serialnumber) values('A002')");
+            using (Modal m = new Modal(d => DialogResult.Yes))
+            {
+                AirtranOperFrm f = Open();
+                Ctl<RadioButton>(f, "rdoall").Checked = true;
+                Tick(f, "A002"); Run(f, "btntren_Click");
+                Assert.Contains("有应收应付费用", m.All);
+                Assert.Equal("正操作", State("A002"));
+                Tick(f, "A001"); Run(f, "btntren_Click");
+                Assert.Equal("取消", State("A001"));
+                Tick(f, "A001"); Run(f, "btnreetr_Click");
+                Assert.Equal("正操作", State("A001"));
+                // 删除 cancels a job first, then deletes the cancelled one with its records
+                Tick(f, "A001"); Run(f, "btndel_Click");
+                Assert.Equal("取消", State("A001"));
+                Tick(f, "A001"); Run(f, "btndel_Click");
+                Assert.Contains("删除成功!", m.All);
+                Assert.Equal("0", Q("select count(*) from trd_airoperlist where serialnumber='A001'") + Q("select count(*) from trd_aircar where ac_serialnumber='A001'").Replace("0", ""));
+                Assert.Equal("A002;", Sms(f));
+                Db.User("G_H6_5,G_H6_6");
+                Tick(f, "A002"); Run(f, "btndel_Click");
+                Assert.EndsWith("权限不足!", m.All);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void OpenStepAndUnlockReloadTheJobsTabs()
+        {
+            Job("A001", "已完成"); Job("A002", "正操作");
+            SqlHelper.ExecuteNonQuery("update trd_airentrust set a_iszipin='true' where a_serialnumber='A002'");
+            using (new Modal())
+            {
+                AirtranOperFrm f = Open();
+                Ctl<RadioButton>(f, "rdoall").Checked = true;
+                Grid(f).CurrentCell = Grid(f).Rows[0].Cells["serialnumber"];
+                f.GetType().GetMethod("dgvBase1_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                Assert.Equal("A002", Ctl<TextBox>(f, "entrust_serialnumber").Text);
+                Assert.True(Ctl<CheckBox>(f, "iszipin").Checked);
+                var tabs = Ctl<DevComponents.DotNetBar.TabControl>(f, "tabControl1");
+                tabs.SelectedTab = Ctl<DevComponents.DotNetBar.TabItem>(f, "tabItem9");
+                object pay = LoginTests.Get(f, "payfrm");
+                Assert.NotNull(pay);
+                // next: the charges tab is built again for A001, and A002's tick does not carry over
+                Run(f, "btnnext_Click");
+                Assert.NotSame(pay, LoginTests.Get(f, "payfrm"));
+                Assert.Equal("A001", ((AirpayFrm)LoginTests.Get(f, "payfrm")).serialnumber);
+                tabs.SelectedTab = Ctl<DevComponents.DotNetBar.TabItem>(f, "tabItem2");
+                Assert.Equal("A001", Ctl<TextBox>(f, "entrust_serialnumber").Text);
+                Assert.False(Ctl<CheckBox>(f, "iszipin").Checked);
+                // the finished job is locked until 解锁
+                Assert.False(Ctl<Control>(f, "entrustunit").Enabled);
+                Run(f, "btnreos_Click");
+                Assert.True(Ctl<Control>(f, "entrustunit").Enabled);
+                Assert.Equal("正操作", Ctl<ComboBox>(f, "operstatus").Text);
+                f.Close();
+            }
+        }
     }
 }
