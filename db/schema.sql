@@ -406,3 +406,37 @@ BEGIN
     - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
 END //
 DELIMITER ;
+-- sea operations list (SeatranOperFrm): one row per trd_statelist with its entrust, booking, trucking, customs and warehouse columns;
+-- serialnumber first: the form moves the current cell to column 1 (after the IsSelected column it adds)
+CREATE VIEW view_oceanoper AS SELECT s.serialnumber, e.e_operater, e.e_operdate, e.e_operstatus, e.e_unit, e.e_custoddnumber, e.e_odrnomb, e.e_odrnohb,
+  e.e_boxno, e.e_sno, e.e_totalboxcount, e.e_business, t.t_state, c.c_state, e.e_recstate, e.e_paystate, e.e_loadingport, e.e_transhipmentport,
+  e.e_destinationport, e.e_destination, e.e_contract, e.e_tel, e.e_fax, t.t_firm, t.t_loadaddress, c.c_broker, e.e_detail, e.e_isopenballot,
+  e.e_invoiceno, e.e_sealno, e.e_businesstype, e.e_dept, e.e_consignor, e.e_consignee, e.e_notifyman, e.e_distportproxy, e.e_proname,
+  e.e_proenglishname, e.e_shippingmark, e.e_bagcount, e.e_bagtype, e.e_roughweight, e.e_volume, b.b_date, b.b_status, b.b_proxy, b.b_proxycontract,
+  b.b_proxytel, b.b_proxyfax, t.t_contract, t.t_tel, t.t_loaddate, t.t_loadcontract, t.t_loadtel, c.c_contract, c.c_orderno, c.entrust_customsdate,
+  c.c_contracttel, e.reoper, e.reoperdate, s.id, e.e_id, b.b_id, t.t_id, c.c_id, w.etcid, b.b_boatname, b.b_voyageno, b.b_boatcompany,
+  b.b_startboatdate, b.b_arriveportdate, b.b_cutofftime, c.c_writeoff_orderno, w.etcfirm, w.entrywaredate, w.outwaredate
+  FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id LEFT JOIN trd_bookingspace b ON b.b_statelistid = s.id
+  LEFT JOIN trd_trailer t ON t.t_statelistid = s.id LEFT JOIN trd_customs c ON c.c_statelistid = s.id LEFT JOIN trd_warehouse w ON w.etcstatelistid = s.id;
+-- gives a sea order (trd_statelist id) a new serial number: the list row, its child rows and the rows keyed by the old serial number
+DELIMITER //
+CREATE PROCEDURE pro_updateserial(p_sid int, p_serial varchar(100))
+BEGIN
+  DECLARE v_old varchar(400);
+  SELECT serialnumber INTO v_old FROM trd_statelist WHERE id = p_sid;
+  UPDATE trd_statelist SET serialnumber = p_serial WHERE id = p_sid;
+  UPDATE trd_entrust SET e_serialnumber = p_serial WHERE e_statelistid = p_sid;
+  UPDATE trd_bookingspace SET b_serialnumber = p_serial WHERE b_statelistid = p_sid;
+  UPDATE trd_trailer SET t_serialnumber = p_serial WHERE t_statelistid = p_sid;
+  UPDATE trd_customs SET c_serialnumber = p_serial WHERE c_statelistid = p_sid;
+  UPDATE trd_warehouse SET ectserialnumber = p_serial WHERE etcstatelistid = p_sid;
+  UPDATE trd_packingtype_cl SET cl_serialnumber = p_serial WHERE cl_serialnumber = v_old;
+  UPDATE trd_trailerlist SET tl_serialnumber = p_serial WHERE tl_serialnumber = v_old;
+  UPDATE trd_askorder SET a_serialnumber = p_serial WHERE a_serialnumber = v_old;
+  UPDATE trd_goodsend SET s_serialnumber = p_serial WHERE s_serialnumber = v_old;
+  UPDATE trd_zipinbox SET z_serialnumber = p_serial WHERE z_serialnumber = v_old;
+  UPDATE trd_files SET f_serialnumber = p_serial WHERE f_serialnumber = v_old;
+  UPDATE trd_oceanpay SET op_serialnumber = p_serial WHERE op_serialnumber = v_old;
+  UPDATE trd_oceanpayable SET ap_serialnumber = p_serial WHERE ap_serialnumber = v_old;
+END //
+DELIMITER ;

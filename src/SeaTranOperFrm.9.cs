@@ -179,9 +179,9 @@ namespace cn.tordelix.sky
 
                 dgvBase1.CurrentCell = dgvBase1.Rows[all - 1].Cells[1];
 
-                serialnumber = dgvBase1["serialnumber", all].Value.ToString();
+                serialnumber = dgvBase1["serialnumber", all - 1].Value.ToString();
 
-                id = Generic.ToInt32(dgvBase1["id", all].Value.ToString());
+                id = Generic.ToInt32(dgvBase1["id", all - 1].Value.ToString());
 
                 // btngetodr is shown only when the row has no positive id.
                 if (id > 0)
@@ -268,9 +268,9 @@ namespace cn.tordelix.sky
 
                 dgvBase1.CurrentCell = dgvBase1.Rows[all + 1].Cells[1];
 
-                serialnumber = dgvBase1["serialnumber", all].Value.ToString();
+                serialnumber = dgvBase1["serialnumber", all + 1].Value.ToString();
 
-                id = Generic.ToInt32(dgvBase1["id", all].Value.ToString());
+                id = Generic.ToInt32(dgvBase1["id", all + 1].Value.ToString());
 
 
                 if (id > 0)
@@ -677,7 +677,6 @@ namespace cn.tordelix.sky
                 {
                     if (null != dgvBase1.CurrentRow)
                     {
-                        for (int j = 0; j < dgvBase1.Rows.Count; j++)
                         {
                             DataGridViewRow dgr = dgvBase1.Rows[dgvBase1.CurrentRow.Index];
 
@@ -883,6 +882,7 @@ namespace cn.tordelix.sky
                 }
 
                 string ids = "";
+                int index = -1;
 
                 for (int i = 0; i < dgvBase1.Rows.Count; i++)
                 {
@@ -898,6 +898,7 @@ namespace cn.tordelix.sky
                         else
                         {
                             ids = dgvBase1["e_id", i].Value.ToString();
+                            index = i;
                         }
                     }
 
@@ -905,7 +906,6 @@ namespace cn.tordelix.sky
 
                 if (!ids.Equals(""))
                 {
-                    int index = dgvBase1.CurrentRow.Index;
 
                     string serialnumber = dgvBase1["serialnumber", index].Value.ToString();
 

@@ -89,6 +89,7 @@ namespace cn.tordelix.sky {
 
         public SeatranOperFrm() {
             InitializeComponent();
+            lodate.TextChanged += lodate_TextChanged;
             dgvBase1.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
 
             // Fills the client dropdown with each distinct e_unit once.

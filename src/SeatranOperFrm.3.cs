@@ -3,8 +3,6 @@ namespace cn.tordelix.sky
     using cn.tordelix.data.ERPSystem;
     using cn.tordelix.data.sky;
     using cn.tordelix.sky.MyControl;
-    using cn.tordelix.sky.Reproters;
-    using cn.tordelix.sky.Reproters.Ocean;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.SuperGrid;
@@ -236,15 +234,15 @@ namespace cn.tordelix.sky
             }
             else if (this.rdoctm.Checked)
             {
-                this.strWhere = " c_state='未报关' ";
+                this.strWhere = " c_state='未报关' " + this.straudit + this.isshowetr;
             }
             else if (this.rdocar.Checked)
             {
-                this.strWhere = " t_state='未定拖车' ";
+                this.strWhere = " t_state='未定拖车' " + this.straudit + this.isshowetr;
             }
             else if (this.rdobook.Checked)
             {
-                this.strWhere = " b_status='未订舱' ";
+                this.strWhere = " b_status='未订舱' " + this.straudit + this.isshowetr;
             }
             else if (this.rdoall.Checked)
             {
@@ -323,7 +321,7 @@ namespace cn.tordelix.sky
                     else if (this.cbdate.SelectedIndex == 8)
                     {
                         str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString() + "') <=entrust_customsdate) ";
+                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=entrust_customsdate) ";
                     }
                     // Leaving the box afterwards raises txtdate_Leave, which replaces this range
                     // filter with its own filter.
@@ -393,10 +391,10 @@ namespace cn.tordelix.sky
                     else if (this.cbdate.SelectedIndex == 8)
                     {
                         str = str2;
-                        str2 = str + " and entrust_customsdate=(DATEADD(d, " + num + ",'" + DateTime.Now.ToString() + "')) ";
+                        str2 = str + " and entrust_customsdate=(DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                 }
-                this.strWhere = str2;
+                this.strWhere = str2 + this.straudit + this.isshowetr;
                 this.pager5.PageCurrent = 1;
                 this.pager5.Bind();
             }

@@ -3,21 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using cn.tordelix.ui;
-using cn.tordelix.util;
-using cn.tordelix.print;
-using cn.tordelix.BLL;
-using cn.tordelix.BLL.SEASLAND;
-using cn.tordelix.BLL.SEAINFO;
-using cn.tordelix.BLL.KP;
-using cn.tordelix.BLL.HTJ;
-using cn.tordelix.BLL.TY;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.BLL.SKY;
 using org.in2bits.MyXls;
 using DevComponents.AdvTree;
-using cn.tordelix.DAL;
 namespace cn.tordelix.sky
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using cn.tordelix.data.sky;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.sky;
-using cn.tordelix.excel;
 using org.in2bits.MyXls;
 using System.Data.SqlClient;
 
@@ -279,7 +278,7 @@ namespace cn.tordelix.sky
             }
             else
             {
-                trailer_serialnumber.Enabled = true;
+                trailer_serialnumber.ReadOnly = false;
                 trailerfirm.Enabled = true;
                 trailerloaddate.Enabled = true;
                 custorderno.ReadOnly = false;

@@ -6,13 +6,7 @@ using DevComponents.DotNetBar;
 using cn.tordelix.data;
 using System.Data.SqlClient;
 using cn.tordelix.data.sky;
-using cn.tordelix.data.mysql;
 using cn.tordelix.data.ERPSystem;
-using cn.tordelix.data.MSOffice.Excel;
-using cn.tordelix.data.MSOffice.Office;
-using cn.tordelix.helper;
-using cn.tordelix.param;
-using cn.tordelix.httphelper;
 
 namespace cn.tordelix.sky
 {
@@ -861,7 +855,7 @@ namespace cn.tordelix.sky
             {
                 if (boolfirstfile)
                 {
-                    this.tabControlPanel9.Controls.Add(filefrm);
+                    this.tabControlPanel9.Controls.Clear();
                     filefrm = new OceanfileFrm(id, serialnumber);
                     filefrm.FormBorderStyle = FormBorderStyle.None;
                     filefrm.TopLevel = false;

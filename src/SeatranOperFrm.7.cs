@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using org.in2bits.MyXls;
 
-using cn.tordelix.util;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.data.sky;
 
@@ -297,6 +296,7 @@ namespace cn.tordelix.sky
             consignordetail.Text = "";
             consignee.Text = "";
             // Party ids are reset to the text "0".
+            consignorid = "0";
             consigneeid = "0";
             consigneedetail.Text = "";
             notifyman.Text = "";

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using cn.tordelix.data.ERPSystem;
 
 namespace cn.tordelix.sky
 {
@@ -638,8 +639,7 @@ namespace cn.tordelix.sky
                                     }
                                 }
                             }
-                            // In the edit branch the SO string is written by list id. The new
-                            // branch writes it by serial number. A zero result aborts the save.
+                            // The SO string is written by list id. A zero result aborts the save.
                             trd_bookingspace trdso = new trd_bookingspace();
                             trdso.b_statelistid = id;
                             trdso.b_sonumber = so;
@@ -684,6 +684,7 @@ namespace cn.tordelix.sky
                                         {
                                             trd_bookingspace entitybook = new trd_bookingspace();
                                             entitybook.b_serialnumber = serialnumber;
+                                            entitybook.b_statelistid = id;
                                             if ("".Equals(dt.Rows[0]["headaway_boatname"].ToString()))
                                             {
                                                 entitybook.b_boatname = ordfrm.getboatname;
@@ -850,12 +851,14 @@ namespace cn.tordelix.sky
                                         trd_bookingspace trdso = new trd_bookingspace();
                                         trdso.b_sonumber = so;
                                         trdso.b_serialnumber = serialnumber;
+                                        trdso.b_statelistid = statelistid;
                                         if (trdso.UpdateSo(conn, tran) == 0)
                                         {
                                             throw new Exception();
                                         }
                                         trd_bookingspace trdbk = new trd_bookingspace();
                                         trdbk.b_serialnumber = serialnumber;
+                                        trdbk.b_statelistid = statelistid;
                                         if (null != ordfrm && !this.boolfirstodr)
                                         {
                                             if ("".Equals(bookfrm.getboatname))

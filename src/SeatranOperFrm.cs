@@ -1,21 +1,12 @@
 namespace cn.tordelix.sky
 {
     using cn.tordelix.data.ERPSystem;
-    using cn.tordelix.data.ERPSystem.Data;
-    using cn.tordelix.sky.Common;
     using cn.tordelix.sky.MyControl;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
     using FastReport;
-    using FastReport.Barcode;
-    using FastReport.Data;
-    using FastReport.Design;
-    using FastReport.Export;
-    using FastReport.Preview;
-    using FastReport.Table;
-    using FastReport.Utils;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -2577,6 +2568,7 @@ namespace cn.tordelix.sky
             this.noticetrailer.Size = new System.Drawing.Size(134, 21);
             this.noticetrailer.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.noticetrailer.TabIndex = 44;
+            this.noticetrailer.TextChanged += new System.EventHandler(this.noticetrailer_TextChanged);
             // 
             // labelX9
             // 
@@ -2604,6 +2596,7 @@ namespace cn.tordelix.sky
             this.trailerfirm.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.trailerfirm.TabIndex = 42;
             this.trailerfirm.SelectedIndexChanged += new System.EventHandler(this.trailerfirm_SelectedIndexChanged);
+            this.trailerfirm.TextChanged += new System.EventHandler(this.trailerfirm_TextChanged);
             // 
             // trailermethod
             // 
