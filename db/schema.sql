@@ -406,3 +406,13 @@ BEGIN
     - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
 END //
 DELIMITER ;
+-- sea charges print template (OceanpayFrm.dtprint): no rows, only the columns the bill fills: charge lines (AR/AP), header fields on row 0
+CREATE VIEW view_rp_opay AS SELECT '' AS [收付类型], '' AS [费用简称], '' AS [费用名称], '' AS [费用英文名称], '' AS [结算单位], '' AS [币种], 0.0 AS [数量], 0.0 AS [单价],
+  0.0 AS [应收金额], '' AS [税率], 0.0 AS [含税金额], 0.0 AS [本位币汇率], 0.0 AS [实收金额], '' AS [换算币种], 0.0 AS [换算汇率], 0.0 AS [折合(RMB)], '' AS [帐号1], '' AS [户名1],
+  '' AS [开户行全称1], '' AS [帐号2], '' AS [户名2], '' AS [开户行全称2], '' AS [帐号3], '' AS [户名3], '' AS [开户行全称3], '' AS [公司简称], '' AS [公司全称], '' AS [公司代码],
+  '' AS [公司英文名称], '' AS [公司电话], '' AS [公司传真], '' AS [公司地址], '' AS [公司英文地址], '' AS [公司Email], '' AS [本分公司成立日期], '' AS [公司网址], '' AS [本位币], '' AS [提单号],
+  '' AS [提单毛重KGS], '' AS [提单体积CBM], '' AS [提单包装件数], '' AS [提单包装类型], '' AS [提单备注], '' AS [提单货物英文名], '' AS [提单唛头], '' AS [提单收货地址], '' AS [提单运费支付地],
+  '' AS [提单正本张数], '' AS [提单签单日期], '' AS [提单箱量], '' AS [提单货量描述], '' AS [提单船名], '' AS [提单航次], '' AS [流水号], '' AS [业务员], '' AS [委托单位], '' AS [离港日期],
+  '' AS [到港日期], '' AS [起运港], '' AS [目的港], '' AS [操作日期], '' AS [船名], '' AS [航次], '' AS [船公司], '' AS [拖车公司], '' AS [装货日期], '' AS [装货地址], '' AS [委托报关日期],
+  '' AS [报关行], '' AS [核销单号], '' AS [仓储公司], '' AS [进仓日期], '' AS [箱号], '' AS [毛重], '' AS [体积], '' AS [合计箱量], '' AS [订舱单号], '' AS [订舱日期], '' AS [委托备注],
+  '' AS [委托联系人], '' AS [委托联系电话], '' AS [委托联系传真], '' AS [截关日期], '' AS [操作员], '' AS [订舱代理], '' AS [发货人], '' AS [收货人], '' AS [目的港代理], '' AS [部门] FROM trd_control WHERE 1=0;

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
-using cn.tordelix.BLL;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using System.Data;
 using cn.tordelix.data.sky;
 using System.Data.SqlClient;
-using cn.tordelix.BLL.sky;
 using cn.tordelix.data.ERPSystem;
 
 namespace cn.tordelix.sky
@@ -32,7 +30,7 @@ namespace cn.tordelix.sky
                         // found, not a real value. Otherwise the rate comes from the row with the
                         // latest enddate and is rounded to 2 places below. For example, tax 710
                         // and basecount 100 read as 7.10.
-                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ",
+                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ",
                             new SqlParameter[] { new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", cur), new SqlParameter("@operdate", operdate ?? "") });
                         if (dt != null && dt.Rows.Count > 0)
                         {
@@ -106,7 +104,7 @@ namespace cn.tordelix.sky
                 if (!dgvBase6["ap_currency", dgvBase6.CurrentCell.RowIndex].Value.ToString().Equals(lcur))
                 {
                     string cur = dgvBase6["ap_currency", dgvBase6.CurrentCell.RowIndex].Value.ToString();
-                    DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ",
+                    DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ",
                         new SqlParameter[] { new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", cur), new SqlParameter("@operdate", operdate ?? "") });
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -188,7 +186,7 @@ namespace cn.tordelix.sky
                         // This query filters only on enddate, with no startdate bound and no
                         // ordering. "top 1" may therefore pick any rate whose period ends on or
                         // after operdate.
-                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ",
+                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ",
                             new SqlParameter[] { new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", cur), new SqlParameter("@operdate", operdate ?? "") });
                         if (dt != null && dt.Rows.Count > 0)
                         {
@@ -255,7 +253,7 @@ namespace cn.tordelix.sky
                         // The existence checks here test only enddate, while the selects also
                         // require startdate. When a rate exists but has not started yet, the
                         // branch is taken and the select returns no row, giving a null rate.
-                        string selesql = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and  @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ";
+                        string selesql = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and  @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ";
                         DataTable dt = SqlHelper.DB_Select(selesql, new SqlParameter[] { new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", cur), new SqlParameter("@operdate", operdate ?? "") });
                         if (dt != null && dt.Rows.Count > 0)
                         {

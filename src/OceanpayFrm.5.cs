@@ -5,14 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using cn.tordelix.data;
-using cn.tordelix.exportExcel;
 using DevComponents.DotNetBar.Controls;
-using cn.tordelix.common;
 using FastReport;
 using cn.tordelix.data.ERPSystem;
 using org.in2bits.MyXls;
 using Microsoft.Office.Interop.Excel;
-using cn.tordelix.journal;
 using Rectangle = System.Drawing.Rectangle;
 namespace cn.tordelix.sky
 {
@@ -370,7 +367,7 @@ namespace cn.tordelix.sky
                         // A selected row that cannot be deleted sets b, so the message can say why
                         // nothing was removed.
                         b = true;
-                        dgvBase6["ap_writeoff", i].Value = true;//已产生核销金额不允许删除  记录一个标记为下次保存判断是否删除确定
+                        dgvBase6["IsSelected", i].Value = false;
                     }
                 }
             }

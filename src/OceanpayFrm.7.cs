@@ -38,7 +38,7 @@ namespace cn.tordelix.sky
 
                     for (int i = 0; i < dgvBasepay.Rows.Count; i++)
                     {
-                        if (dgvBasepay["IsSelected", i].Value.ToBoolean())
+                        if (Generic.ToBoolean(dgvBasepay["IsSelected", i].Value))
                         {
                             isSelected = true;
                             DataGridViewRow r = dgvBasepay.Rows[i];
@@ -62,13 +62,13 @@ namespace cn.tordelix.sky
                             // banker's rounding. For example, 12.34 × 6.5 = 80.21 gives 80, and
                             // 100.5 gives 100, not 101. The same rule applies to every 折合(RMB)
                             // value below.
-                            dr["折合(RMB)"] = Math.Round(r.Cells["op_taxsum"].Value.ToDecimal() * r.Cells["op_localtax"].Value.ToDecimal());
+                            dr["折合(RMB)"] = Math.Round(Generic.ToDecimal(r.Cells["op_taxsum"].Value) * Generic.ToDecimal(r.Cells["op_localtax"].Value));
                             dt.Rows.Add(dr);
                         }
                     }
                     for (int i = 0; i < dgvBase6.Rows.Count; i++)
                     {
-                        if (dgvBase6["IsSelected", i].Value.ToBoolean())
+                        if (Generic.ToBoolean(dgvBase6["IsSelected", i].Value))
                         {
                             isSelected = true;
                             DataGridViewRow r = dgvBase6.Rows[i];
@@ -89,7 +89,7 @@ namespace cn.tordelix.sky
                             dr["实收金额"] = r.Cells["ap_writeoff"].Value;
                             dr["换算币种"] = r.Cells["ap_exchangecurrency"].Value;
                             dr["换算汇率"] = r.Cells["ap_exchangetax"].Value;
-                            dr["折合(RMB)"] = Math.Round(r.Cells["ap_taxsum"].Value.ToDecimal() * r.Cells["ap_localtax"].Value.ToDecimal());
+                            dr["折合(RMB)"] = Math.Round(Generic.ToDecimal(r.Cells["ap_taxsum"].Value) * Generic.ToDecimal(r.Cells["ap_localtax"].Value));
                             dt.Rows.Add(dr);
                         }
                     }
@@ -115,7 +115,7 @@ namespace cn.tordelix.sky
                                 // settlement unit equals sb.strunit exactly are taken, with case
                                 // and spaces counted. A null settlement cell makes ToString throw,
                                 // and the catch below handles it.
-                                if (dgvBasepay["IsSelected", i].Value.ToBoolean() && dgvBasepay["op_settle",i].Value.ToString().Equals(sb.strunit))
+                                if (Generic.ToBoolean(dgvBasepay["IsSelected", i].Value) && dgvBasepay["op_settle",i].Value.ToString().Equals(sb.strunit))
                                 {
                                     k++;
                                     DataGridViewRow r = dgvBasepay.Rows[i];
@@ -135,7 +135,7 @@ namespace cn.tordelix.sky
                                     dr["实收金额"] = r.Cells["op_writeoff"].Value;
                                     dr["换算币种"] = r.Cells["op_exchangecurrency"].Value;
                                     dr["换算汇率"] = r.Cells["op_exchangetax"].Value;
-                                    dr["折合(RMB)"] = Math.Round(r.Cells["op_taxsum"].Value.ToDecimal() * r.Cells["op_localtax"].Value.ToDecimal());
+                                    dr["折合(RMB)"] = Math.Round(Generic.ToDecimal(r.Cells["op_taxsum"].Value) * Generic.ToDecimal(r.Cells["op_localtax"].Value));
                                     dt.Rows.Add(dr);
                                 }
                             }
@@ -153,7 +153,7 @@ namespace cn.tordelix.sky
                             for (int i = 0; i < dgvBasepay.Rows.Count; i++)
                             {
 
-                                if (dgvBasepay["IsSelected", i].Value.ToBoolean())
+                                if (Generic.ToBoolean(dgvBasepay["IsSelected", i].Value))
                                 {
                                     k++;
                                     DataGridViewRow r = dgvBasepay.Rows[i];
@@ -173,7 +173,7 @@ namespace cn.tordelix.sky
                                     dr["实收金额"] = r.Cells["op_writeoff"].Value;
                                     dr["换算币种"] = r.Cells["op_exchangecurrency"].Value;
                                     dr["换算汇率"] = r.Cells["op_exchangetax"].Value;
-                                    dr["折合(RMB)"] = Math.Round(r.Cells["op_taxsum"].Value.ToDecimal() * r.Cells["op_localtax"].Value.ToDecimal());
+                                    dr["折合(RMB)"] = Math.Round(Generic.ToDecimal(r.Cells["op_taxsum"].Value) * Generic.ToDecimal(r.Cells["op_localtax"].Value));
                                     dt.Rows.Add(dr);
                                 }
                             }
@@ -270,7 +270,7 @@ namespace cn.tordelix.sky
                     int k = 0;
                     for (int i = 0; i < dgvBase6.Rows.Count; i++)
                     {
-                        if (dgvBase6["IsSelected", i].Value.ToBoolean())
+                        if (Generic.ToBoolean(dgvBase6["IsSelected", i].Value))
                         {
                             k++;
                             DataGridViewRow r = dgvBase6.Rows[i];
@@ -291,7 +291,7 @@ namespace cn.tordelix.sky
                             dr["实收金额"] = r.Cells["ap_writeoff"].Value;
                             dr["换算币种"] = r.Cells["ap_exchangecurrency"].Value;
                             dr["换算汇率"] = r.Cells["ap_exchangetax"].Value;
-                            dr["折合(RMB)"] = Math.Round(r.Cells["ap_taxsum"].Value.ToDecimal() * r.Cells["ap_localtax"].Value.ToDecimal());
+                            dr["折合(RMB)"] = Math.Round(Generic.ToDecimal(r.Cells["ap_taxsum"].Value) * Generic.ToDecimal(r.Cells["ap_localtax"].Value));
                             dt.Rows.Add(dr);
                         }
                     }
@@ -377,7 +377,7 @@ namespace cn.tordelix.sky
             if (dgvBasepay.Columns[e.ColumnIndex].Name.Equals("IsSelected"))
             {
                 dgvBasepay.Columns["IsSelected"].ReadOnly = false;
-                if (dgvBasepay["IsSelected", e.RowIndex].Value.ToBoolean())
+                if (Generic.ToBoolean(dgvBasepay["IsSelected", e.RowIndex].Value))
                 {
                     dgvBasepay["IsSelected", e.RowIndex].Value = false;
                 }
@@ -399,7 +399,7 @@ namespace cn.tordelix.sky
                     if (dgvBase6.Columns[e.ColumnIndex].Name.Equals("IsSelected"))
                     {
                         dgvBase6.Columns["IsSelected"].ReadOnly = false;
-                        if (dgvBase6["IsSelected", e.RowIndex].Value.ToBoolean())
+                        if (Generic.ToBoolean(dgvBase6["IsSelected", e.RowIndex].Value))
                         {
                             dgvBase6["IsSelected", e.RowIndex].Value = false;
                         }
