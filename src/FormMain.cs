@@ -21,6 +21,7 @@ namespace cn.tordelix.sky
             IsMdiContainer = true;
             WindowState = FormWindowState.Maximized;
             menu.Items.Add(menuwork);
+            AddMenu("海运操作", () => new SeatranOperFrm());
             AddMenu("权限设置", () => new StaffAuditFrm());
             AddMenu("客户管理", () => new CustomerManageFrm(0, "0"));
             AddMenu("应收对账", () => new CollectionPayFrm());
