@@ -415,7 +415,8 @@ CREATE VIEW view_oceanoper AS SELECT s.serialnumber, e.e_operater, e.e_operdate,
   e.e_proenglishname, e.e_shippingmark, e.e_bagcount, e.e_bagtype, e.e_roughweight, e.e_volume, b.b_date, b.b_status, b.b_proxy, b.b_proxycontract,
   b.b_proxytel, b.b_proxyfax, t.t_contract, t.t_tel, t.t_loaddate, t.t_loadcontract, t.t_loadtel, c.c_contract, c.c_orderno, c.entrust_customsdate,
   c.c_contracttel, e.reoper, e.reoperdate, s.id, e.e_id, b.b_id, t.t_id, c.c_id, w.etcid, b.b_boatname, b.b_voyageno, b.b_boatcompany,
-  b.b_startboatdate, b.b_arriveportdate, b.b_cutofftime, c.c_writeoff_orderno, w.etcfirm, w.entrywaredate, w.outwaredate
+  b.b_startboatdate, b.b_arriveportdate, b.b_cutofftime, c.c_writeoff_orderno, w.etcfirm, w.entrywaredate, w.outwaredate, e.e_type, e.e_packingtype,
+  b.b_suredate, b.b_sonumber, w.etccontract, w.etctel, w.warehouseno
   FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id LEFT JOIN trd_bookingspace b ON b.b_statelistid = s.id
   LEFT JOIN trd_trailer t ON t.t_statelistid = s.id LEFT JOIN trd_customs c ON c.c_statelistid = s.id LEFT JOIN trd_warehouse w ON w.etcstatelistid = s.id;
 -- gives a sea order (trd_statelist id) a new serial number: the list row, its child rows and the rows keyed by the old serial number

@@ -13,7 +13,7 @@ namespace DevComponents.Editors
     /// <summary>An item of a ComboBoxEx; the box shows its Text.</summary>
     public class ComboItem
     {
-        public string Text { get; set; }
+        public string Text { get; set; } = "";
         public override string ToString() { return Text; }
     }
 
