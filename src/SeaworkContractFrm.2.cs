@@ -450,6 +450,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void setlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = setlist.Text.ToString();
         }
 
@@ -458,11 +459,13 @@ namespace cn.tordelix.sky
         /// </summary>
         private void mdlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = mdlist.Text.ToString();
         }
 
         private void boxlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             // The chosen container type is written into the cell before the price lookup runs, so
             // it stays set even if no quote row is found.
             dgvBase3.CurrentCell.Value = boxlist.Text.ToString();

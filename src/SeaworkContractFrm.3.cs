@@ -23,6 +23,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void curlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = curlist.Text;
             // A rate is looked up only when both the order date and the base currency are known.
             // Otherwise the row's current rate is left as it is.
@@ -259,10 +260,12 @@ namespace cn.tordelix.sky
                 // custname at once.
                 setlist2.ValueMember = "custname";
                 setlist2.DisplayMember = "custname";
+                setlist2.SelectedIndexChanged -= new EventHandler(setlist2_SelectedIndexChanged);
                 setlist2.DataSource = dtst2;
                 setlist2.DropDownStyle = ComboBoxStyle.DropDownList;
                 // Kept hidden until a column 4 cell is clicked in grid 2.
                 setlist2.Visible = false;
+                setlist2.SelectedIndexChanged += new EventHandler(setlist2_SelectedIndexChanged);
                 dgvBase2.Controls.Add(setlist2);
             }
             catch (Exception ep) { }
@@ -272,11 +275,13 @@ namespace cn.tordelix.sky
 
         private void setlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = setlist2.Text;
         }
 
         private void mdlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = mdlist2.Text;
         }
 
@@ -286,6 +291,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void boxlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = boxlist2.Text;
             string fieldname = "";
             if(boxlist2.Text.Equals("20'GP DRY"))
@@ -334,6 +340,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void curlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentCell == null) return;
             dgvBase2.CurrentCell.Value = curlist2.Text;
             if (!"".Equals(this.ordersdate.Text) && !"".Equals(lcur))
             {
