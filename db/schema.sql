@@ -339,10 +339,9 @@ CREATE TABLE trd_trailerlist (tl_id bigint AUTO_INCREMENT PRIMARY KEY, tl_boxtyp
   tl_backman text, tl_backtel text, tl_backdate varchar(50), tl_ctminno text, tl_ctmoutno text, tl_oceanctm text, tl_oceanctmno text, tl_ctmfirm text,
   tl_ctmmethod text, tl_ctmaddr text, tl_ctmman text, tl_ctmtel text, tl_hkctmfirm text, tl_hkctmmethod varchar(50), tl_hkctmaddr text, tl_hkctmman text,
   tl_hkctmtel text, tl_detail text, tl_serialnumber text, tl_packid int);
--- the model writes ectserialnumber; SKYERP-model.cs and SeatranOperFrm.8.cs look rows up by etcserialnumber, so that name mirrors it
 CREATE TABLE trd_warehouse (etcid bigint AUTO_INCREMENT PRIMARY KEY, etcfirm varchar(400), etccontract varchar(400), etctel varchar(400), warehouseno varchar(400),
   entrywaredate varchar(50), outwaredate varchar(50), ectgoodsaddr text, ectstate varchar(50), ectmawb text, ecthawb text, ectdetail text,
-  ectserialnumber varchar(400), etcstatelistid int, etcserialnumber varchar(400) AS (ectserialnumber) VIRTUAL);
+  ectserialnumber varchar(400), etcstatelistid int);
 CREATE TABLE trd_warehouseitem (id bigint AUTO_INCREMENT PRIMARY KEY, warehouseid int, inouttime varchar(50), [inout] varchar(50), goodsname varchar(400), counts varchar(50),
   packtype varchar(50), weight decimal(18,2), volumn decimal(18,2), baddetail text, badcounts int, sccounts int, leaveaddr text, license varchar(400),
   driver varchar(400), detail text);
@@ -357,6 +356,48 @@ INSERT INTO trd_firmdata (firmcurrency) VALUES ('RMB');
 INSERT INTO trd_control (ctr1, ctr2, ctr3, ctr4, ctr5, ctr7, ctr9, ctr10, ctr11) VALUES ('false', 'false', 'false', 'false', 'false', 'false', 'false', 'false', 'false');
 
 -- views and procedures
+-- renames a customer's short name where other tables store it; errors 0 = done, 1 = failed
+DELIMITER //
+CREATE PROCEDURE pro_updatecustname(p_old varchar(200), p_new varchar(200))
+BEGIN
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION SELECT 1 AS errors;
+  UPDATE trd_entrust SET e_unit = p_new WHERE e_unit = p_old;
+  UPDATE trd_airentrust SET a_entrustunit = p_new WHERE a_entrustunit = p_old;
+  UPDATE trd_oceanwork SET entrustunit = p_new WHERE entrustunit = p_old;
+  UPDATE trd_airwork SET entrustunit = p_new WHERE entrustunit = p_old;
+  UPDATE trd_oceanpay SET op_settle = p_new WHERE op_settle = p_old;
+  UPDATE trd_oceanpayable SET ap_settle = p_new WHERE ap_settle = p_old;
+  UPDATE trd_oceanwork_receivepay SET settleunit = p_new WHERE settleunit = p_old;
+  UPDATE trd_airwork_receivepay SET settleunit = p_new WHERE settleunit = p_old;
+  UPDATE trd_haswriteoff SET set_object = p_new WHERE set_object = p_old;
+  UPDATE trd_prepayment_manage SET customer = p_new WHERE customer = p_old;
+  UPDATE trd_oceanquoteprice SET customer = p_new WHERE customer = p_old;
+  UPDATE trd_airquoteprice SET customer = p_new WHERE customer = p_old;
+  SELECT 0 AS errors;
+END //
+DELIMITER ;
+-- receivables (CollectionPayFrm): audit state codes 0/1/2 shown as 未审/已审/拒绝; types 0 = receivable row
+CREATE VIEW view_oceanpay AS SELECT op_id, op_payname, op_paycnname, op_payenname, op_settle, op_settlemethod, op_currency, op_numbers, op_price, op_paysum, op_tax,
+  op_taxsum, op_localtax, op_writeoff, op_payaccount, op_description,
+  CASE op_auditstate WHEN '0' THEN '未审' WHEN '1' THEN '已审' WHEN '2' THEN '拒绝' ELSE op_auditstate END AS op_auditstate,
+  op_accountno, op_packtype, op_boxtype, op_exchangecurrency, op_exchangetax, op_print, op_printtime, op_belongfirm, op_entryperson, op_entrytime, reoper,
+  reoperdate, op_auditer, op_audittime, op_serialnumber, op_types, op_sealno, op_nooff, op_thisoff, op_offtax, op_offcurrency, op_offtaxmoney,
+  op_noofftaxmoney, op_odrno, op_boxno, op_setdate, op_isback, op_spmethod, op_spid, op_iscommission, op_iscomm, op_commid, op_finish, op_stateid
+  FROM trd_oceanpay;
+CREATE VIEW view_oceanpay1 AS SELECT op_id, op_payname, op_paycnname, op_payenname, op_settle, op_settlemethod, op_currency, op_numbers, op_price, op_paysum, op_tax,
+  op_taxsum, op_localtax, op_writeoff, op_payaccount, op_description,
+  CASE op_auditstate WHEN '0' THEN '未审' WHEN '1' THEN '已审' WHEN '2' THEN '拒绝' ELSE op_auditstate END AS op_auditstate,
+  op_accountno, op_packtype, op_boxtype, op_exchangecurrency, op_exchangetax, op_print, op_printtime, op_belongfirm, op_entryperson, op_entrytime, reoper,
+  reoperdate, op_auditer, op_audittime, op_serialnumber, op_types, op_sealno, op_nooff, op_thisoff, op_offtax, op_offcurrency, op_offtaxmoney,
+  op_noofftaxmoney, op_odrno, op_boxno, op_setdate, op_isback, op_spmethod, op_spid, op_iscommission, op_iscomm, op_commid, op_finish, op_stateid, '0' AS types
+  FROM trd_oceanpay;
+-- write-off headers: examine 0/1 shown as 未审/已审
+CREATE VIEW view_haswriteoff AS SELECT id, op_id, CASE examine WHEN '1' THEN '已审' ELSE '未审' END AS examine, payment_order, set_object, currency, payment_date,
+  amount_money, fina_expenses, exch_gains, taxes, tax_total, remarks, handling, payment_type, serial_number, time_modifi, modifier, bank_account, audit,
+  review_time, trans_code FROM trd_haswriteoff;
+-- one row per sea (trd_statelist/trd_entrust) or air (trd_airoperlist/trd_airentrust) shipment: operation date and master/house B/L numbers
+CREATE VIEW view_oceanair AS SELECT s.serialnumber, e.e_operdate, e.e_odrnomb, e.e_odrnohb FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id
+  UNION ALL SELECT a.serialnumber, b.a_operdate, b.a_odrnos, b.a_odrnohb FROM trd_airoperlist a LEFT JOIN trd_airentrust b ON b.airoperid = a.id;
 -- a customer's unwritten-off receivables in local currency less its debt limit (trd_customer.arrearsmoney); >0 = over the limit
 DELIMITER //
 CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))

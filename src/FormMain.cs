@@ -21,7 +21,11 @@ namespace cn.tordelix.sky
             IsMdiContainer = true;
             WindowState = FormWindowState.Maximized;
             menu.Items.Add(menuwork);
+            AddMenu("权限设置", () => new StaffAuditFrm());
+            AddMenu("客户管理", () => new CustomerManageFrm(0, "0"));
+            AddMenu("应收对账", () => new CollectionPayFrm());
             AddMenu("海运合同", () => new SeaworkContractFrm());
+            AddMenu("空运合同", () => new AirworkContractFrm());
             menu.Items.Add(new ToolStripMenuItem("打印", null, print_Click));
             menu.Items.Add(new ToolStripMenuItem("退出", null, delegate { Close(); }));
             MainMenuStrip = menu;

@@ -41,5 +41,49 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class DataGridViewX : DataGridView { }
+    /// <summary>
+    /// A DataGridView; as in .NET (Mono's grid misses them): removing a row of a grid bound to a list
+    /// removes the list item, and a column added to (or moved in) the bound DataTable shows up as a grid column.
+    /// </summary>
+    public class DataGridViewX : DataGridView
+    {
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            System.Data.DataTable t = DataSource as System.Data.DataTable;
+            if (t == null || t.ExtendedProperties.Contains(this)) return;
+            t.ExtendedProperties[this] = true;
+            t.Columns.CollectionChanged += delegate (object s, System.ComponentModel.CollectionChangeEventArgs a)
+            {
+                bool same = DataSource != t;
+                for (int i = 0; !same && i < t.Columns.Count; i++)
+                    if (!Columns.Contains(t.Columns[i].ColumnName) || Columns[t.Columns[i].ColumnName].Index != i) { DataSource = null; DataSource = t; same = true; }
+            };
+        }
+
+        protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
+
+        /// <summary>As in WinForms, where a cell set to the value it holds raises nothing: a cell's CellValueChanged is not raised again from its own handlers (Mono would recurse).</summary>
+        readonly System.Collections.Generic.HashSet<System.Drawing.Point> changing = new System.Collections.Generic.HashSet<System.Drawing.Point>();
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            System.Drawing.Point p = new System.Drawing.Point(e.ColumnIndex, e.RowIndex);
+            if (!changing.Add(p)) return;
+            try { base.OnCellValueChanged(e); } finally { changing.Remove(p); }
+        }
+
+        /// <summary>As in WinForms: removing a row of a grid bound to a list removes the list item (Mono drops only the grid row).</summary>
+        class RowCollection : DataGridViewRowCollection
+        {
+            bool removing;
+            public RowCollection(DataGridView grid) : base(grid) { }
+            public override void RemoveAt(int index)
+            {
+                CurrencyManager cm = DataGridView.DataSource == null ? null : DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember] as CurrencyManager;
+                if (removing || cm == null || !(cm.List is System.ComponentModel.IBindingList)) { base.RemoveAt(index); return; }
+                removing = true;
+                try { cm.RemoveAt(index); } finally { removing = false; }
+            }
+        }
+    }
 }
