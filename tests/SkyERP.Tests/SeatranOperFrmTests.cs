@@ -197,6 +197,7 @@ namespace SkyERP.Tests
                 Assert.Equal("客户A", Db.Scalar("select e_unit from trd_entrust where e_serialnumber='C1'"));
                 DataGridView g = C<DataGridView>(f, "dgvBase1");
                 g.CurrentRow.Cells["e_operstatus"].Value = "已完成";
+                C<Control>(f, "e_operstatus").Text = "已完成";
                 LoginTests.Click(f, "btnreos_Click");
                 Assert.Equal("正操作", g.CurrentRow.Cells["e_operstatus"].Value);
                 f.Dispose();
