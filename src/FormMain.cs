@@ -19,6 +19,7 @@ namespace cn.tordelix.sky
         {
             Text = "FMS 货代物流管理系统 - " + (user == null ? "" : user.staffcnname);
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1280, 900);
             WindowState = FormWindowState.Maximized;
             menu.Items.Add(menuwork);
             AddMenu("空运操作", () => new AirtranOperFrm());

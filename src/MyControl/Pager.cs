@@ -16,7 +16,7 @@ namespace cn.tordelix.sky.MyControl
 		public int NMax { get; set; }
 		public int SortType { get; set; }
 		public BindingSource bindingSource = new BindingSource();
-		public BindingNavigator bindingNavigator = new BindingNavigator(true);
+		public BindingNavigator bindingNavigator = new BindingNavigator(false);
 		public event EventPagingHandler EventPaging;
 		private ToolStripButton btnFirst = new ToolStripButton("首页"), btnPrev = new ToolStripButton("上一页"),
 			btnNext = new ToolStripButton("下一页"), btnLast = new ToolStripButton("末页");
