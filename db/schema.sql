@@ -407,3 +407,88 @@ CREATE VIEW view_oceanpayable AS SELECT ap_id, ap_payname, ap_paycnname, ap_paye
   ap_offtaxmoney, ap_noofftaxmoney, ap_odrno, ap_boxno, ap_isback, ap_spmethod, ap_spid, ap_iscommission, ap_iscomm, ap_commid, ap_finish, ap_stateid
   FROM trd_oceanpayable;
 CREATE VIEW view_oceanpayable1 AS SELECT *, '1' AS types FROM view_oceanpayable;
+-- a customer's unwritten-off receivables in local currency less its debt limit (trd_customer.arrearsmoney); >0 = over the limit
+DELIMITER //
+CREATE PROCEDURE pro_islimitodr(strwhere varchar(100))
+BEGIN
+  SELECT IFNULL((SELECT SUM(IFNULL(op_nooff, 0) * IFNULL(op_localtax, 1)) FROM trd_oceanpay WHERE op_settle = strwhere), 0)
+    - IFNULL((SELECT MAX(arrearsmoney) FROM trd_customer WHERE custname = strwhere), 0) AS totalall;
+END //
+DELIMITER ;
+-- air jobs (AirtranOperFrm list): trd_airoperlist with its entrust, booking, trucking, customs and warehouse columns
+CREATE VIEW view_airoper AS SELECT o.id, o.serialnumber, a.reoper, a.reoperdate, a.a_id, a.a_operater, a.a_operdate, a.a_operstatus, a.a_entrustunit, a.a_business,
+  a.a_recstate, a.a_paystate, a.a_loadingport, a.a_transhipmentport, a.a_destinationport, a.a_odrnos, a.a_odrnohb, a.a_detail, a.a_consignor, a.a_consignee,
+  a.a_notifyman, a.a_proname, a.a_shippingmark, a.a_destination, b.ab_id, b.ab_state, b.ab_airline, b.ab_flight, b.ab_proxy, b.ab_transport, b.ab_date,
+  b.ab_writeoffdate, b.ab_flydate, b.ab_arrivedate, b.ab_detail1, b.ab_transport2, b.ab_changeairline, b.ab_changeflight, b.ab_flyport, b.ab_changeflydate,
+  b.ab_arrivedate2, c.ac_id, c.ac_landstate, c.ac_landfleet, c.ac_loadaddress, c.ac_loadcontract, c.ac_loadtel, c.ac_loadtime, c.ac_preloadtime, c.ac_landdetail,
+  t.c_id, t.c_state, t.c_broker, t.c_orderno, t.c_type, t.c_method, t.c_date, t.c_writeoff_orderno, w.etcid, w.etcfirm, w.etcentrydate, w.etcoutdate, w.etcstate,
+  w.etcnumber, w.etcdetail
+  FROM trd_airoperlist o LEFT JOIN trd_airentrust a ON a.airoperid = o.id LEFT JOIN trd_airbooking b ON b.airoperid = o.id
+  LEFT JOIN trd_aircar c ON c.airoperid = o.id LEFT JOIN trd_airtran t ON t.airoperid = o.id LEFT JOIN trd_airetc w ON w.airoperid = o.id;
+-- an air job's serial number changes: the job (sid) and every record filed under its old number take the new one
+DELIMITER //
+CREATE PROCEDURE pro_updateserial2(sid int, serial varchar(100))
+BEGIN
+  DECLARE old varchar(400);
+  SELECT serialnumber INTO old FROM trd_airoperlist WHERE id = sid;
+  IF old IS NOT NULL AND old <> serial THEN
+    UPDATE trd_airoperlist SET serialnumber = serial WHERE id = sid;
+    UPDATE trd_airentrust SET a_serialnumber = serial WHERE a_serialnumber = old;
+    UPDATE trd_airpacklist SET box_serialnumber = serial WHERE box_serialnumber = old;
+    UPDATE trd_airbooking SET ab_serialnumber = serial WHERE ab_serialnumber = old;
+    UPDATE trd_aircar SET ac_serialnumber = serial WHERE ac_serialnumber = old;
+    UPDATE trd_aircardesc SET tl_serialnumber = serial WHERE tl_serialnumber = old;
+    UPDATE trd_airtran SET c_serialno = serial WHERE c_serialno = old;
+    UPDATE trd_airetc SET etcserialnumber = serial WHERE etcserialnumber = old;
+    UPDATE trd_airaskorder SET odr_serialnumber = serial WHERE odr_serialnumber = old;
+    UPDATE trd_files SET f_serialnumber = serial WHERE f_serialnumber = old;
+    UPDATE trd_oceanpay SET op_serialnumber = serial WHERE op_serialnumber = old;
+    UPDATE trd_oceanpayable SET ap_serialnumber = serial WHERE ap_serialnumber = old;
+  END IF;
+END //
+DELIMITER ;
+-- sea operations list (SeatranOperFrm): one row per trd_statelist with its entrust, booking, trucking, customs and warehouse columns;
+-- serialnumber first: the form moves the current cell to column 1 (after the IsSelected column it adds)
+CREATE VIEW view_oceanoper AS SELECT s.serialnumber, e.e_operater, e.e_operdate, e.e_operstatus, e.e_unit, e.e_custoddnumber, e.e_odrnomb, e.e_odrnohb,
+  e.e_boxno, e.e_sno, e.e_totalboxcount, e.e_business, t.t_state, c.c_state, e.e_recstate, e.e_paystate, e.e_loadingport, e.e_transhipmentport,
+  e.e_destinationport, e.e_destination, e.e_contract, e.e_tel, e.e_fax, t.t_firm, t.t_loadaddress, c.c_broker, e.e_detail, e.e_isopenballot,
+  e.e_invoiceno, e.e_sealno, e.e_businesstype, e.e_dept, e.e_consignor, e.e_consignee, e.e_notifyman, e.e_distportproxy, e.e_proname,
+  e.e_proenglishname, e.e_shippingmark, e.e_bagcount, e.e_bagtype, e.e_roughweight, e.e_volume, b.b_date, b.b_status, b.b_proxy, b.b_proxycontract,
+  b.b_proxytel, b.b_proxyfax, t.t_contract, t.t_tel, t.t_loaddate, t.t_loadcontract, t.t_loadtel, c.c_contract, c.c_orderno, c.entrust_customsdate,
+  c.c_contracttel, e.reoper, e.reoperdate, s.id, e.e_id, b.b_id, t.t_id, c.c_id, w.etcid, b.b_boatname, b.b_voyageno, b.b_boatcompany,
+  b.b_startboatdate, b.b_arriveportdate, b.b_cutofftime, c.c_writeoff_orderno, w.etcfirm, w.entrywaredate, w.outwaredate, e.e_type, e.e_packingtype,
+  b.b_suredate, b.b_sonumber, w.etccontract, w.etctel, w.warehouseno
+  FROM trd_statelist s LEFT JOIN trd_entrust e ON e.e_statelistid = s.id LEFT JOIN trd_bookingspace b ON b.b_statelistid = s.id
+  LEFT JOIN trd_trailer t ON t.t_statelistid = s.id LEFT JOIN trd_customs c ON c.c_statelistid = s.id LEFT JOIN trd_warehouse w ON w.etcstatelistid = s.id;
+-- gives a sea order (trd_statelist id) a new serial number: the list row, its child rows and the rows keyed by the old serial number
+DELIMITER //
+CREATE PROCEDURE pro_updateserial(p_sid int, p_serial varchar(100))
+BEGIN
+  DECLARE v_old varchar(400);
+  SELECT serialnumber INTO v_old FROM trd_statelist WHERE id = p_sid;
+  UPDATE trd_statelist SET serialnumber = p_serial WHERE id = p_sid;
+  UPDATE trd_entrust SET e_serialnumber = p_serial WHERE e_statelistid = p_sid;
+  UPDATE trd_bookingspace SET b_serialnumber = p_serial WHERE b_statelistid = p_sid;
+  UPDATE trd_trailer SET t_serialnumber = p_serial WHERE t_statelistid = p_sid;
+  UPDATE trd_customs SET c_serialnumber = p_serial WHERE c_statelistid = p_sid;
+  UPDATE trd_warehouse SET ectserialnumber = p_serial WHERE etcstatelistid = p_sid;
+  UPDATE trd_packingtype_cl SET cl_serialnumber = p_serial WHERE cl_serialnumber = v_old;
+  UPDATE trd_trailerlist SET tl_serialnumber = p_serial WHERE tl_serialnumber = v_old;
+  UPDATE trd_askorder SET a_serialnumber = p_serial WHERE a_serialnumber = v_old;
+  UPDATE trd_goodsend SET s_serialnumber = p_serial WHERE s_serialnumber = v_old;
+  UPDATE trd_zipinbox SET z_serialnumber = p_serial WHERE z_serialnumber = v_old;
+  UPDATE trd_files SET f_serialnumber = p_serial WHERE f_serialnumber = v_old;
+  UPDATE trd_oceanpay SET op_serialnumber = p_serial WHERE op_serialnumber = v_old;
+  UPDATE trd_oceanpayable SET ap_serialnumber = p_serial WHERE ap_serialnumber = v_old;
+END //
+DELIMITER ;
+-- sea charges print template (OceanpayFrm.dtprint): no rows, only the columns the bill fills: charge lines (AR/AP), header fields on row 0
+CREATE VIEW view_rp_opay AS SELECT '' AS [收付类型], '' AS [费用简称], '' AS [费用名称], '' AS [费用英文名称], '' AS [结算单位], '' AS [币种], 0.0 AS [数量], 0.0 AS [单价],
+  0.0 AS [应收金额], '' AS [税率], 0.0 AS [含税金额], 0.0 AS [本位币汇率], 0.0 AS [实收金额], '' AS [换算币种], 0.0 AS [换算汇率], 0.0 AS [折合(RMB)], '' AS [帐号1], '' AS [户名1],
+  '' AS [开户行全称1], '' AS [帐号2], '' AS [户名2], '' AS [开户行全称2], '' AS [帐号3], '' AS [户名3], '' AS [开户行全称3], '' AS [公司简称], '' AS [公司全称], '' AS [公司代码],
+  '' AS [公司英文名称], '' AS [公司电话], '' AS [公司传真], '' AS [公司地址], '' AS [公司英文地址], '' AS [公司Email], '' AS [本分公司成立日期], '' AS [公司网址], '' AS [本位币], '' AS [提单号],
+  '' AS [提单毛重KGS], '' AS [提单体积CBM], '' AS [提单包装件数], '' AS [提单包装类型], '' AS [提单备注], '' AS [提单货物英文名], '' AS [提单唛头], '' AS [提单收货地址], '' AS [提单运费支付地],
+  '' AS [提单正本张数], '' AS [提单签单日期], '' AS [提单箱量], '' AS [提单货量描述], '' AS [提单船名], '' AS [提单航次], '' AS [流水号], '' AS [业务员], '' AS [委托单位], '' AS [离港日期],
+  '' AS [到港日期], '' AS [起运港], '' AS [目的港], '' AS [操作日期], '' AS [船名], '' AS [航次], '' AS [船公司], '' AS [拖车公司], '' AS [装货日期], '' AS [装货地址], '' AS [委托报关日期],
+  '' AS [报关行], '' AS [核销单号], '' AS [仓储公司], '' AS [进仓日期], '' AS [箱号], '' AS [毛重], '' AS [体积], '' AS [合计箱量], '' AS [订舱单号], '' AS [订舱日期], '' AS [委托备注],
+  '' AS [委托联系人], '' AS [委托联系电话], '' AS [委托联系传真], '' AS [截关日期], '' AS [操作员], '' AS [订舱代理], '' AS [发货人], '' AS [收货人], '' AS [目的港代理], '' AS [部门] FROM trd_control WHERE 1=0;

@@ -19,12 +19,17 @@ namespace cn.tordelix.sky
         {
             Text = "FMS 货代物流管理系统 - " + (user == null ? "" : user.staffcnname);
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1280, 900);
             WindowState = FormWindowState.Maximized;
             menu.Items.Add(menuwork);
             AddMenu("应付对账", () => new CollectionPayAuditFrm());
+            AddMenu("空运操作", () => new AirtranOperFrm());
+            AddMenu("海运操作", () => new SeatranOperFrm());
             AddMenu("权限设置", () => new StaffAuditFrm());
             AddMenu("客户管理", () => new CustomerManageFrm(0, "0"));
             AddMenu("应收对账", () => new CollectionPayFrm());
+            AddMenu("海运合同", () => new SeaworkContractFrm());
+            AddMenu("空运合同", () => new AirworkContractFrm());
             menu.Items.Add(new ToolStripMenuItem("打印", null, print_Click));
             menu.Items.Add(new ToolStripMenuItem("退出", null, delegate { Close(); }));
             MainMenuStrip = menu;

@@ -420,7 +420,7 @@ namespace cn.tordelix.sky
                         // 650.00 with basecount 100 gives 6.50.
                         string str_taxselect = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@change and "
                                 + "@orderdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)" +
-                                " from trd_tax where oldcurrency=@change and sucurrency=@lcur and @orderdate<=enddate) " +
+                                " from trd_tax where oldcurrency=@lcur and sucurrency=@change and @orderdate<=enddate) " +
                                 " when (select count(*) from trd_tax where oldcurrency=@change and sucurrency=@lcur and @orderdate<=enddate)>0 " +
                                 " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount) " +
                                 " from trd_tax where oldcurrency=@change and sucurrency=@lcur and @orderdate<=enddate) else -1.00 end as tax ";
@@ -450,6 +450,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void setlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = setlist.Text.ToString();
         }
 
@@ -458,11 +459,13 @@ namespace cn.tordelix.sky
         /// </summary>
         private void mdlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             dgvBase3.CurrentCell.Value = mdlist.Text.ToString();
         }
 
         private void boxlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase3.CurrentCell == null) return;
             // The chosen container type is written into the cell before the price lookup runs, so
             // it stays set even if no quote row is found.
             dgvBase3.CurrentCell.Value = boxlist.Text.ToString();

@@ -13,7 +13,7 @@ namespace DevComponents.Editors
     /// <summary>An item of a ComboBoxEx; the box shows its Text.</summary>
     public class ComboItem
     {
-        public string Text { get; set; }
+        public string Text { get; set; } = "";
         public override string ToString() { return Text; }
     }
 
@@ -47,8 +47,10 @@ namespace DevComponents.Editors.DateTimeAdv
     /// A date picker that can be empty: Text is "" when no date is set, otherwise the date in Format/CustomFormat.
     /// Setting Text parses it ("" or an unreadable value empties it). Delete clears it when the calendar shows its clear button.
     /// </summary>
-    public class DateTimeInput : DateTimePicker, VisualControlBase
+    public class DateTimeInput : DateTimePicker, VisualControlBase, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
         bool empty = true;
         eDateTimePickerFormat format;
         string customFormat = "", shown = "";

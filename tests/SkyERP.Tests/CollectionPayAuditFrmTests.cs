@@ -16,7 +16,7 @@ namespace SkyERP.Tests
         public CollectionPayAuditFrmTests()
         {
             Db.Clean("trd_oceanpay", "trd_oceanpayable", "trd_haswriteoff", "trd_haswriteoff_list", "trd_prepayment", "trd_currency", "trd_tax", "trd_worknumber",
-                "trd_banknumber_manage", "trd_statelist", "trd_entrust", "trd_log");
+                "trd_banknumber_manage", "trd_statelist", "trd_entrust", "trd_bookingspace", "trd_airoperlist", "trd_airtran", "trd_log");
             SqlHelper.ExecuteNonQuery("insert into trd_currency(currencyNo) values('RMB'),('USD')");
         }
 
@@ -131,6 +131,33 @@ namespace SkyERP.Tests
                 Click(f, "btnrefuse_Click");
                 Assert.Equal("2", Db.Scalar("select ap_auditstate from trd_oceanpayable where ap_id=" + a1));
                 Assert.Contains("操作成功!", m.All);
+            }
+        }
+
+        // choices 0/1 look at sea jobs, 2-8 at air jobs; "前 0" keeps the jobs dated today
+        [Fact]
+        public void DateChoicesFindSeaAndAirJobsDatedFromToday()
+        {
+            string today = DateTime.Now.ToString("yyyy-MM-dd");
+            Payable("甲公司", "0", 10, "S1");
+            Payable("甲公司", "0", 20, "A1");
+            Payable("甲公司", "0", 30, "N1");
+            SqlHelper.ExecuteNonQuery("insert into trd_statelist(serialnumber) values('S1')");
+            SqlHelper.ExecuteNonQuery("insert into trd_bookingspace(b_statelistid,b_startboatdate) select max(id),'" + today + "' from trd_statelist");
+            SqlHelper.ExecuteNonQuery("insert into trd_airoperlist(serialnumber) values('A1')");
+            SqlHelper.ExecuteNonQuery("insert into trd_airtran(airoperid,c_date) select max(id),'" + today + "' from trd_airoperlist");
+            using (CollectionPayAuditFrm f = Open(""))
+            {
+                DgvBase g = Grid(f, "dgvBase2");
+                Assert.Equal(3, g.RowCount);
+                ((ComboBox)Get(f, "cbfb")).SelectedIndex = 0;
+                ((Control)Get(f, "txtdate")).Text = "0";
+                ((ComboBox)Get(f, "cbdate")).SelectedIndex = 0;
+                Assert.Equal("S1", g["ap_serialnumber", 0].Value);
+                Assert.Equal(1, g.RowCount);
+                ((ComboBox)Get(f, "cbdate")).SelectedIndex = 8;
+                Assert.Equal("A1", g["ap_serialnumber", 0].Value);
+                Assert.Equal(1, g.RowCount);
             }
         }
 
