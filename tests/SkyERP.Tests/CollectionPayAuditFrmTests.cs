@@ -178,6 +178,7 @@ namespace SkyERP.Tests
                 Assert.Equal(1400m, Generic.ToDecimal(g["ap_offtaxmoney", 0].Value));
                 ((Control)Get(f, "op_payaccount")).Text = "622";
                 Tick(g, 0);
+                Assert.Equal("S1", f.dtprint().Rows[0]["流水号"]);
                 Click(f, "buttonX9_Click");
                 Assert.Equal("费用核销成功", m.All);
                 DataTable h = SqlHelper.DB_Select("select * from trd_haswriteoff");
