@@ -124,6 +124,14 @@ namespace SkyERP.Tests
                 MenuStrip menu = f.MainMenuStrip;
                 Assert.Equal("业务", menu.Items[0].Text);
                 Assert.Equal("打印", menu.Items[1].Text);
+                string opened = "";
+                using (new Modal())
+                    foreach (ToolStripItem item in ((ToolStripMenuItem)menu.Items[0]).DropDownItems)
+                    {
+                        item.PerformClick();
+                        opened += f.ActiveMdiChild.GetType().Name + ",";
+                    }
+                Assert.Equal("SeatranOperFrm,AirtranOperFrm,SeaworkContractFrm,AirworkContractFrm,CollectionPayFrm,CollectionPayAuditFrm,CustomerManageFrm,StaffAuditFrm,", opened);
             }
         }
     }
