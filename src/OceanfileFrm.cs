@@ -13,17 +13,17 @@ using cn.tordelix.data.sky;
 namespace cn.tordelix.sky
 {
     /// <summary>
-    /// 海运文件：一票的trd_files（取件、寄出、退回、返还及附件），嵌在SeatranOperFrm的文件页；增、改、删直接提交
+    /// 海运文件：一票的trd_files（取件、寄出、退回、返还及附件），嵌在SeatranOperFrm的文件页；增、改、删直接提交。空运文件（AirfileFrm）由此派生
     /// </summary>
     public class OceanfileFrm : FormBase
     {
         private int id = 0;
         private string serialnumber = "";
-        private DataGridViewX dgvfile;
+        protected DataGridViewX dgvfile;
         private Button btnadd, btnedit, btndel, btnfile;
         private readonly Dictionary<string, Control> box = new Dictionary<string, Control>();
         // 字段名与标题，按trd_files的属性顺序；is开头的是“是/否”；annexfile录入本地文件，保存时上传后存服务器返回的文件名
-        private static readonly string[][] fields = {
+        private readonly string[][] fields = {
             new[] { "fileno", "文件编号" }, new[] { "filetype", "文件类型" }, new[] { "filetitle", "文件标题" }, new[] { "isfetch", "是否取件" },
             new[] { "fetchdate", "取件日期" }, new[] { "fetchcust", "取件单位" }, new[] { "issend", "是否寄出" }, new[] { "senddate", "寄出日期" },
             new[] { "sendcust", "寄件单位" }, new[] { "isback", "是否退回" }, new[] { "backdate", "退回日期" }, new[] { "backnumber", "退回单号" },
@@ -31,8 +31,17 @@ namespace cn.tordelix.sky
             new[] { "returnnumber", "返还单号" }, new[] { "reoper", "经办人" }, new[] { "reoperdate", "经办日期" }, new[] { "types", "类别" },
             new[] { "detail", "备注" }, new[] { "annexfile", "附件" } };
 
-        public OceanfileFrm(int id, string serialnumber)
+        private readonly object[] choices;
+
+        public OceanfileFrm(int id, string serialnumber) : this(id, serialnumber, "类别", "备注") { }
+
+        /// <param name="types">“类别”的标题；choices非空时它是这几项的下拉框</param>
+        /// <param name="detail">“备注”的标题</param>
+        protected OceanfileFrm(int id, string serialnumber, string types, string detail, params object[] choices)
         {
+            fields[19][1] = types;
+            fields[20][1] = detail;
+            this.choices = choices;
             this.id = id;
             this.serialnumber = serialnumber;
             InitializeComponent();
@@ -54,10 +63,11 @@ namespace cn.tordelix.sky
                 label.TextAlign = ContentAlignment.MiddleRight;
                 label.SetBounds(5 + i % 3 * 310, 10 + i / 3 * 28, 110, 21);
                 Control c = new TextBox();
-                if (fields[i][0].StartsWith("is"))
+                bool types = fields[i][0] == "types" && choices.Length > 0;
+                if (fields[i][0].StartsWith("is") || types)
                 {
                     ComboBox cb = new ComboBox();
-                    cb.Items.AddRange(new object[] { "是", "否" });
+                    cb.Items.AddRange(types ? choices : new object[] { "是", "否" });
                     c = cb;
                 }
                 c.Name = fields[i][0];
@@ -131,7 +141,7 @@ namespace cn.tordelix.sky
             return file;
         }
 
-        private void btnadd_Click(object sender, EventArgs e)
+        protected void btnadd_Click(object sender, EventArgs e)
         {
             try
             {
@@ -143,7 +153,7 @@ namespace cn.tordelix.sky
             }
         }
 
-        private void btnedit_Click(object sender, EventArgs e)
+        protected void btnedit_Click(object sender, EventArgs e)
         {
             if (null == dgvfile.CurrentRow)
             {
@@ -162,7 +172,7 @@ namespace cn.tordelix.sky
             }
         }
 
-        private void btndel_Click(object sender, EventArgs e)
+        protected void btndel_Click(object sender, EventArgs e)
         {
             if (dgvfile.SelectedRows.Count == 0)
             {
