@@ -100,7 +100,8 @@ namespace cn.tordelix.sky
 
         private void dgvBasepay_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (boolleave && dgvBasepay.Rows.Count > 0)
+            // the stamp columns themselves raise this event again (Mono raises it even for an unchanged value)
+            if (boolleave && dgvBasepay.Rows.Count > 0 && !dgvBasepay.Columns[e.ColumnIndex].Name.StartsWith("reoper"))
             {
                 dgvBasepay["reoper", e.RowIndex].Value = FormMain.user.staffname;
                 dgvBasepay["reoperdate", e.RowIndex].Value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -109,7 +110,8 @@ namespace cn.tordelix.sky
 
         private void dgvBase6_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (boolleave && dgvBase6.Rows.Count > 0)
+            // the stamp columns themselves raise this event again (Mono raises it even for an unchanged value)
+            if (boolleave && dgvBase6.Rows.Count > 0 && !dgvBase6.Columns[e.ColumnIndex].Name.StartsWith("reoper"))
             {
                 dgvBase6["reoper", e.RowIndex].Value = FormMain.user.staffname;
                 dgvBase6["reoperdate", e.RowIndex].Value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
