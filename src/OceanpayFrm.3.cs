@@ -440,6 +440,7 @@ namespace cn.tordelix.sky
         }
         private void paylist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBasepay.CurrentCell == null) return;
             // This relies on CurrentCell being set whenever rows exist. SelectedIndex indexes dtpn
             // directly, so the list items must be in the same order as dtpn.
             if (this.dgvBasepay.Rows.Count > 0)
@@ -580,6 +581,7 @@ namespace cn.tordelix.sky
         }
         private void setlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBasepay.CurrentCell == null) return;
             this.dgvBasepay.CurrentCell.Value = this.setlist.Text;
             // SelectedIndex is used as a row index into dtst, so the list must mirror dtst's
             // order.
@@ -588,14 +590,17 @@ namespace cn.tordelix.sky
         }
         private void mdlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBasepay.CurrentCell == null) return;
             this.dgvBasepay.CurrentCell.Value = this.mdlist.Text;
         }
         private void boxlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBasepay.CurrentCell == null) return;
             this.dgvBasepay.CurrentCell.Value = this.boxlist.Text;
         }
         private void packlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBasepay.CurrentCell == null) return;
             this.dgvBasepay.CurrentCell.Value = this.packlist.Text;
             int i = this.packlist.SelectedIndex;
             // The packaging list indexes dtpt positionally. The cell gets the English name rather

@@ -13,6 +13,7 @@ namespace cn.tordelix.sky
     {
         private void curlist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBasepay.CurrentCell == null) return;
             if (dgvBasepay.Rows.Count > 0)
             {
                 dgvBasepay.CurrentCell.Value = curlist.Text;
@@ -215,6 +216,7 @@ namespace cn.tordelix.sky
 
         private void aslist_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase6.CurrentCell == null) return;
             dgvBase6["ap_settle", dgvBase6.CurrentRow.Index].Value = aslist.Text;
 
         }
@@ -222,17 +224,20 @@ namespace cn.tordelix.sky
 
         private void mdlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase6.CurrentCell == null) return;
            dgvBase6.CurrentCell.Value = mdlist2.Text;
             
         }
 
         private void boxlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase6.CurrentCell == null) return;
             dgvBase6.CurrentCell.Value = boxlist2.Text;
         }
 
         private void packlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase6.CurrentCell == null) return;
             dgvBase6.CurrentCell.Value = packlist2.Text;
             int intc = packlist2.SelectedIndex;
             // This relies on packlist2 items being in the same order as dtpt2 rows. ap_packtype
@@ -242,6 +247,7 @@ namespace cn.tordelix.sky
 
         private void curlist2_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (dgvBase6.CurrentCell == null) return;
             if (dgvBase6.Rows.Count > 0)
             {
                 dgvBase6.CurrentCell.Value = curlist2.Text;

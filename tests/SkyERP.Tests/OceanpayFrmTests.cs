@@ -20,6 +20,9 @@ namespace SkyERP.Tests
                 "trd_oceanquote_otherpay", "trd_oceanquoteprice", "trd_oceanwork_receivepay", "trd_askorder", "trd_banknumber_manage",
                 "trd_customer", "trd_basecodedata", "trd_box_typesize", "trd_bags");
             SqlHelper.ExecuteNonQuery("insert into trd_entrust(e_serialnumber,e_statelistid,e_recstate,e_paystate) values('SN1',5,'已完成','未完成')");
+            // the pick lists bind these before the grids have a current cell
+            SqlHelper.ExecuteNonQuery("insert into trd_customer(custname) values('CUST')");
+            SqlHelper.ExecuteNonQuery("insert into trd_bags(englishname) values('CTNS')");
         }
 
         // SeatranOperFrm.6.cs creates the tab this way; Show runs Load (settitle)
