@@ -40,7 +40,7 @@ fi
 
 if ! xdpyinfo -display "$DISPLAY" >/dev/null 2>&1 && ! pgrep -f "Xvfb $DISPLAY" >/dev/null; then
   Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
-  sleep 1
+  for i in $(seq 1 20); do [ -S "/tmp/.X11-unix/X${DISPLAY#:}" ] && break; sleep 0.5; done
 fi
 
 # Upload receiver for document attachments (SERVER_URL in App.config), see stubs/fileserver.
