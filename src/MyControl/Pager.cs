@@ -44,6 +44,8 @@ namespace cn.tordelix.sky.MyControl
 		public void Bind()
 		{
 			if (PageCurrent < 1) PageCurrent = 1;
+			// the new page may hold fewer rows than the old position (Mono's grid doesn't clamp it)
+			if (bindingSource.Count > 0) bindingSource.Position = 0;
 			if (EventPaging != null)
 				NMax = EventPaging(new EventPagingArg(PageCurrent));
 			PageCount = PageSize > 0 ? (NMax + PageSize - 1) / PageSize : 0;

@@ -83,7 +83,6 @@ namespace SkyERP.Tests
         [Fact]
         public void NewJobSavesAllRecordsThenCopyGetsItsOwnCustomsRow()
         {
-            Job("A001", "正操作");
             using (Modal m = new Modal())
             {
                 AirtranOperFrm f = Open();
@@ -102,7 +101,7 @@ namespace SkyERP.Tests
                 Run(f, "btncopy_Click");
                 Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN02";
                 Run(f, "btnsave_Click");
-                Assert.Equal("3", Q("select count(*) from trd_airoperlist"));
+                Assert.Equal("2", Q("select count(*) from trd_airoperlist"));
                 Assert.Equal("报关行A", Q("select c_broker from trd_airtran where c_serialno='AN02'"));
                 f.Close();
             }

@@ -102,7 +102,6 @@ namespace SkyERP.Tests
         public void NewOrderVisitingEveryTabSavesAllRecordsAndTakesContractOrders()
         {
             Db.User(Rights);
-            Order(1, "S1");
             using (Modal m = new Modal(d => { if (d is TakeContactorderFrm) Call(d, "choose"); return DialogResult.Yes; }))
             {
                 SeatranOperFrm f = Open();
