@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using cn.tordelix.data.ERPSystem;
@@ -115,9 +117,11 @@ namespace SkyERP.Tests
         }
 
         [Fact]
-        public void MainWindowOpensWithMenu()
+        public void MainWindowOpensWithMenuAndPrintsTheActiveForm()
         {
-            Db.User();
+            Db.User("E_F6_9");
+            Db.Clean("trd_oceanwork");
+            Db.Scalar("insert into trd_oceanwork(contractno,dealstate,auditstate,reoper) values('W1','未处理','未审核','tester')");
             using (FormMain f = new FormMain())
             {
                 f.Show();
@@ -132,6 +136,16 @@ namespace SkyERP.Tests
                         opened += f.ActiveMdiChild.GetType().Name + ",";
                     }
                 Assert.Equal("SeatranOperFrm,AirtranOperFrm,SeaworkContractFrm,AirworkContractFrm,CollectionPayFrm,CollectionPayAuditFrm,CustomerManageFrm,StaffAuditFrm,", opened);
+
+                foreach (Form c in f.MdiChildren)
+                    if (!(c is SeaworkContractFrm)) c.Close();
+                Form sea = f.ActiveMdiChild;
+                ((DataGridView)Get(sea, "dgvBase1"))["IsSelected", 0].Value = true;
+                menu.Items.Cast<ToolStripItem>().First(i => i.Text == "打印").PerformClick();
+                Form preview = Application.OpenForms.Cast<Form>().Last(o => o.Controls.Count == 1 && o.Controls[0] is TabControl);
+                DataGridView rows = (DataGridView)((TabControl)preview.Controls[0]).TabPages[0].Controls[0];
+                Assert.Equal("W1", Assert.Single(((DataTable)rows.DataSource).Rows.Cast<DataRow>())["业务单号"]);
+                preview.Close();
             }
         }
     }
