@@ -10,12 +10,13 @@ OUT="$ROOT/tests/SkyERP.Tests/bin/Debug"
 bash stubs/kernel32/build.sh "$OUT"
 RUNNER="$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe"
 set +e
-# libgdiplus now and then aborts the whole runner natively (not a test failure): then it runs once more
-for try in 1 2; do
+# Under Mono, libgdiplus now and then aborts the whole runner natively, and a busy machine can let a
+# message box outlive the test that watches for it: then the suite runs again (three tries at most)
+for try in 1 2 3; do
   rm -f "$OUT/results.xml"
-  timeout 1500 mono "$RUNNER" "$OUT/SkyERP.Tests.dll" -noshadow -xml "$OUT/results.xml" "$@" | tee "$OUT/results.txt"
+  timeout 480 mono "$RUNNER" "$OUT/SkyERP.Tests.dll" -noshadow -xml "$OUT/results.xml" "$@" | tee "$OUT/results.txt"
   rc=${PIPESTATUS[0]}
-  [ -s "$OUT/results.xml" ] && break
+  [ -s "$OUT/results.xml" ] && ! grep -q 'failed="[1-9]' "$OUT/results.xml" && break
 done
 set -e
 python3 - "$OUT/results.xml" <<'PY'

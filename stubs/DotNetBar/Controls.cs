@@ -60,30 +60,8 @@ namespace DevComponents.DotNetBar.Controls
             {
                 bool same = DataSource != t;
                 for (int i = 0; !same && i < t.Columns.Count; i++)
-                    if (!Columns.Contains(t.Columns[i].ColumnName) || Columns[t.Columns[i].ColumnName].Index != i) { KeepColumns(delegate { DataSource = null; DataSource = t; }); same = true; }
+                    if (!Columns.Contains(t.Columns[i].ColumnName) || Columns[t.Columns[i].ColumnName].Index != i) { DataSource = null; DataSource = t; same = true; }
             };
-        }
-
-        /// <summary>Mono rebuilds a bound grid's columns when its window is created (e.g. a form embedded in a tab); .NET keeps them with their titles.</summary>
-        protected override void OnHandleCreated(System.EventArgs e)
-        {
-            KeepColumns(delegate { base.OnHandleCreated(e); });
-        }
-
-        void KeepColumns(System.Action rebind)
-        {
-            var kept = new System.Collections.Generic.Dictionary<string, DataGridViewColumn>();
-            foreach (DataGridViewColumn c in Columns) kept[c.Name] = c;
-            rebind();
-            foreach (DataGridViewColumn c in Columns)
-            {
-                DataGridViewColumn old;
-                if (!kept.TryGetValue(c.Name, out old) || old == c) continue;
-                c.HeaderText = old.HeaderText;
-                c.Visible = old.Visible;
-                c.ReadOnly = old.ReadOnly;
-                c.Width = old.Width;
-            }
         }
 
         protected override DataGridViewRowCollection CreateRowsInstance() { return new RowCollection(this); }
