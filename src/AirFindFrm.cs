@@ -1,64 +1,13 @@
-using System;
-using System.Windows.Forms;
-
 namespace cn.tordelix.sky
 {
     /// <summary>
     /// 空运操作组合查询：确定后str为追加到列表过滤的条件（含isshow），isshow为"不显示取消"条件
     /// </summary>
-    public class AirFindFrm : Form
+    public class AirFindFrm : OpFindFrm
     {
-        public string str = "", isshow = "";
-        private static readonly string[] cols = { "serialnumber,流水号", "a_entrustunit,委托单位", "a_odrnos,主单号", "a_odrnohb,分单号", "ab_airline,航线",
-            "ab_flight,航班", "a_loadingport,始发港", "a_destinationport,目的港", "a_business,业务员", "a_operater,操作员" };
-        private TextBox[] txts = new TextBox[cols.Length];
-        private DateTimePicker dtfrom = new DateTimePicker(), dtto = new DateTimePicker();
-        private CheckBox cbnocancel = new CheckBox();
-
-        public AirFindFrm()
+        public AirFindFrm() : base(new[] { "serialnumber,流水号", "a_entrustunit,委托单位", "a_odrnos,主单号", "a_odrnohb,分单号", "ab_airline,航线",
+            "ab_flight,航班", "a_loadingport,始发港", "a_destinationport,目的港", "a_business,业务员", "a_operater,操作员" }, "操作日期", "a_")
         {
-            Text = "组合查询";
-            ClientSize = new System.Drawing.Size(560, 260);
-            StartPosition = FormStartPosition.CenterParent;
-            for (int i = 0; i < cols.Length; i++)
-            {
-                int x = i % 2 * 275 + 10, y = i / 2 * 30 + 10;
-                Controls.Add(new Label { Text = cols[i].Split(',')[1], Location = new System.Drawing.Point(x, y + 3), AutoSize = true });
-                txts[i] = new TextBox();
-                txts[i].SetBounds(x + 70, y, 190, 21);
-                Controls.Add(txts[i]);
-            }
-            Controls.Add(new Label { Text = "操作日期", Location = new System.Drawing.Point(10, 163), AutoSize = true });
-            foreach (DateTimePicker dt in new[] { dtfrom, dtto })
-            {
-                dt.Format = DateTimePickerFormat.Custom;
-                dt.CustomFormat = "yyyy-MM-dd";
-                dt.ShowCheckBox = true;
-                dt.Checked = false;
-            }
-            dtfrom.SetBounds(80, 160, 190, 21);
-            dtto.SetBounds(350, 160, 190, 21);
-            cbnocancel.Text = "不显示取消的委托";
-            cbnocancel.SetBounds(10, 190, 200, 24);
-            Button btnok = new Button { Text = "确定" };
-            btnok.SetBounds(465, 225, 75, 25);
-            btnok.Click += delegate { find(); };
-            Controls.AddRange(new Control[] { dtfrom, dtto, cbnocancel, btnok });
-            AcceptButton = btnok;
-        }
-
-        private void find()
-        {
-            // 条件拼入分页查询的where（PageData），值中的单引号加倍
-            str = "";
-            for (int i = 0; i < cols.Length; i++)
-                if (txts[i].Text.Trim() != "")
-                    str += " and " + cols[i].Split(',')[0] + " like '%" + txts[i].Text.Trim().Replace("'", "''") + "%'";
-            if (dtfrom.Checked) str += " and a_operdate>='" + dtfrom.Value.ToString("yyyy-MM-dd") + "'";
-            if (dtto.Checked) str += " and a_operdate<='" + dtto.Value.ToString("yyyy-MM-dd") + "'";
-            isshow = cbnocancel.Checked ? " and a_operstatus<>'取消'" : "";
-            str += isshow;
-            DialogResult = DialogResult.OK;
         }
     }
 }

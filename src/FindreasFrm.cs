@@ -10,11 +10,19 @@ namespace cn.tordelix.sky
     {
         public string str = "";
         public string stroff = "";
-        private TextBox txtserial = new TextBox(), txtsettle = new TextBox(), txtaccountno = new TextBox();
+        protected TextBox txtserial = new TextBox(), txtsettle = new TextBox(), txtaccountno = new TextBox();
         private Button btnok = new Button();
+        private readonly string prefix, paymenttype;
 
-        public FindreasFrm()
+        public FindreasFrm() : this("op_", "1")
         {
+        }
+
+        /// <summary>prefix: the fee columns' prefix (op_ receivable, ap_ payable); paymenttype: trd_haswriteoff.payment_type</summary>
+        protected FindreasFrm(string prefix, string paymenttype)
+        {
+            this.prefix = prefix;
+            this.paymenttype = paymenttype;
             Text = "高级查询";
             ClientSize = new System.Drawing.Size(300, 140);
             StartPosition = FormStartPosition.CenterParent;
@@ -39,10 +47,10 @@ namespace cn.tordelix.sky
             return "".Equals(box.Text.Trim()) ? "" : " and " + column + " like '%" + box.Text.Trim().Replace("'", "''") + "%'";
         }
 
-        private void btnok_Click(object sender, EventArgs e)
+        protected void btnok_Click(object sender, EventArgs e)
         {
-            str = Like("op_serialnumber", txtserial) + Like("op_settle", txtsettle) + Like("op_accountno", txtaccountno);
-            stroff = Like("serial_number", txtserial) + Like("set_object", txtsettle) + " and payment_type='1'";
+            str = Like(prefix + "serialnumber", txtserial) + Like(prefix + "settle", txtsettle) + Like(prefix + "accountno", txtaccountno);
+            stroff = Like("serial_number", txtserial) + Like("set_object", txtsettle) + " and payment_type='" + paymenttype + "'";
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -9,14 +9,23 @@ namespace cn.tordelix.sky
     public class OpFindFrm : Form
     {
         public string str = "", isshow = "";
-        private static readonly string[] cols = { "serialnumber,流水号", "e_unit,委托单位", "e_odrnomb,主单号", "e_odrnohb,分单号", "e_boxno,箱号",
-            "e_sealno,封号", "e_loadingport,起运港", "e_destinationport,目的港", "e_business,业务员", "e_operater,操作员" };
-        private TextBox[] txts = new TextBox[cols.Length];
+        private readonly string[] cols;
+        private readonly string prefix;
+        protected TextBox[] txts;
         private DateTimePicker dtfrom = new DateTimePicker(), dtto = new DateTimePicker();
-        private CheckBox cbnocancel = new CheckBox();
+        protected CheckBox cbnocancel = new CheckBox();
 
-        public OpFindFrm()
+        public OpFindFrm() : this(new[] { "serialnumber,流水号", "e_unit,委托单位", "e_odrnomb,主单号", "e_odrnohb,分单号", "e_boxno,箱号",
+            "e_sealno,封号", "e_loadingport,起运港", "e_destinationport,目的港", "e_business,业务员", "e_operater,操作员" }, "委托日期", "e_")
         {
+        }
+
+        /// <summary>cols: "column,label" pairs; prefix: the entrust columns' prefix (e_ sea, a_ air) for the date and state</summary>
+        protected OpFindFrm(string[] cols, string datelabel, string prefix)
+        {
+            this.cols = cols;
+            this.prefix = prefix;
+            txts = new TextBox[cols.Length];
             Text = "组合查询";
             ClientSize = new System.Drawing.Size(560, 260);
             StartPosition = FormStartPosition.CenterParent;
@@ -28,7 +37,7 @@ namespace cn.tordelix.sky
                 txts[i].SetBounds(x + 70, y, 190, 21);
                 Controls.Add(txts[i]);
             }
-            Controls.Add(new Label { Text = "委托日期", Location = new System.Drawing.Point(10, 163), AutoSize = true });
+            Controls.Add(new Label { Text = datelabel, Location = new System.Drawing.Point(10, 163), AutoSize = true });
             foreach (DateTimePicker dt in new[] { dtfrom, dtto })
             {
                 dt.Format = DateTimePickerFormat.Custom;
@@ -47,16 +56,16 @@ namespace cn.tordelix.sky
             AcceptButton = btnok;
         }
 
-        private void find()
+        protected void find()
         {
             // 条件拼入分页查询的where（PageData），值中的单引号加倍
             str = "";
             for (int i = 0; i < cols.Length; i++)
                 if (txts[i].Text.Trim() != "")
                     str += " and " + cols[i].Split(',')[0] + " like '%" + txts[i].Text.Trim().Replace("'", "''") + "%'";
-            if (dtfrom.Checked) str += " and e_operdate>='" + dtfrom.Value.ToString("yyyy-MM-dd") + "'";
-            if (dtto.Checked) str += " and e_operdate<='" + dtto.Value.ToString("yyyy-MM-dd") + "'";
-            isshow = cbnocancel.Checked ? " and e_operstatus<>'取消'" : "";
+            if (dtfrom.Checked) str += " and " + prefix + "operdate>='" + dtfrom.Value.ToString("yyyy-MM-dd") + "'";
+            if (dtto.Checked) str += " and " + prefix + "operdate<='" + dtto.Value.ToString("yyyy-MM-dd") + "'";
+            isshow = cbnocancel.Checked ? " and " + prefix + "operstatus<>'取消'" : "";
             str += isshow;
             DialogResult = DialogResult.OK;
         }
