@@ -14,6 +14,8 @@ need=""
 command -v mono >/dev/null || need="$need mono-devel"
 command -v mariadbd >/dev/null || need="$need mariadb-server"
 command -v Xvfb >/dev/null || need="$need xvfb"
+# a font with Chinese glyphs, else every label and message is drawn as boxes
+fc-list :lang=zh 2>/dev/null | grep -q . || need="$need fonts-wqy-microhei"
 command -v dotnet >/dev/null || { echo "the .NET SDK is required" >&2; exit 1; }
 if [ -n "$need" ]; then
   apt-get update -q >/dev/null

@@ -58,6 +58,8 @@ namespace cn.tordelix.sky
                 return;
             }
             DataTable dt = (DataTable)dtprint.Invoke(frm, null);
+            if (dt == null)
+                return;
             FieldInfo frmtype = frm.GetType().GetField("frmtype");
             FastReport.Report report = new FastReport.Report();
             report.Name = frm.Text + (frmtype == null ? "" : " (" + frmtype.GetValue(frm) + ")");

@@ -148,5 +148,22 @@ namespace SkyERP.Tests
                 preview.Close();
             }
         }
+
+        [Fact]
+        public void PrintWithNothingToPrintReturnsQuietly()
+        {
+            Db.User();
+            using (FormMain f = new FormMain())
+            using (Modal m = new Modal())
+            {
+                f.Show();
+                MenuStrip menu = f.MainMenuStrip;
+                ((ToolStripMenuItem)menu.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "应收对账").PerformClick();
+                int open = Application.OpenForms.Count;
+                menu.Items.Cast<ToolStripItem>().First(i => i.Text == "打印").PerformClick();
+                Assert.Equal(open, Application.OpenForms.Count);
+                Assert.Equal("", m.All);
+            }
+        }
     }
 }
