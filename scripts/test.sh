@@ -13,9 +13,14 @@ set +e
 # Under Mono, libgdiplus now and then aborts the whole runner natively, and a busy machine can let a
 # message box outlive the test that watches for it: then the suite runs again (three tries at most)
 for try in 1 2 3; do
-  rm -f "$OUT/results.xml"
-  timeout 480 mono "$RUNNER" "$OUT/SkyERP.Tests.dll" -noshadow -xml "$OUT/results.xml" "$@" | tee "$OUT/results.txt"
-  rc=${PIPESTATUS[0]}
+  rm -f "$OUT/results.xml" "$OUT/results.txt"
+  timeout 480 mono "$RUNNER" "$OUT/SkyERP.Tests.dll" -noshadow -xml "$OUT/results.xml" "$@" 2>&1 | tee "$OUT/results.txt" &
+  # after a native abort Mono's crash reporter hangs: end that runner at once
+  while kill -0 $! 2>/dev/null; do
+    grep -q "Native Crash Reporting" "$OUT/results.txt" 2>/dev/null && sleep 3 && pkill -9 -f "xunit.console.exe $OUT/"
+    sleep 1
+  done
+  wait $!; rc=$?
   [ -s "$OUT/results.xml" ] && ! grep -q 'failed="[1-9]' "$OUT/results.xml" && break
 done
 set -e
