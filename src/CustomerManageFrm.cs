@@ -786,6 +786,10 @@ namespace cn.tordelix.sky
                                         }
                                     }
                                 }
+                                else
+                                {
+                                    return;
+                                }
                                
                             }
                             // The update targets the record loaded in the constructor.
@@ -794,35 +798,6 @@ namespace cn.tordelix.sky
                             bool bupdate = true;
                             bupdate = tcust.Update(conn, sqt, FormMain.user);
 
-                            // straccount, strunit, strpay and strload each hold comma-separated
-                            // values for Delete. The Length check matters because splitting an
-                            // empty string would still give one empty element.
-                            if (straccount.Length > 0)
-                            {
-                                string[] strvalues = straccount.Split(',');
-                                trd_customer_account t_aacc = new trd_customer_account();
-                                t_aacc.Delete(conn, sqt, strvalues, FormMain.user);//删除
-                            }
-                            if (strunit.Length > 0)
-                            {
-                                string[] strunitvalues = strunit.Split(',');
-                                trd_customer_unit t_unit = new trd_customer_unit();
-                                t_unit.Delete(conn, sqt, strunitvalues, FormMain.user);//删除
-                            }
-                            if (strpay.Length > 0)
-                            {
-                                string[] strpayvalues = strpay.Split(',');
-                                trd_customer_pay t_pay = new trd_customer_pay();
-                                t_pay.Delete(conn, sqt, strpayvalues, FormMain.user);//删除
-                            }
-                            //装货地址
-
-                            if (strload.Length > 0)
-                            {
-                                string[] strloadvalues = strload.Split(',');
-                                trd_customer_loadaddr t_load = new trd_customer_loadaddr();
-                                t_load.Delete(conn, sqt, strloadvalues, FormMain.user);//删除
-                            }
                         }
                         else
                         {
@@ -858,11 +833,45 @@ namespace cn.tordelix.sky
                                 trd_customer_loadaddr t_load = new trd_customer_loadaddr();
                                 t_load.load_custid = custid;
                                 t_load.UpdateCid(conn, sqt, FormMain.user);
+
+                                trd_customer_contract t_contract = new trd_customer_contract();
+                                t_contract.customerid = custid;
+                                t_contract.UpdateCid(conn, sqt, FormMain.user);
                             }
                             else
                             {
                                 throw new Exception();
                             }
+                        }
+
+                        // straccount, strunit, strpay and strload each hold comma-separated
+                        // values for Delete. The Length check matters because splitting an
+                        // empty string would still give one empty element.
+                        if (straccount.Length > 0)
+                        {
+                            string[] strvalues = straccount.Split(',');
+                            trd_customer_account t_aacc = new trd_customer_account();
+                            t_aacc.Delete(conn, sqt, strvalues, FormMain.user);//删除
+                        }
+                        if (strunit.Length > 0)
+                        {
+                            string[] strunitvalues = strunit.Split(',');
+                            trd_customer_unit t_unit = new trd_customer_unit();
+                            t_unit.Delete(conn, sqt, strunitvalues, FormMain.user);//删除
+                        }
+                        if (strpay.Length > 0)
+                        {
+                            string[] strpayvalues = strpay.Split(',');
+                            trd_customer_pay t_pay = new trd_customer_pay();
+                            t_pay.Delete(conn, sqt, strpayvalues, FormMain.user);//删除
+                        }
+                        //装货地址
+
+                        if (strload.Length > 0)
+                        {
+                            string[] strloadvalues = strload.Split(',');
+                            trd_customer_loadaddr t_load = new trd_customer_loadaddr();
+                            t_load.Delete(conn, sqt, strloadvalues, FormMain.user);//删除
                         }
 
 

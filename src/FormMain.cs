@@ -28,7 +28,13 @@ namespace cn.tordelix.sky
             AddMenu("空运合同", () => new AirworkContractFrm());
             AddMenu("应收对账", () => new CollectionPayFrm());
             AddMenu("应付对账", () => new CollectionPayAuditFrm());
-            AddMenu("客户管理", () => new CustomerManageFrm(0, "0"));
+            menuwork.DropDownItems.Add(new ToolStripMenuItem("客户管理", null, delegate
+            {
+                FindShipmentFrm find = new FindShipmentFrm();
+                find.ShowDialog();
+                if (find.boolcust) new CustomerManageFrm(Generic.ToInt32(find.custid), "0").ShowDialog();
+            }));
+            menuwork.DropDownItems.Add(new ToolStripMenuItem("新增客户", null, delegate { new CustomerManageFrm(0, "0").ShowDialog(); }));
             AddMenu("权限设置", () => new StaffAuditFrm());
             menu.Items.Add(new ToolStripMenuItem("打印", null, print_Click));
             menu.Items.Add(new ToolStripMenuItem("退出", null, delegate { Close(); }));

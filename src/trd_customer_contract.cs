@@ -526,6 +526,41 @@ namespace cn.tordelix.sky
             }
             return re_str;
         }
+        /// <summary>
+        /// 修改客户id: contacts still held under customer id 0 go to customerid (the new customer)
+        /// </summary>
+        public int UpdateCid(SqlConnection conn, SqlTransaction tran, UserManage user)
+        {
+            int reg = 0;
+            try
+            {
+                StringBuilder strSql = new StringBuilder();
+                strSql.Append("update [trd_customer_contract] set ");
+                strSql.Append("customerid=@customerid");
+                strSql.Append(" where customerid=0 ");
+                SqlParameter[] parameters = {
+					new SqlParameter("@customerid", SqlDbType.BigInt,8)
+                                             };
+                parameters[0].Value = customerid;
+
+                SqlCommand cmd = new SqlCommand();
+
+                cmd.Transaction = tran;
+                cmd.Connection = conn;
+
+                reg = SqlHelper.ExecuteNonQueryUpdate(cmd, strSql.ToString(), parameters);
+
+                Generic.SaveLog(user, " 修改客户联系人客户id为：" + customerid, "1", cmd);
+
+            }
+            catch (Exception ex)
+            {
+                reg = 0;
+                MessageBox.Show(ex.Message);
+            }
+
+            return reg;
+        }
         #endregion Model
     }
 }

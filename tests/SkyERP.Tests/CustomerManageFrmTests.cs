@@ -63,6 +63,31 @@ namespace SkyERP.Tests
         static long Count(string sql) { return Convert.ToInt64(Db.Scalar("select count(*) from " + sql)); }
 
         [Fact]
+        public void MainWindowOpensAChosenCustomerOrANewOne()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_customer(custname,cust_fullname) values('甲','甲公司'),('乙','乙公司')");
+            string shown = "";
+            using (FormMain main = new FormMain())
+            using (Modal m = new Modal(d =>
+            {
+                if (d is FindShipmentFrm)
+                {
+                    C(d, "txtfind").Text = "乙";
+                    ((Button)C(d, "btnfind")).PerformClick();
+                    ((Button)C(d, "btnok")).PerformClick();
+                }
+                if (d is CustomerManageFrm) shown += C(d, "custname").Text + C(d, "cust_fullname").Text + ",";
+                return null;
+            }))
+            {
+                main.Show();
+                foreach (string item in new[] { "客户管理", "新增客户" })
+                    ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+            }
+            Assert.Equal("乙乙公司,,", shown);
+        }
+
+        [Fact]
         public void NewCustomerRefusesMissingAndDuplicateThenSavesWithChildRows()
         {
             SqlHelper.ExecuteNonQuery("insert into trd_must(mustname,ismust,types) values('客户名称','true','4'),('帐号','true','4'),('地址','false','4')");
@@ -128,6 +153,23 @@ namespace SkyERP.Tests
         }
 
         [Fact]
+        public void CancelledRenameSavesNothing()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_customer(custname,cust_fullname) values('甲','甲公司')");
+            SqlHelper.ExecuteNonQuery("insert into trd_entrust(e_unit) values('甲')");
+            using (CustomerManageFrm f = Open(Convert.ToInt32(Db.Scalar("select id from trd_customer"))))
+            using (Modal m = new Modal(d => DialogResult.Cancel))
+            {
+                C(f, "custname").Text = "乙";
+                C(f, "cust_fullname").Text = "乙公司";
+                Call(f, "btnsave_Click");
+                Assert.Equal("客户简称与修改前不一样,确定要修改吗?", m.All);
+                Assert.Equal(DialogResult.None, f.DialogResult);
+            }
+            Assert.Equal("甲|甲公司|甲", string.Join("|", SqlHelper.DB_Select("select custname,cust_fullname,e_unit from trd_customer,trd_entrust").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void ContactsAddEditDeleteAndPage()
         {
             using (CustomerManageFrm f = Open(7))
@@ -189,6 +231,36 @@ namespace SkyERP.Tests
             }
             foreach (string[] c in Children)
                 Assert.Equal(0L, Count(c[0]));
+        }
+
+        [Fact]
+        public void NewCustomerKeepsItsContacts()
+        {
+            using (CustomerManageFrm f = Open(0))
+            {
+                using (Modal m = Fill("con_name", "张三"))
+                    Call(f, "itemadd_Click");
+                C(f, "custname").Text = "甲";
+                Call(f, "btnsave_Click");
+            }
+            Assert.Equal(Db.Scalar("select id from trd_customer"), Db.Scalar("select customerid from trd_customer_contract"));
+        }
+
+        [Fact]
+        public void NewCustomerDropsRowsDeletedBeforeSave()
+        {
+            foreach (string[] c in Children)
+                SqlHelper.ExecuteNonQuery("insert into " + c[0] + "(" + c[2] + "," + c[5] + ") values(0,'a'),(0,'b')");
+            using (CustomerManageFrm f = Open(0))
+            {
+                foreach (string[] c in Children)
+                    Call(f, "btndel" + c[3] + "_Click");
+                C(f, "custname").Text = "甲";
+                Call(f, "btnsave_Click");
+            }
+            object id = Db.Scalar("select id from trd_customer");
+            foreach (string[] c in Children)
+                Assert.Equal("1," + id, Db.Scalar("select concat(count(*),',',max(" + c[2] + ")) from " + c[0]));
         }
 
         [Fact]
