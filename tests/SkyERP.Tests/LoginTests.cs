@@ -132,10 +132,11 @@ namespace SkyERP.Tests
                 using (new Modal())
                     foreach (ToolStripItem item in ((ToolStripMenuItem)menu.Items[0]).DropDownItems)
                     {
+                        if (item.Text.Contains("客户")) continue; // dialogs: CustomerManageFrmTests
                         item.PerformClick();
                         opened += f.ActiveMdiChild.GetType().Name + ",";
                     }
-                Assert.Equal("SeatranOperFrm,AirtranOperFrm,SeaworkContractFrm,AirworkContractFrm,CollectionPayFrm,CollectionPayAuditFrm,CustomerManageFrm,StaffAuditFrm,", opened);
+                Assert.Equal("SeatranOperFrm,AirtranOperFrm,SeaworkContractFrm,AirworkContractFrm,CollectionPayFrm,CollectionPayAuditFrm,StaffAuditFrm,", opened);
 
                 foreach (Form c in f.MdiChildren)
                     if (!(c is SeaworkContractFrm)) c.Close();
