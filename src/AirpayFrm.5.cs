@@ -259,16 +259,16 @@ namespace cn.tordelix.sky
             op.ShowDialog();
             if (!"".Equals(op.str))
             {
-                DataTable dtf = SqlHelper.DB_Select("select * from trd_oceancost_charge where " + op.str);
+                DataTable dtf = SqlHelper.DB_Select("select * from trd_oceanquote_otherpay where " + op.str);
                 for (int j = 0; j < dtf.Rows.Count; j++)
                 {
                     dt.Rows.Add(false, 0, "", "", "", "", "", "", 1, 0.0000, 0.0000, "0.00%", 0.0000, dtax, 0.00, "", "", "未审", "", "", "", "", 0.00, "否", "", "", "", "", "", "", "", "", serialnumber, "0");
                     int x = dgvBasepay.Rows.Count - 1;
                     dgvBasepay["op_payname", x].Value = dtf.Rows[j]["paycodename"].ToString();
                     dgvBasepay["op_paycnname", x].Value = dtf.Rows[j]["payname"].ToString();
-                    dgvBasepay["op_currency", x].Value = dtf.Rows[j]["ch_currency"].ToString();
-                    dgvBasepay["op_localtax", x].Value = dtf.Rows[j]["ch_tax"].ToString();
-                    dgvBasepay["op_description", x].Value = dtf.Rows[j]["ch_detail"].ToString();
+                    dgvBasepay["op_currency", x].Value = dtf.Rows[j]["currency"].ToString();
+                    dgvBasepay["op_localtax", x].Value = dtf.Rows[j]["tax"].ToString();
+                    dgvBasepay["op_description", x].Value = dtf.Rows[j]["otherpaydetail"].ToString();
                 }
             }
         }

@@ -157,10 +157,10 @@ namespace cn.tordelix.sky
                 }
 
                 // The values must match dt2's column order position by position. Quantity 1, price
-                // 0, amount from ao_account, tax rate "0.00%", tax from ao_tax, state "未审"; the
+                // and amount from ao_account, tax rate "0.00%", tax from ao_tax, state "未审"; the
                 // first 0 is the id, which save treats as a new row to insert.
                 dt2.Rows.Add(new object[] { false, 0, dt.Rows[0]["ao_paycodename"].ToString(), dt.Rows[0]["ao_payname"].ToString(), "", "", "", dt.Rows[0]["ao_currency"].ToString(), 1,
-                            0d,Generic.ToDecimal(dt.Rows[0]["ao_account"].ToString()), "0.00%", 0d, Generic.ToDecimal(dt.Rows[0]["ao_tax"].ToString()), 0d,
+                            Generic.ToDecimal(dt.Rows[0]["ao_account"].ToString()),Generic.ToDecimal(dt.Rows[0]["ao_account"].ToString()), "0.00%", 0d, Generic.ToDecimal(dt.Rows[0]["ao_tax"].ToString()), 0d,
                             "", "", "", "", "未审", "", "", "", "", 0d, "", "", "", "", "", "", "", "", "1" });
             }
            
@@ -535,6 +535,68 @@ namespace cn.tordelix.sky
         {
             if (e.RowIndex >= 0 && dgvBase6.Columns[e.ColumnIndex].Name.Equals("IsSelected") && dgvBase6[e.ColumnIndex, e.RowIndex].ReadOnly)
                 dgvBase6[e.ColumnIndex, e.RowIndex].Value = !Generic.ToBoolean(dgvBase6[e.ColumnIndex, e.RowIndex].Value);
+        }
+
+        /// <summary>
+        /// 打印：打印选择(应收、应付、收付合并)所选表格中勾选的费用行，按view_rp_opay的列；本票的业务信息写在第0行
+        /// </summary>
+        public DataTable dtprint()
+        {
+            DataTable dt = null;
+            SqlConnection conn = SqlHelper.getConnection();
+            try
+            {
+                dt = SqlHelper.DB_Select(conn, "select * from view_rp_opay ");
+                if (rdorec.Checked || rdoall.Checked)
+                    addprint(dt, dgvBasepay, "op_", "AR");
+                if (rdopay.Checked || rdoall.Checked)
+                    addprint(dt, dgvBase6, "ap_", "AP");
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("请选择数据!");
+                    return null;
+                }
+                string[] head = { "流水号", "serialnumber", "业务员", "a_business", "委托单位", "a_entrustunit", "操作员", "a_operater", "操作日期", "a_operdate",
+                    "提单号", "a_odrnos", "起运港", "a_loadingport", "目的港", "a_destinationport", "发货人", "a_consignor", "收货人", "a_consignee", "委托备注", "a_detail",
+                    "订舱代理", "ab_proxy", "订舱日期", "ab_date", "截关日期", "ab_writeoffdate", "离港日期", "ab_flydate", "到港日期", "ab_arrivedate",
+                    "拖车公司", "ac_landfleet", "装货日期", "ac_loadtime", "装货地址", "ac_loadaddress", "报关行", "c_broker", "核销单号", "c_writeoff_orderno",
+                    "仓储公司", "etcfirm", "进仓日期", "etcentrydate" };
+                DataTable dt2 = SqlHelper.DB_Select(conn, "select * from view_airoper where serialnumber=@serialnumber", new SqlParameter("@serialnumber", serialnumber ?? ""));
+                if (dt2 != null && dt2.Rows.Count > 0)
+                {
+                    for (int i = 0; i < head.Length; i += 2)
+                        dt.Rows[0][head[i]] = dt2.Rows[0][head[i + 1]].ToString();
+                }
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
+            finally
+            {
+                conn.Close();
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// 表格g中勾选的费用行(列名前缀p)加入打印表，收付类型为type；折合(RMB)=含税金额×本位币汇率，取整
+        /// </summary>
+        private void addprint(DataTable dt, DataGridView g, string p, string type)
+        {
+            string[] cols = { "费用简称", "payname", "费用名称", "paycnname", "费用英文名称", "payenname", "结算单位", "settle", "币种", "currency", "数量", "numbers",
+                "单价", "price", "应收金额", "paysum", "税率", "tax", "含税金额", "taxsum", "本位币汇率", "localtax", "实收金额", "writeoff", "换算币种", "exchangecurrency", "换算汇率", "exchangetax" };
+            for (int i = 0; i < g.Rows.Count; i++)
+            {
+                if (!Generic.ToBoolean(g["IsSelected", i].Value))
+                    continue;
+                DataRow dr = dt.NewRow();
+                dr["收付类型"] = type;
+                for (int j = 0; j < cols.Length; j += 2)
+                    dr[cols[j]] = g[p + cols[j + 1], i].Value;
+                dr["折合(RMB)"] = Math.Round(Generic.ToDecimal(g[p + "taxsum", i].Value) * Generic.ToDecimal(g[p + "localtax", i].Value));
+                dt.Rows.Add(dr);
+            }
         }
     }
 }

@@ -19,6 +19,7 @@ namespace cn.tordelix.sky
             this.panel6 = new System.Windows.Forms.Panel();
             this.txtserialnumber = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.btncopytopay = new DevComponents.DotNetBar.ButtonX();
+            this.btnsp = new DevComponents.DotNetBar.ButtonX();
             this.btnrecfinish = new DevComponents.DotNetBar.ButtonX();
             this.btncustpay = new DevComponents.DotNetBar.ButtonX();
             this.buttonX58 = new DevComponents.DotNetBar.ButtonX();
@@ -106,6 +107,7 @@ namespace cn.tordelix.sky
             this.panel6.BackColor = System.Drawing.Color.Transparent;
             this.panel6.Controls.Add(this.txtserialnumber);
             this.panel6.Controls.Add(this.btncopytopay);
+            this.panel6.Controls.Add(this.btnsp);
             this.panel6.Controls.Add(this.btnrecfinish);
             this.panel6.Controls.Add(this.btncustpay);
             this.panel6.Controls.Add(this.buttonX58);
@@ -149,6 +151,18 @@ namespace cn.tordelix.sky
             this.btncopytopay.TabIndex = 13;
             this.btncopytopay.Text = "应收复制到应付";
             this.btncopytopay.Click += new System.EventHandler(this.btncopytopay_Click);
+            // 
+            // btnsp
+            // 
+            this.btnsp.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnsp.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnsp.Location = new System.Drawing.Point(631, 29);
+            this.btnsp.Name = "btnsp";
+            this.btnsp.Size = new System.Drawing.Size(71, 21);
+            this.btnsp.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnsp.TabIndex = 14;
+            this.btnsp.Text = "费用分摊";
+            this.btnsp.Click += new System.EventHandler(this.btnsp_Click);
             // 
             // btnrecfinish
             // 

@@ -25,6 +25,7 @@ namespace cn.tordelix.sky
         private ButtonX btncurrentlr;
         private System.Windows.Forms.Panel panel1;
         private ButtonX btncopytopay;
+        private ButtonX btnsp;
         private ButtonX btnrecfinish;
         private ButtonX btncustpay;
         private ButtonX buttonX58;

@@ -16,7 +16,7 @@ namespace SkyERP.Tests
 
         public AirpayFrmTests()
         {
-            Db.Clean("trd_oceanpay", "trd_oceanpayable", "trd_airentrust", "trd_tax", "trd_currency", "trd_customer_pay", "trd_customer", "trd_aircost_otherpay", "trd_aircost", "trd_airwork_receivepay", "trd_log");
+            Db.Clean("trd_oceanpay", "trd_oceanpayable", "trd_airentrust", "trd_tax", "trd_currency", "trd_customer_pay", "trd_customer", "trd_aircost_otherpay", "trd_aircost", "trd_airwork_receivepay", "trd_log", "trd_oceanquoteprice", "trd_oceanquote_otherpay", "trd_airoperlist");
             Db.User(All);
             SqlHelper.ExecuteNonQuery("insert into trd_airentrust(a_serialnumber,airoperid,a_odrnos,a_odrnohb,a_recstate,a_paystate) values('A1',5,'M1 ','H1 ','未完成','未完成'),('A2',6,'','','',''),('A3',7,'','','','')");
             SqlHelper.ExecuteNonQuery("insert into trd_currency(currencyNo) values('RMB'),('USD')");
@@ -187,7 +187,7 @@ namespace SkyERP.Tests
             AirpayFrm f = Open();
             Modal m;
             using (m = new Modal(d => { if (d is PaySpFrm) { Share(d, "A2,XX"); Share(d, "A2，A3"); } return null; }))
-                Click(f, "btnsp_Click");
+                ((Button)Get(f, "btnsp")).PerformClick();
             Assert.Contains("流水号XX不可分摊!", m.Texts);
             Assert.Contains("分摊成功!", m.Texts);
             Assert.Equal("A2:50.00:53.00,A3:50.00:53.00", Db.Scalar("select group_concat(concat(op_serialnumber,':',op_paysum,':',op_taxsum) order by op_serialnumber) from trd_oceanpay where op_spid=(select op_id from trd_oceanpay where op_serialnumber='A1')"));
@@ -240,6 +240,61 @@ namespace SkyERP.Tests
             Assert.True(Convert.ToBoolean(g["IsSelected", 0].Value));
             f.setReadOnly(false);
             Assert.True(C(f, "btnreceiveadd").Enabled && C(f, "paylist").Enabled && !Rg(f).ReadOnly);
+        }
+
+        [Fact]
+        public void DefaultReceivableChargesComeFromTheChosenQuote()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanquoteprice(quoteprice_no,customer) values('Q1','客户A')");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanquote_otherpay(paycodename,payname,currency,tax,otherpaydetail,opid) select 'FSC','燃油费','USD',6.5,'q',id from trd_oceanquoteprice union all select 'SSC','安检费','RMB',1,'',id from trd_oceanquoteprice");
+            AirpayFrm f = Open();
+            using (new Modal(d => { if (d is GetcustpriceopFrm) Call0(d, "choose"); return null; }))
+                Click(f, "buttonX58_Click");
+            Assert.Equal("FSC:燃油费:USD:6.50:q,SSC:安检费:RMB:1.00:", string.Join(",", Rg(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["op_payname"].Value + ":" + r.Cells["op_paycnname"].Value + ":" + r.Cells["op_currency"].Value + ":" + r.Cells["op_localtax"].Value + ":" + r.Cells["op_description"].Value)));
+        }
+
+        [Fact]
+        public void ImportedCostLineKeepsItsAmountWhenEditedAndSaved()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_aircost_otherpay(ao_paycodename,ao_payname,ao_account,ao_currency,ao_tax) values('FSC','燃油费',80,'USD',6.5)");
+            AirpayFrm f = Open();
+            using (new Modal(d => { if (d is GetAirChargeFrm) Call0(d, "choose"); return null; }))
+                Click(f, "btngetpay_Click");
+            DataGridView p = Pg(f);
+            p["ap_settle", 0].Value = "航司";
+            p.CurrentCell = p["ap_settle", 0];
+            Call(f, "dgvBase6_CellClick", new DataGridViewCellEventArgs(p.CurrentCell.ColumnIndex, 0));
+            Call(f, "dgvBase6_CellEndEdit", new DataGridViewCellEventArgs(p.CurrentCell.ColumnIndex, 0));
+            Assert.Equal(1, Save(f));
+            Assert.Equal("航司:80.00", Db.Scalar("select concat(ap_settle,':',ap_paysum) from trd_oceanpayable"));
+        }
+
+        [Fact]
+        public void PrintTakesTheTickedLinesOfTheChosenGridsWithTheShipmentsHeader()
+        {
+            Rec("FSC", "USD", 100m);
+            Rec("THC", "USD", 50m);
+            Rec("DOC", "USD", 10m);
+            Pay("AF", "RMB", 30m);
+            SqlHelper.ExecuteNonQuery("insert into trd_airoperlist(id,serialnumber) values(5,'A1')");
+            SqlHelper.ExecuteNonQuery("update trd_airentrust set a_entrustunit='客户A' where a_serialnumber='A1'");
+            AirpayFrm f = Open();
+            Rg(f)["IsSelected", 0].Value = Rg(f)["IsSelected", 1].Value = Pg(f)["IsSelected", 0].Value = true;
+            Func<string, string> print = rdo =>
+            {
+                ((RadioButton)Get(f, rdo)).Checked = true;
+                DataTable dt = (DataTable)f.GetType().GetMethod("dtprint").Invoke(f, null);
+                return dt == null ? "null" : string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["收付类型"] + ":" + r["费用简称"] + ":" + r["含税金额"])) + "|" + dt.Rows[0]["流水号"] + dt.Rows[0]["委托单位"];
+            };
+            Assert.Equal("AR:FSC:106.00,AR:THC:53.00,AP:AF:30.00|A1客户A", print("rdoall"));
+            Assert.Equal("AR:FSC:106.00,AR:THC:53.00|A1客户A", print("rdorec"));
+            Assert.Equal("AP:AF:30.00|A1客户A", print("rdopay"));
+            Rg(f)["IsSelected", 0].Value = Rg(f)["IsSelected", 1].Value = Pg(f)["IsSelected", 0].Value = false;
+            using (Modal m = new Modal())
+            {
+                Assert.Equal("null", print("rdoall"));
+                Assert.Equal("请选择数据!", m.All);
+            }
         }
     }
 }
