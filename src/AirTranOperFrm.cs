@@ -557,5 +557,59 @@ namespace cn.tordelix.sky
         private DevComponents.DotNetBar.Controls.ComboBoxEx operater;
         private DevComponents.DotNetBar.ButtonX btntren;
         private DevComponents.DotNetBar.ButtonX btnreos;
+
+        #region 选择 打印指定数据
+        /// <summary>
+        /// 选择打印指定数据：列表页为勾选的业务(列名取列表的标题)，费用页为费用的打印选择
+        /// </summary>
+        public DataTable dtprint()
+        {
+            DataTable dt = null;
+            if (tabindex() == 1)
+            {
+                dt = payfrm.dtprint();
+            }
+            else if (tabindex() == 2)
+            {
+                dt = ((dgvBase1.DataSource as BindingSource).DataSource as DataTable).Clone();
+                for (int j = 0; j < dgvBase1.Rows.Count; j++)
+                {
+                    if (Generic.ToBoolean(dgvBase1["IsSelected", j].Value))
+                    {
+                        DataRow dr = dt.NewRow();
+                        foreach (DataGridViewColumn dec in dgvBase1.Columns)
+                        {
+                            dr[dec.Name] = dgvBase1.Rows[j].Cells[dec.Name].Value;
+                        }
+                        dt.Rows.Add(dr);
+                    }
+                }
+                foreach (DataGridViewColumn dec in dgvBase1.Columns)
+                {
+                    if (!"".Equals(dec.HeaderText) && !dec.HeaderText.Equals(dec.Name))
+                        dt.Columns[dec.Name].ColumnName = dec.HeaderText;
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// 获取当前操作菜单：费用页1，列表页2，其它0；并设置frmtype
+        /// </summary>
+        public int tabindex()
+        {
+            if (tabControl1.SelectedTab.Name.Equals("tabItem9"))
+            {
+                this.frmtype = 122;
+                return 1;
+            }
+            if (tabControl1.SelectedTab.Name.Equals("tabItem1") || tabControl1.SelectedTab.Name.Equals("tabItem2"))
+            {
+                this.frmtype = 12;
+                return 2;
+            }
+            return 0;
+        }
+        #endregion
     }
 }

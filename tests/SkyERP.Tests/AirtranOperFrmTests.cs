@@ -176,5 +176,30 @@ namespace SkyERP.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void PrintGivesTheTickedJobsOnTheListAndTheChargesPrintOnTheChargesTab()
+        {
+            Job("A001", "正操作"); Job("A002", "正操作"); Job("A003", "正操作");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanpay(op_serialnumber,op_payname,op_auditstate,op_types,op_entryperson) values('A003','FSC','0',0,'tester')");
+            using (new Modal())
+            {
+                AirtranOperFrm f = Open();
+                Func<string> print = () =>
+                {
+                    string s = "";
+                    foreach (System.Data.DataRow r in ((System.Data.DataTable)f.GetType().GetMethod("dtprint").Invoke(f, null)).Rows) s += (r.Table.Columns.Contains("收付类型") ? r["收付类型"] + ":" : "") + r["流水号"] + ";";
+                    return s;
+                };
+                foreach (DataGridViewRow r in Grid(f).Rows) r.Cells["IsSelected"].Value = !"A002".Equals(r.Cells["serialnumber"].Value);
+                Assert.Equal("A003;A001;", print());
+                Grid(f).CurrentCell = Grid(f).Rows[0].Cells["serialnumber"];
+                f.GetType().GetMethod("dgvBase1_CellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                Ctl<DevComponents.DotNetBar.TabControl>(f, "tabControl1").SelectedTab = Ctl<DevComponents.DotNetBar.TabItem>(f, "tabItem9");
+                ((DataGridView)LoginTests.Get(LoginTests.Get(f, "payfrm"), "dgvBasepay"))["IsSelected", 0].Value = true;
+                Assert.Equal("AR:A003;", print());
+                f.Close();
+            }
+        }
     }
 }
