@@ -1376,7 +1376,7 @@ namespace cn.tordelix.sky
                         {
                             DataTable etc = new DataTable();
                             // Entry and exit dates are copied only when they are non-empty.
-                            // Otherwise, the entity keeps its default.
+                            // Otherwise, they stay empty as in the default warehouse row.
                             etc = SqlHelper.DB_Select(conn, tran, "select * from trd_airetc where etcserialnumber=@serialnumber", new SqlParameter[] { new SqlParameter("@serialnumber", copyserialno) });
                             if (etc.Rows.Count > 0)
                             {
@@ -1384,6 +1384,8 @@ namespace cn.tordelix.sky
                                 tfo.etcfirm = etc.Rows[0]["etcfirm"].ToString();
                                 tfo.etccontract = etc.Rows[0]["etccontract"].ToString();
                                 tfo.etctel = etc.Rows[0]["etctel"].ToString();
+                                tfo.etcentrydate = "";
+                                tfo.etcoutdate = "";
                                 if (null != etc.Rows[0]["etcentrydate"].ToString() && !"".Equals(etc.Rows[0]["etcentrydate"].ToString()))
                                 {
                                     tfo.etcentrydate = etc.Rows[0]["etcentrydate"].ToString();
@@ -1770,36 +1772,43 @@ namespace cn.tordelix.sky
                     }
                 }
 
-               // A sub-form whose tab is not on screen is dropped after a save. Later saves then
-               // skip its section until the tab is opened again, and this keeps stale sub-form
-               // data from being written twice.
+               // A sub-form whose tab is not on screen is dropped after a save, and its flag is set
+               // so that the tab builds it again from the saved data. Later saves then skip its
+               // section until the tab is opened again.
                if (!tabControl1.SelectedTab.Name.Equals("tabItem4"))
                {
                    ordfrm = null;
+                   boolorderfirst = true;
                }
                if (!tabControl1.SelectedTab.Name.Equals("tabItem7"))
                {
                    bookfrm = null;
+                   boolbookfirst = true;
                }
                if (!tabControl1.SelectedTab.Name.Equals("tabItem3"))
                {
                    ctmfrm = null;
+                   boolctmfirst = true;
                }
                if (!tabControl1.SelectedTab.Name.Equals("tabItem5"))
                {
                    warefrm = null;
+                   boolwarefirst = true;
                }
                if (!tabControl1.SelectedTab.Name.Equals("tabItem9"))
                {
                    payfrm = null;
+                   boolpayfirst = true;
                }
                if (!tabControl1.SelectedTab.Name.Equals("tabItem10"))
                {
                    sendfrm = null;
+                   boolsendfirst = true;
                }
                if (!tabControl1.SelectedTab.Name.Equals("tabItem6"))
                {
                    filefrm = null;
+                   boolfilefirst = true;
                }
 			   MessageBox.Show("保存成功!");
                 

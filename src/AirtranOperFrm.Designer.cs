@@ -725,7 +725,7 @@ namespace cn.tordelix.sky
             this.operdate.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.operdate.ButtonDropDown.Visible = true;
             this.operdate.CustomFormat = "yyyy-MM-dd";
-            this.operdate.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.operdate.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.operdate.IsPopupCalendarOpen = false;
             this.operdate.Location = new System.Drawing.Point(467, 3);
             this.operdate.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
@@ -766,7 +766,7 @@ namespace cn.tordelix.sky
             this.actsenddate.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.actsenddate.ButtonDropDown.Visible = true;
             this.actsenddate.CustomFormat = "yyyy-MM-dd";
-            this.actsenddate.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.actsenddate.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.actsenddate.IsPopupCalendarOpen = false;
             this.actsenddate.Location = new System.Drawing.Point(491, 188);
             this.actsenddate.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
@@ -799,7 +799,7 @@ namespace cn.tordelix.sky
             this.predictloadtime.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.predictloadtime.ButtonDropDown.Visible = true;
             this.predictloadtime.CustomFormat = "yyyy-MM-dd";
-            this.predictloadtime.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.predictloadtime.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.predictloadtime.IsPopupCalendarOpen = false;
             this.predictloadtime.Location = new System.Drawing.Point(491, 168);
             this.predictloadtime.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];

@@ -96,13 +96,56 @@ namespace SkyERP.Tests
                 Assert.Equal("1", Q("select count(*) from trd_aircar where airoperid=(select id from trd_airoperlist where serialnumber='AN01')"));
                 // copy: a new job with the source's customs record under the new serial
                 SqlHelper.ExecuteNonQuery("update trd_airtran set c_broker='报关行A' where c_serialno='AN01'");
-                // the copy branch passes empty warehouse dates as null (noted in the report)
-                SqlHelper.ExecuteNonQuery("update trd_airetc set etcentrydate='2024-01-01',etcoutdate='2024-01-02'");
                 Run(f, "btncopy_Click");
                 Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN02";
                 Run(f, "btnsave_Click");
                 Assert.Equal("2", Q("select count(*) from trd_airoperlist"));
                 Assert.Equal("报关行A", Q("select c_broker from trd_airtran where c_serialno='AN02'"));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void OrderDateFilterFindsTheJobSavedToday()
+        {
+            Job("A001", "正操作");
+            using (new Modal())
+            {
+                AirtranOperFrm f = Open();
+                Run(f, "btnairadd_Click");
+                Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN01";
+                Ctl<TextBox>(f, "entrustunit").Text = "客户丙";
+                Run(f, "btnsave_Click");
+                // 下单日期 前 0
+                Ctl<ComboBox>(f, "cbdate").SelectedIndex = 2;
+                Ctl<ComboBox>(f, "cbfb").Text = "前";
+                Ctl<TextBox>(f, "txtdate").Text = "0";
+                f.GetType().GetMethod("txtdate_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("AN01;", Sms(f));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void BookingTabLeftForASaveIsBuiltAgainAndSavesItsEdit()
+        {
+            using (new Modal())
+            {
+                AirtranOperFrm f = Open();
+                var tabs = Ctl<DevComponents.DotNetBar.TabControl>(f, "tabControl1");
+                Func<Control> flight = () => Ctl<Control>(f, "tabControlPanel7").Controls[0].Controls["ab_flight"];
+                Run(f, "btnairadd_Click");
+                Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN01";
+                Ctl<TextBox>(f, "entrustunit").Text = "客户丙";
+                tabs.SelectedTab = Ctl<DevComponents.DotNetBar.TabItem>(f, "tabItem7");
+                flight().Text = "CA998";
+                // saved from 仓储, then back to 订舱 to change the flight
+                tabs.SelectedTab = Ctl<DevComponents.DotNetBar.TabItem>(f, "tabItem5");
+                Run(f, "btnsave_Click");
+                tabs.SelectedTab = Ctl<DevComponents.DotNetBar.TabItem>(f, "tabItem7");
+                flight().Text = "CA999";
+                Run(f, "btnsave_Click");
+                Assert.Equal("CA999", Q("select ab_flight from trd_airbooking"));
                 f.Close();
             }
         }
