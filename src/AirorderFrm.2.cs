@@ -24,6 +24,8 @@ namespace cn.tordelix.sky
             // insert or update throws so the caller can roll the whole save back. Charge lines are
             // written only for the row that is current in the grid, because dgvBase3 holds the
             // charges of that one booking alone.
+            a_odrnos = "";
+            a_odrnohb = "";
             if (dt_airaskorder.Rows.Count > 0)
             {
                 if (dgvBase4.Rows.Count > 0)
@@ -41,8 +43,7 @@ namespace cn.tordelix.sky
                             {
                                 // Master bill numbers are appended with a trailing space, so two
                                 // master rows "111" and "222" give "111 222 " when the field
-                                // starts empty. The text is added to whatever a_odrnos already
-                                // holds.
+                                // starts empty. Both lists start empty at each save.
                                 a_odrnos = a_odrnos + dgvBase4["odr_number", i].Value.ToString() + " ";
                             }
                             else if (dgvBase4["odr_type", i].Value.ToString().Equals("HAWB"))
@@ -151,10 +152,11 @@ namespace cn.tordelix.sky
                                             }
                                             else
                                             {
-                                                if (ap.Add(conn, tran, FormMain.user) == 0)
+                                                if ((ap.airpayid = ap.Add(conn, tran, FormMain.user)) == 0)
                                                 {
                                                     throw new Exception();
                                                 }
+                                                dgvBase3["airpayid", j].Value = ap.airpayid;
                                             }
                                         }
                                     }
@@ -163,11 +165,12 @@ namespace cn.tordelix.sky
                             else
                             {
                                 // For a new booking, Add's return value is used as the new booking
-                                // id, so the charge lines below are linked to it; zero means the
-                                // insert failed.
+                                // id, kept in the grid row so that a later save updates it, and the
+                                // charge lines below are linked to it; zero means the insert failed.
                                 int n = airaskorder.Add(conn, tran, FormMain.user);
                                 if (n > 0)
                                 {
+                                    dgvBase4["odr_id", i].Value = n;
                                     if (i == dgvBase4.CurrentRow.Index)
                                     {
                                         if (dgvBase3.Rows.Count > 0)
@@ -176,18 +179,18 @@ namespace cn.tordelix.sky
                                             {
                                                 trd_airaskorder_pay ap = new trd_airaskorder_pay();
                                                 // New charge lines take the id just returned by Add,
-                                                // since the grid row still has no booking id of its
-                                                // own.
+                                                // which the grid row now holds as well.
                                                 ap.airaskorderid = n;
                                                 ap.airpay_enname = dgvBase3["airpay_enname", j].Value.ToString();
                                                 ap.airpay_cnname = dgvBase3["airpay_cnname", j].Value.ToString();
                                                 ap.airpay_counts = cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase3["airpay_counts", j].Value.ToString());
                                                 ap.airpay_price = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dgvBase3["airpay_price", j].Value.ToString());
                                                 ap.airpay_account = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dgvBase3["airpay_account", j].Value.ToString());
-                                                if (ap.Add(conn, tran, FormMain.user) == 0)
+                                                if ((ap.airpayid = ap.Add(conn, tran, FormMain.user)) == 0)
                                                 {
                                                     throw new Exception();
                                                 }
+                                                dgvBase3["airpayid", j].Value = ap.airpayid;
                                             }
                                         }
                                     }

@@ -80,8 +80,8 @@ namespace cn.tordelix.sky
 				strSql.Append("airaskorderid,airpay_enname,airpay_cnname,airpay_counts,airpay_price,airpay_account)");
 				strSql.Append(" values (");
 				strSql.Append("@airaskorderid,@airpay_enname,@airpay_cnname,@airpay_counts,@airpay_price,@airpay_account)");
-				// The trailing "select @@IDENTITY" makes the scalar call return the new airpayid
-				// used in the audit message.
+				// The trailing "select @@IDENTITY" makes the scalar call return the new airpayid,
+				// which Add returns and the audit message names.
 				strSql.Append(";select @@IDENTITY");
 				SqlParameter[] parameters = {
 						new SqlParameter("@airaskorderid", SqlDbType.Int,4),
@@ -101,7 +101,7 @@ namespace cn.tordelix.sky
 				cmd.Transaction = tran;
 				cmd.Connection = conn;
 				Object obj = SqlHelper.ExecuteScalarSubmit(cmd,strSql.ToString(),parameters);
-				flag = 1;
+				flag = Generic.ToInt32(obj.ToString());
 				// The log goes through the caller's transaction, so it is committed or rolled back
 				// together with the insert by the caller.
 				Generic.SaveLog(user, " 添加空运提单其它费用ID为："+obj.ToString(),"1",cmd);

@@ -103,6 +103,15 @@ namespace SkyERP.Tests
         }
 
         [Fact]
+        public void SecondSaveUpdatesTheWaybillsAndCharges()
+        {
+            Save(SavedPair());
+            Assert.Equal("M1,H1", Db.Scalar("select group_concat(odr_number order by odr_id) from trd_airaskorder"));
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from trd_airaskorder_pay")));
+            Assert.Equal("M1 ", Db.Scalar("select a_odrnos from trd_airentrust"));
+        }
+
+        [Fact]
         public void ReloadKeepsSavedWaybillThenDeletesChargeAndWaybill()
         {
             SavedPair();
