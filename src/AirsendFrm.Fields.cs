@@ -102,10 +102,11 @@ namespace cn.tordelix.sky
                 model.s_serialnumber = s_serialnumber.Text;
                 model.s_statelistid = id;
                 model.s_id = Generic.ToInt32(dgvBase9["s_id", i].Value.ToString());
-                if ((model.s_id > 0 ? model.Update(conn, tran, FormMain.user) : model.Add(conn, tran, FormMain.user)) == 0)
+                if ((model.s_id > 0 ? model.Update(conn, tran, FormMain.user) : (model.s_id = model.Add(conn, tran, FormMain.user))) == 0)
                 {
                     throw new Exception("货物派送信息保存失败!");
                 }
+                dgvBase9["s_id", i].Value = model.s_id;
             }
             if (strsend.Length > 0 && new trd_airgoodsend().Delete(strsend.Split(','), FormMain.user))
             {

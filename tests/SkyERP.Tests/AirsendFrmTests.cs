@@ -61,6 +61,17 @@ namespace SkyERP.Tests
         }
 
         [Fact]
+        public void SecondSaveKeepsOneRow()
+        {
+            AirsendFrm f = Open();
+            Click(f, "btnaddsend_Click");
+            ((Control)Get(f, "s_carname")).Text = "车队丙";
+            Save(f);
+            Save(f);
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from trd_airgoodsend")));
+        }
+
+        [Fact]
         public void PickersAndLongTexts()
         {
             SqlHelper.ExecuteNonQuery("insert into trd_customer(custname,tel,fax,cust_contact) values('报关行A','123','456','tom')");
