@@ -146,8 +146,8 @@ namespace cn.tordelix.sky
             }
         }
         /// <summary>
-        /// Returns the number from the serial-number dialog, or an empty string when none was
-        /// produced.
+        /// Returns the number from the serial-number dialog, after advancing the rule's current
+        /// serial past it, or an empty string when none was produced.
         /// </summary>
         public String ProductionBill()//生成单据号
         {
@@ -155,6 +155,7 @@ namespace cn.tordelix.sky
             frm.ShowDialog();
             if (!"".Equals(frm.serialnumber))
             {
+                new trd_worknumber { id = frm.ruleid, currentserial = (Generic.ToInt32(frm.currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
                 return frm.serialnumber;
             }
             else
@@ -507,9 +508,9 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    // Execution continues after this message. The detail loop below still runs,
-                    // and the transaction still commits.
                     MessageBox.Show("请勾选数据!");
+                    tran.Rollback();
+                    return;
                 }
                 //添加核销单据明细。
                 for (int i = 0; i < rr; i++)
@@ -564,6 +565,7 @@ namespace cn.tordelix.sky
                 {
                     op_offcurrency.SelectedIndex = 0;
                 }
+                comboBoxEx4_SelectedIndexChanged(null, null);
             }
             catch (Exception ex)
             {

@@ -250,14 +250,15 @@ namespace cn.tordelix.sky
         }
 
         /// <summary>
-        /// Asks the serial-number dialog, rule 5, for a new statement number. It returns "" when
-        /// none is produced.
+        /// Asks the serial-number dialog, rule 5, for a new statement number and advances the
+        /// rule's current serial past it. It returns "" when none is produced.
         /// </summary>
         public string ProductionBill()
         {
             SerialNumberCreateFrm frm = new SerialNumberCreateFrm(5);
             frm.ShowDialog();
             if (!"".Equals(frm.serialnumber)){
+                new trd_worknumber { id = frm.ruleid, currentserial = (Generic.ToInt32(frm.currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
                 return frm.serialnumber;  
             }
             return "";

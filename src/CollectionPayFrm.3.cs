@@ -261,11 +261,11 @@ namespace cn.tordelix.sky
                     else
                     {
                         MessageBox.Show("请勾选数据!");
+                        tran.Rollback();
+                        return;
                     }
                     // This loop adds a detail line for every ticked row, whatever its rate or
-                    // type. Rows skipped above for a negative rate still get a line. If nothing
-                    // was ticked, writeOffId is still 0 and no lines are written, because no row
-                    // is ticked.
+                    // type. Rows skipped above for a negative rate still get a line.
                     for (int j = 0; j < rowCount; j++)
                     {
                         if (Generic.ToBoolean(this.dgvBase5["IsSelected", j].Value.ToString()))
@@ -322,14 +322,15 @@ namespace cn.tordelix.sky
                 {
                     cn.Close();
                 }
-                // Selecting index 0 may raise SelectedIndexChanged, which recomputes the grid's
-                // conversions. The pager is then rebound so the list reflects the committed state.
+                // The pager is rebound so the list reflects the committed state, and the
+                // conversions are then recomputed for the rebound rows.
                 if (this.op_offcurrency.Items.Count > 0)
                 {
                     this.op_offcurrency.SelectedIndex = 0;
                 }
                 this.pager2.PageCurrent = 1;
                 this.pager2.Bind();
+                this.op_offcurrency_SelectedIndexChanged(null, null);
             }
         }
 

@@ -66,7 +66,7 @@ namespace cn.tordelix.sky
             op_payaccount = AddCombo(q2, "op_payaccount", "银行账户", 470, 4, 130, true);
             trans_code = AddCombo(q2, "trans_code", "交易代码", 660, 4, 80, true);
             op_setdate = AddText(q2, "op_setdate", "核销日期", 800, 4, 90);
-            op_nooff = AddText(q2, "op_nooff", "核销金额", 60, 32, 70); taxes = AddText(q2, "taxes", "税金", 190, 32, 60); taxes.TextChanged += taxes_TextChanged;
+            op_nooff = AddText(q2, "op_nooff", "核销金额", 60, 32, 70); taxes = AddText(q2, "taxes", "税金", 190, 32, 60); taxes.TextChanged += taxes_TextChanged; op_nooff.TextChanged += taxes_TextChanged;
             total = AddText(q2, "total", "含税合计", 310, 32, 70); fina_expenses = AddText(q2, "fina_expenses", "财务费用", 440, 32, 60);
             exch_gains = AddText(q2, "exch_gains", "汇兑损益", 560, 32, 60); remarks = AddText(q2, "remarks", "备注", 660, 32, 230);
             textBoxX1 = AddText(q2, "textBoxX1", "流水号", 60, 60, 90); textBoxX1.KeyDown += textBoxX1_KeyDown;

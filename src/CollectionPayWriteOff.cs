@@ -10,11 +10,11 @@ namespace cn.tordelix.sky
     /// <summary>
     /// 往来对冲：列出结算单位未核销的应收与应付费用，type "1"（应收核销）以view_oceanpay1为主、列名op_，
     /// 应付费用以types "1"并入；type "2"（应付核销）以view_oceanpayable1为主、列名ap_，应收以types "0"并入。
-    /// ids中的行预先勾选，确定后勾选的行放入dt
+    /// ids中的行预先勾选，确定后勾选的行放入dt（BindingSource，同核销表格的其他绑定）
     /// </summary>
     public class CollectionPayWriteOff : Form
     {
-        public DataTable dt = null;
+        public BindingSource dt = null;
         private DataTable list;
         private DgvBase dgvlist = new DgvBase();
         private Button btnok = new Button();
@@ -76,19 +76,20 @@ namespace cn.tordelix.sky
         private void btnok_Click(object sender, EventArgs e)
         {
             dgvlist.EndEdit();
-            dt = list.Clone();
+            DataTable picked = list.Clone();
             foreach (DataRow r in list.Rows)
             {
                 if (Generic.ToBoolean(r["IsSelected"].ToString()))
                 {
-                    dt.ImportRow(r);
+                    picked.ImportRow(r);
                 }
             }
-            if (dt.Rows.Count == 0)
+            if (picked.Rows.Count == 0)
             {
                 MessageBox.Show("请选择数据!");
                 return;
             }
+            dt = new BindingSource(picked, null);
             DialogResult = DialogResult.OK;
             Close();
         }

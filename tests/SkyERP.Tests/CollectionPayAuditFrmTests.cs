@@ -108,6 +108,7 @@ namespace SkyERP.Tests
                 string no = "PT" + DateTime.Now.ToString("yyMM") + "007";
                 Assert.Equal(no, Db.Scalar("select ap_accountno from trd_oceanpayable where ap_id=" + a2));
                 Assert.Equal(no, g["ap_accountno", 0].Value);
+                Assert.Equal("8", Db.Scalar("select currentserial from trd_worknumber"));
                 Tick(g, 0);
                 Click(f, "btnnoaudit_Click");
                 Assert.Contains("已生成对账单,请先取消对账单!", m.All);
@@ -165,9 +166,7 @@ namespace SkyERP.Tests
         public void WriteOffPostsApHeaderLinesAndBankEntryThenHistoryCancelRestores()
         {
             long id = Payable("甲公司", "1", 200, "S1", "USD");
-            SqlHelper.ExecuteNonQuery("insert into trd_tax(oldcurrency,sucurrency,basecount,tax,enddate) values('USD','RMB','100','700','2999-01-01')");
-            SqlHelper.ExecuteNonQuery("insert into trd_statelist(serialnumber) values('S1')");
-            SqlHelper.ExecuteNonQuery("insert into trd_entrust(e_serialnumber,e_statelistid,e_operdate) select 'S1',max(id),'2024-01-01' from trd_statelist");
+            CollectionPayFrmTests.UsdJob();
             SqlHelper.ExecuteNonQuery("insert into trd_banknumber_manage(banknumber) values('622')");
             using (CollectionPayAuditFrm f = Open("H_J4_6,H_J4_7", "tabItem3"))
             using (Modal m = new Modal())
@@ -177,6 +176,9 @@ namespace SkyERP.Tests
                 Assert.Equal(7m, Generic.ToDecimal(g["ap_offtax", 0].Value));
                 Assert.Equal(1400m, Generic.ToDecimal(g["ap_offtaxmoney", 0].Value));
                 ((Control)Get(f, "op_payaccount")).Text = "622";
+                Click(f, "buttonX9_Click");
+                Assert.Equal("请勾选数据!", m.All);
+                m.Texts.Clear();
                 Tick(g, 0);
                 Assert.Equal("S1", f.dtprint().Rows[0]["流水号"]);
                 Click(f, "buttonX9_Click");
@@ -213,6 +215,26 @@ namespace SkyERP.Tests
             }
         }
 
+        // after a part write-off the remaining USD line is converted again
+        [Fact]
+        public void WriteOffConvertsTheRemainingLine()
+        {
+            Payable("甲公司", "1", 200, "S1", "USD");
+            Payable("甲公司", "1", 100, "S1", "USD");
+            CollectionPayFrmTests.UsdJob();
+            using (CollectionPayAuditFrm f = Open("H_J4_6", "tabItem3"))
+            using (Modal m = new Modal())
+            {
+                DgvBase g = Grid(f, "dgvBase5");
+                g.CurrentCell = null;
+                Tick(g, 0);
+                Click(f, "buttonX9_Click");
+                Assert.Equal("费用核销成功", m.All);
+                Assert.Equal(7m, Generic.ToDecimal(g["ap_offtax", 0].Value));
+                Assert.Equal(1400m, Generic.ToDecimal(g["ap_offtaxmoney", 0].Value));
+            }
+        }
+
         // the picker adds the party's receivables: a receivable-only selection still gets its header,
         // a mixed one posts both kinds under one AP header, and cancelling it restores both
         [Fact]
@@ -236,10 +258,12 @@ namespace SkyERP.Tests
                 Tick(g5, 0);
                 Click(f, "buttonX10_Click");
                 Assert.Equal("R1", g5["ap_serialnumber", 0].Value);
+                Assert.Equal("R1", f.dtprint().Rows[0]["流水号"]);
                 Click(f, "buttonX9_Click");
                 Assert.Contains("费用核销成功", m.All);
                 Assert.Equal(Db.Scalar("select id from trd_haswriteoff where payment_order like 'AR%'").ToString(), Db.Scalar("select ha_id from trd_haswriteoff_list where op_id=" + r1).ToString());
                 Assert.Equal(35m, Db.Scalar("select op_writeoff from trd_oceanpay where op_id=" + r1));
+                Assert.Equal(30m, Db.Scalar("select tax_total from trd_haswriteoff"));
 
                 only = false;
                 Tick(g5, 0);

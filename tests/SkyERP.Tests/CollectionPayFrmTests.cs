@@ -27,6 +27,14 @@ namespace SkyERP.Tests
             return Convert.ToInt64(Db.Scalar("select max(op_id) from trd_oceanpay"));
         }
 
+        // a USD->RMB rate of 7 valid for job S1 (operated 2024-01-01)
+        internal static void UsdJob()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_tax(oldcurrency,sucurrency,basecount,tax,enddate) values('USD','RMB','100','700','2999-01-01')");
+            SqlHelper.ExecuteNonQuery("insert into trd_statelist(serialnumber) values('S1')");
+            SqlHelper.ExecuteNonQuery("insert into trd_entrust(e_serialnumber,e_statelistid,e_operdate) select 'S1',max(id),'2024-01-01' from trd_statelist");
+        }
+
         private static DgvBase Grid(Form f, string name) { return (DgvBase)Get(f, name); }
 
         private static void Tick(DgvBase g, params int[] rows)
@@ -41,6 +49,15 @@ namespace SkyERP.Tests
             Grid(f, "dgvBase5").CurrentCell = null;
             ((Control)Get(f, box)).Text = text;
             f.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Enter) });
+        }
+
+        // ticks the first line, totals the ticked lines as a tick does, and writes them off
+        private static void WriteOffFirst(CollectionPayFrm f, DgvBase g)
+        {
+            g.CurrentCell = null;
+            Tick(g, 0);
+            f.GetType().GetMethod("selectWriteOff", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+            Click(f, "buttonX9_Click");
         }
 
         private static CollectionPayFrm Open(string audit, string tab = null)
@@ -87,6 +104,7 @@ namespace SkyERP.Tests
                 Tick(g, 0);
                 Click(f, "buttonX4_Click");
                 Assert.Equal("ST" + DateTime.Now.ToString("yyMM") + "007", Db.Scalar("select op_accountno from trd_oceanpay where op_id=" + a2));
+                Assert.Equal("8", Db.Scalar("select currentserial from trd_worknumber"));
                 Tick(g, 0);
                 Click(f, "buttonX5_Click");
                 Assert.Equal("", Db.Scalar("select op_accountno from trd_oceanpay where op_id=" + a2));
@@ -121,9 +139,7 @@ namespace SkyERP.Tests
         {
             long id = Pay("甲公司", "1", 200, "S1", "USD");
             Pay("乙公司", "1", 0, "S9");
-            SqlHelper.ExecuteNonQuery("insert into trd_tax(oldcurrency,sucurrency,basecount,tax,enddate) values('USD','RMB','100','700','2999-01-01')");
-            SqlHelper.ExecuteNonQuery("insert into trd_statelist(serialnumber) values('S1')");
-            SqlHelper.ExecuteNonQuery("insert into trd_entrust(e_serialnumber,e_statelistid,e_operdate) select 'S1',max(id),'2024-01-01' from trd_statelist");
+            UsdJob();
             SqlHelper.ExecuteNonQuery("insert into trd_banknumber_manage(banknumber) values('622')");
             using (CollectionPayFrm f = Open("H_J2_6,H_J2_7", "pay"))
             using (Modal m = new Modal())
@@ -137,9 +153,10 @@ namespace SkyERP.Tests
                 Assert.Equal(1400m, Generic.ToDecimal(g["op_offtaxmoney", 0].Value));
                 ((Control)Get(f, "op_payaccount")).Text = "622";
                 g.CurrentCell = null;
-                Tick(g, 0);
-                f.GetType().GetMethod("selectWriteOff", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
                 Click(f, "buttonX9_Click");
+                Assert.Equal("请勾选数据!", m.All);
+                m.Texts.Clear();
+                WriteOffFirst(f, g);
                 Assert.Equal("费用核销成功", m.All);
                 DataTable h = SqlHelper.DB_Select("select * from trd_haswriteoff");
                 Assert.Equal("AR" + DateTime.Now.ToString("yyMM") + "0001", h.Rows[0]["payment_order"]);
@@ -176,6 +193,25 @@ namespace SkyERP.Tests
             }
         }
 
+        // after a part write-off the remaining USD line is converted again
+        [Fact]
+        public void WriteOffConvertsTheRemainingLine()
+        {
+            Pay("甲公司", "1", 200, "S1", "USD");
+            Pay("甲公司", "1", 100, "S1", "USD");
+            UsdJob();
+            using (CollectionPayFrm f = Open("H_J2_6", "pay"))
+            using (Modal m = new Modal())
+            {
+                DgvBase g = Grid(f, "dgvBase5");
+                Grid(f, "dgvBase6").CurrentCell = Grid(f, "dgvBase6")[0, 0];
+                Key(f, "textBoxX1", "S", "textBoxX1_KeyDown");
+                WriteOffFirst(f, g);
+                Assert.Equal(7m, Generic.ToDecimal(g["op_offtax", 0].Value));
+                Assert.Equal(1400m, Generic.ToDecimal(g["op_offtaxmoney", 0].Value));
+            }
+        }
+
         [Fact]
         public void WriteOffPickerAddsPayablesOfTheSameParty()
         {
@@ -205,6 +241,8 @@ namespace SkyERP.Tests
                 Assert.Equal("P1", g5["op_serialnumber", 1].Value);
                 Assert.Equal("1", g5["types", 1].Value);
                 Assert.Equal(30m, Generic.ToDecimal(g5["op_offtaxmoney", 1].Value));
+                Assert.Equal("P1", f.dtprint().Rows[1]["流水号"]);
+                Assert.Equal(70m, Generic.ToDecimal(((Control)Get(f, "total")).Text));
             }
         }
 
