@@ -446,11 +446,11 @@ namespace cn.tordelix.sky
                 // gives 37.5.
                 decimal dprice = Math.Round(Generic.ToDecimal(dgvBase2["numbers", index].Value.ToString()) * Generic.ToDecimal(dgvBase2["price", index].Value.ToString()),4);
                 dgvBase2["receiveaccount", index].Value = dprice;
-                // The tax is computed before the tax cell is normalised, so "%" is stripped here
-                // and "6" and "6%" both count as 6. Math.Round with no digit count rounds to a
-                // whole number using banker's rounding. For example, 37.5 × 6 / 100 = 2.25 gives
-                // 2, and 2.5 would give 2.
-                dgvBase2["taxaccount", index].Value = Math.Round(dprice * Generic.ToDecimal(dgvBase2["tax", index].Value.ToString().Replace("%", "")) / 100);
+                // The amount with tax is computed before the tax cell is normalised, so "%" is
+                // stripped here and "6" and "6%" both count as 6. Math.Round with no digit count
+                // rounds to a whole number using banker's rounding. For example, 37.5 at 6 gives
+                // 37.5 + 2.25 = 39.75, stored as 40.
+                dgvBase2["taxaccount", index].Value = Math.Round(dprice + dprice * Generic.ToDecimal(dgvBase2["tax", index].Value.ToString().Replace("%", "")) / 100);
 
                 // This rewrites the tax text so it ends in "%". "6" becomes "6%", "6%" stays "6%",
                 // and a bare "%" becomes "0.0%".
@@ -474,7 +474,7 @@ namespace cn.tordelix.sky
 
         #region//--------------应收小计
         /// <summary>
-        /// This sums receivable amounts (label 1) and tax amounts (label 2) per currency. The
+        /// This sums receivable amounts (label 1) and amounts with tax (label 2) per currency. The
         /// currency is compared in upper case, and rows in any other currency are left out of every
         /// subtotal.
         /// </summary>
@@ -551,11 +551,11 @@ namespace cn.tordelix.sky
             {
                 int index = dgvBase3.CurrentRow.Index;
 
-                // Same rule as the receivable grid: 3 × 12.5 gives 37.5, and the tax on it at 6
-                // gives 2.
+                // Same rule as the receivable grid: 3 × 12.5 gives 37.5, and the amount with
+                // tax at 6 gives 40.
                 decimal dprice = Math.Round(Generic.ToDecimal(dgvBase3["numbers", index].Value.ToString()) * Generic.ToDecimal(dgvBase3["price", index].Value.ToString()), 4);
                 dgvBase3["receiveaccount", index].Value = dprice;
-                dgvBase3["taxaccount", index].Value = Math.Round(dprice * Generic.ToDecimal(dgvBase3["tax", index].Value.ToString().Replace("%", "")) / 100);
+                dgvBase3["taxaccount", index].Value = Math.Round(dprice + dprice * Generic.ToDecimal(dgvBase3["tax", index].Value.ToString().Replace("%", "")) / 100);
 
                 string tax = dgvBase3["tax", index].Value.ToString();
                 if (tax.Contains("%"))

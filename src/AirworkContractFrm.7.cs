@@ -356,7 +356,7 @@ namespace cn.tordelix.sky
                     DataTable dt = null;
 
                     decimal incost = 0;//总应收.
-                    decimal intax = 0;//当前业务应收税额合计.
+                    decimal intax = 0;//当前业务应收含税金额合计.
 
                     for (int i = 0; i < this.dgvBase2.RowCount; i++)
                     {
@@ -410,7 +410,7 @@ namespace cn.tordelix.sky
                     if (this.dgvBase3.RowCount > 0)
                     {
                         decimal outcost = 0;//总应付.
-                        decimal outtax = 0;//当前业务应付税额合计.
+                        decimal outtax = 0;//当前业务应付含税金额合计.
 
                         for (int i = 0; i < this.dgvBase3.RowCount; i++)
                         {
