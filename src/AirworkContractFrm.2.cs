@@ -160,7 +160,7 @@ namespace cn.tordelix.sky
             dgvBase2.CurrentCell.Value = boxlist.Text;
 
             #region 获取报价单其他信息
-            // Each label maps to a column name in trd_oceancost_otherpay. The name is placed into
+            // Each label maps to a column name in trd_oceanquote_otherpay. The name is placed into
             // the SQL text and then used to read the result, so it must match a column exactly.
             string box = "";
             if (boxlist.Text.Equals("20'GP DRY"))
@@ -192,7 +192,7 @@ namespace cn.tordelix.sky
                 box = "gp_dry45";
             }
             // Only the first row of the table is used as the price source.
-            DataTable dt = SqlHelper.DB_Select("select " + box + " from trd_oceancost_otherpay");
+            DataTable dt = SqlHelper.DB_Select("select " + box + " from trd_oceanquote_otherpay");
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -461,9 +461,9 @@ namespace cn.tordelix.sky
             {
                 box = "gp_dry45";
             }
-            // dgvBase3 takes its prices from trd_oceanquote_otherpay, while dgvBase2 uses
-            // trd_oceancost_otherpay. The column names are the same in both.
-            DataTable dt = SqlHelper.DB_Select("select " + box + " from trd_oceanquote_otherpay");
+            // dgvBase3 takes its prices from trd_oceancost_otherpay, while dgvBase2 uses
+            // trd_oceanquote_otherpay. The column names are the same in both.
+            DataTable dt = SqlHelper.DB_Select("select " + box + " from trd_oceancost_otherpay");
 
             if (dt != null && dt.Rows.Count > 0)
             {
