@@ -92,10 +92,15 @@ namespace cn.tordelix.sky
                 contract.Text = "";
                 contracttel.Text = "";
                 contractfax.Text = "";
+                entrustdetail.Text = "";
+                business.Text = "";
                 loadport.Text = "";
                 changeport.Text = "";
                 destinationport.Text = "";
                 consignor.Text = "";
+                consignorman.Text = "";
+                consignortel.Text = "";
+                consignorfax.Text = "";
                 goodsname.Text = "";
                 packcount.Text = "0";
                 packtype.Text = "";
@@ -116,6 +121,7 @@ namespace cn.tordelix.sky
                 transport.Text = "";
                 trancontract.Text = "";
                 trantel.Text = "";
+                tranfax.Text = "";
                 leaveportdate.Text = "";
                 arriveportdate.Text = "";
 
