@@ -17,7 +17,7 @@ namespace SkyERP.Tests
         public AirworkContractFrmTests()
         {
             Db.Clean("trd_airwork", "trd_airwork_receivepay", "trd_customer", "trd_oceanpay", "trd_must", "trd_airquoteprice", "trd_airquoteprice_otherpay",
-                "trd_aircost_otherpay", "trd_pay", "trd_tax", "trd_staffinfo");
+                "trd_aircost_otherpay", "trd_pay", "trd_tax", "trd_staffinfo", "trd_box_typesize", "trd_oceanquote_otherpay", "trd_oceancost_otherpay");
             SqlHelper.ExecuteNonQuery("update trd_control set ctr5='false'");
         }
 
@@ -104,10 +104,11 @@ namespace SkyERP.Tests
             Work("X9", reoper: "other");
             SqlHelper.ExecuteNonQuery("insert into trd_customer(custname,cust_contact,tel,fax,appointbusiness) values('acme','Tom','T1','F1','')");
             AirworkContractFrm f = Open(All.Replace(",E_F7_9", ""));
-            G<ComboBox>(f, "noticemarket").Text = "old";
+            const string Kept = "noticemarket,business,consignorman,consignortel,consignorfax,entrustdetail,tranfax";
+            foreach (string c in Kept.Split(',')) G<Control>(f, c).Text = "old";
             Do(f, "btnadd_Click");
             Assert.Equal("A" + Ym + "0011", Txt(f, "contractno"));
-            Assert.Equal("", Txt(f, "noticemarket"));
+            foreach (string c in Kept.Split(',')) Assert.Equal(c + ":", c + ":" + Txt(f, c));
             using (Modal m = new Modal(Pick("acme", "book note")))
             {
                 Do(f, "buttonX4_Click");
@@ -122,7 +123,7 @@ namespace SkyERP.Tests
             }
             DataTable w = SqlHelper.DB_Select("select * from trd_airwork where entrustunit='ACME'");
             Assert.Equal("A" + Ym + "0011", w.Rows[0]["contractno"]);
-            Assert.Equal("book note", w.Rows[0]["bookdetail"]);
+            Assert.Equal("book note|", w.Rows[0]["bookdetail"] + "|" + w.Rows[0]["business"] + w.Rows[0]["consignorman"] + w.Rows[0]["tranfax"]);
             Assert.Equal("0,1", Db.Scalar("select group_concat(types order by types) from trd_airwork_receivepay where airworkid=" + w.Rows[0]["airworkid"]));
             // the reloaded list keeps the own-records filter
             Assert.Equal("A" + Ym + "0011", Col(Grid(f, 1), "contractno"));
@@ -191,7 +192,7 @@ namespace SkyERP.Tests
             r["tax", 0].Value = "6";
             r.CurrentCell = r["payname", 0];
             Do(f, "dgvBase2_CellEndEdit");
-            Assert.Equal("37.5|2|6%", Convert.ToDecimal(r["receiveaccount", 0].Value).ToString("0.##") + "|" + r["taxaccount", 0].Value + "|" + r["tax", 0].Value);
+            Assert.Equal("37.5|40|6%", Convert.ToDecimal(r["receiveaccount", 0].Value).ToString("0.##") + "|" + r["taxaccount", 0].Value + "|" + r["tax", 0].Value);
             Assert.Equal("USD37.5", Txt(f, "usd1").Replace("000", ""));
             using (Modal m = new Modal(Pick("Q1")))
             {
@@ -205,6 +206,50 @@ namespace SkyERP.Tests
             r.CurrentCell = r["payname", 0];
             Do(f, "btnreceivedel_Click");
             Assert.Equal("QF", Col(r, "payname"));
+            f.Close();
+        }
+
+        [Fact]
+        public void TaxInclusiveAmountIsAmountPlusTaxInTotalsAndProfit()
+        {
+            long a = Work("A1");
+            Line(a, "0", "RMB", 3550);
+            AirworkContractFrm f = Open();
+            Do(f, "dgvBase1_CellDoubleClick");
+            DataGridView r = Grid(f, 2), p = Grid(f, 3);
+            r["tax", 0].Value = "6";
+            r.CurrentCell = r["payname", 0];
+            Do(f, "dgvBase2_CellEndEdit");
+            Do(f, "btnpayadd_Click");
+            p["price", 0].Value = 1000;
+            p["currency", 0].Value = "RMB";
+            p["tax", 0].Value = "6";
+            p.CurrentCell = p["payname", 0];
+            Do(f, "dgvBase3_CellEndEdit");
+            Assert.Equal("3763|1060|RMB3763|RMB1060", r["taxaccount", 0].Value + "|" + p["taxaccount", 0].Value + "|" + Txt(f, "rmb2") + "|" + Txt(f, "rmb4"));
+            using (Modal m = new Modal())
+                Do(f, "btnsave_Click");
+            Assert.EndsWith("含税利润：RMB2703.00", Txt(f, "lblprofit"));
+            f.Close();
+        }
+
+        [Fact]
+        public void BoxTypePriceFromQuoteForReceivableAndCostForPayable()
+        {
+            Work("A1");
+            SqlHelper.ExecuteNonQuery("insert into trd_box_typesize(boxtypesize) values('45''GP DRY'),('20''GP DRY'),('40''GP DRY')");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanquote_otherpay(gp_dry20,gp_dry40) values(100,400)");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceancost_otherpay(gp_dry20,gp_dry40) values(80,300)");
+            AirworkContractFrm f = Open();
+            Do(f, "dgvBase1_CellDoubleClick");
+            DataGridView r = Grid(f, 2), p = Grid(f, 3);
+            Do(f, "btnreceiveadd_Click");
+            Do(f, "btnpayadd_Click");
+            r.CurrentCell = r["boxtype", 0];
+            G<ComboBox>(f, "boxlist").SelectedIndex = 1;
+            p.CurrentCell = p["boxtype", 0];
+            G<ComboBox>(f, "boxlist2").SelectedIndex = 2;
+            Assert.Equal("20'GP DRY|100.00|40'GP DRY|300.00", r["boxtype", 0].Value + "|" + r["price", 0].Value + "|" + p["boxtype", 0].Value + "|" + p["price", 0].Value);
             f.Close();
         }
 
