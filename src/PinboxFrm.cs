@@ -30,12 +30,16 @@ namespace cn.tordelix.sky
             string[] titles = { "zid,", "z_serialnumber,", "z_serialno,分单流水号", "z_goodsowner,货主", "z_loadport,起运港", "z_aimport,目的港", "z_destination,目的地",
                 "z_inwaredate,进仓日期", "z_packcount,件数", "z_packtype,包装", "z_roughweight,毛重", "z_invoice,体积", "z_proname,品名", "z_proenname,英文品名",
                 "z_business,业务员", "z_shippingmark,唛头" };
-            foreach (string t in titles)
+            // 列在表格上了窗体、绑定完成后才有（重新绑定时也重设标题）
+            dgv.DataBindingComplete += delegate
             {
-                string[] s = t.Split(',');
-                dgv.Columns[s[0]].HeaderText = s[1];
-                dgv.Columns[s[0]].Visible = s[1] != "";
-            }
+                foreach (string t in titles)
+                {
+                    string[] s = t.Split(',');
+                    dgv.Columns[s[0]].HeaderText = s[1];
+                    dgv.Columns[s[0]].Visible = s[1] != "";
+                }
+            };
             Button btnsave = new Button { Text = "保存", Dock = DockStyle.Bottom };
             btnsave.Click += delegate { save(); };
             Controls.Add(dgv);

@@ -136,6 +136,54 @@ namespace SkyERP.Tests
         }
 
         [Fact]
+        public void ContractWithChargesSavesThemOnTheNewShipment()
+        {
+            Db.User(Rights);
+            Db.Clean("trd_oceanwork_receivepay");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanwork (oceanworkid,contractno,entrustunit,dealstate) values (7,'HT7','合同客户','未处理')");
+            SqlHelper.ExecuteNonQuery("insert into trd_oceanwork_receivepay (oceanworkid,payname,price,types) values (7,'海运费',100,0),(7,'拖车费',50,1)");
+            using (Modal m = new Modal(d => { if (d is TakeContactorderFrm) Call(d, "choose"); return DialogResult.Yes; }))
+            {
+                SeatranOperFrm f = Open();
+                LoginTests.Click(f, "btnadd_Click");
+                LoginTests.Click(f, "btngetodr_Click");
+                C<Control>(f, "entrust_serialnumber").Text = "N7";
+                LoginTests.Click(f, "btnsave_Click");
+                Assert.Equal("海运费|拖车费|已处理", Db.Scalar("select op_payname from trd_oceanpay where op_serialnumber='N7'") + "|" +
+                    Db.Scalar("select ap_payname from trd_oceanpayable where ap_serialnumber='N7'") + "|" + Db.Scalar("select dealstate from trd_oceanwork"));
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PinboxDataOpensAndSaves()
+        {
+            Db.User(Rights);
+            Db.Clean("trd_zipinbox");
+            Order(1, "S1");
+            string titles = "";
+            using (Modal m = new Modal(d =>
+            {
+                if (!(d is PinboxFrm)) return null;
+                DataGridView g = C<DataGridView>(d, "dgv");
+                titles = g.Columns["z_goodsowner"].HeaderText + g.Columns["zid"].Visible;
+                ((DataTable)g.DataSource).Rows.Add(null, null, "S1-1", "货主A");
+                d.Controls.OfType<Button>().First().PerformClick();
+                return d.DialogResult;
+            }))
+            {
+                SeatranOperFrm f = Open();
+                Pick(f, 0);
+                Tab(f, 1);
+                C<CheckBox>(f, "cbzipinbox").Checked = true;
+                LoginTests.Click(f, "btnpinboxdata_Click");
+                Assert.Equal("货主False|自拼箱数据 S1|保存成功!", titles + "|" + m.All);
+                Assert.Equal("货主A|S1", Db.Scalar("select z_goodsowner from trd_zipinbox where z_serialno='S1-1'") + "|" + Db.Scalar("select z_serialnumber from trd_zipinbox"));
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void EditOnEachTabSavesInOneTransaction()
         {
             Db.User(Rights);
