@@ -1120,6 +1120,7 @@ namespace cn.tordelix.sky
                                                         oc.op_spmethod = "";
                                                         oc.op_spid = 0;
                                                         oc.op_finish = "0";
+                                                        oc.op_stateid = statelistid;
                                                         if (oc.Add(conn, tran, FormMain.user) == 0)
                                                         {
                                                             throw new Exception("费用信息保存失败");
@@ -1178,6 +1179,7 @@ namespace cn.tordelix.sky
                                                         op.ap_spid = 0;
                                                         op.ap_iscommission = "否";
                                                         op.ap_finish = "0";
+                                                        op.ap_stateid = statelistid;
                                                         if (op.Add(conn, tran, FormMain.user) == 0)
                                                         {
                                                             throw new System.Exception("费用信息保存失败");
