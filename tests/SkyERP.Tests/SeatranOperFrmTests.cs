@@ -149,8 +149,8 @@ namespace SkyERP.Tests
                 LoginTests.Click(f, "btngetodr_Click");
                 C<Control>(f, "entrust_serialnumber").Text = "N7";
                 LoginTests.Click(f, "btnsave_Click");
-                Assert.Equal("海运费|拖车费|已处理", Db.Scalar("select op_payname from trd_oceanpay where op_serialnumber='N7'") + "|" +
-                    Db.Scalar("select ap_payname from trd_oceanpayable where ap_serialnumber='N7'") + "|" + Db.Scalar("select dealstate from trd_oceanwork"));
+                Assert.Equal("海运费|拖车费|已处理", Db.Scalar("select op_payname from trd_oceanpay join trd_statelist on id=op_stateid where op_serialnumber='N7'") + "|" +
+                    Db.Scalar("select ap_payname from trd_oceanpayable join trd_statelist on id=ap_stateid where ap_serialnumber='N7'") + "|" + Db.Scalar("select dealstate from trd_oceanwork"));
                 f.Dispose();
             }
         }
