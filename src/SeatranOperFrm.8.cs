@@ -1845,8 +1845,8 @@ namespace cn.tordelix.sky
                                 break;
                             }
                         }
-                        // The boolfirst flags are set back to true, so on the next save each child
-                        // form is skipped until it has new input.
+                        // The boolfirst flags are set back to true and the tab on screen is built
+                        // again from the saved data, so a second save updates what the first wrote.
                         booladd = false;
                         boolfirstbook = true;
                         boolfirstodr = true;
@@ -1855,6 +1855,7 @@ namespace cn.tordelix.sky
                         boolfirstsend = true;
                         boolfirstfile = true;
                         this.setnull();
+                        tabControl1_SelectedTabChanged(null, null);
                     }
                 }
             }

@@ -16,7 +16,7 @@ namespace SkyERP.Tests
         public SeatranOperFrmTests()
         {
             Db.Clean("trd_statelist", "trd_entrust", "trd_bookingspace", "trd_trailer", "trd_customs", "trd_warehouse", "trd_packingtype_cl", "trd_trailerlist",
-                "trd_oceanpay", "trd_oceanpayable", "trd_oceanwork", "trd_askorder", "trd_files", "trd_log");
+                "trd_oceanpay", "trd_oceanpayable", "trd_oceanwork", "trd_askorder", "trd_files", "trd_log", "trd_goodsend");
         }
 
         private static T C<T>(object f, string name) { return (T)LoginTests.Get(f, name); }
@@ -202,6 +202,41 @@ namespace SkyERP.Tests
                 LoginTests.Click(f, "btnsave_Click");
                 Assert.Contains("保存成功!", m.All);
                 Assert.Equal("客户C", Db.Scalar("select e_unit from trd_entrust"));
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SecondSaveOnTheBillAndDeliveryTabsUpdatesTheirRows()
+        {
+            Db.User(Rights);
+            Order(1, "S1");
+            SqlHelper.ExecuteNonQuery("insert into trd_bookingspace (b_serialnumber,b_statelistid) values ('S1',1)");
+            using (Modal m = new Modal(d => DialogResult.Yes))
+            {
+                SeatranOperFrm f = Open();
+                Pick(f, 0);
+                Tab(f, 6);
+                C<Control>(C<Form>(f, "ordfrm"), "askordernumber").Text = "M1";
+                LoginTests.Click(C<Form>(f, "ordfrm"), "btnaddorder_Click");
+                Tab(f, 7);
+                foreach (string box in new[] { "s_counts", "s_weight", "s_volumn" }) C<Control>(C<Form>(f, "sendfrm"), box).Text = "1";
+                C<Control>(C<Form>(f, "sendfrm"), "s_entrust").Text = "E1";
+                LoginTests.Click(C<Form>(f, "sendfrm"), "btnaddsend_Click");
+                LoginTests.Click(f, "btnsave_Click");
+                Form send = C<Form>(f, "sendfrm");
+                DataGridView g = C<DataGridView>(send, "dgvBase9");
+                g.CurrentCell = g.Rows[0].Cells["s_serialnumber"];
+                OceanorderFrmTests.Call(send, "dgvBase9_CellClick", null, null);
+                C<Control>(send, "s_entrust").Text = "E2";
+                LoginTests.Click(send, "s_entrust_Leave");
+                LoginTests.Click(f, "btnsave_Click");
+                Tab(f, 6);
+                C<Control>(C<Form>(f, "ordfrm"), "a_consignor").Text = "SHIPPER";
+                LoginTests.Click(f, "btnsave_Click");
+                Assert.Equal("保存成功!|保存成功!|保存成功!", m.All);
+                Assert.Equal("E2", Db.Scalar("select group_concat(s_entrust) from trd_goodsend"));
+                Assert.Equal("M1:SHIPPER", Db.Scalar("select group_concat(concat(a_number,':',a_consignor)) from trd_askorder"));
                 f.Dispose();
             }
         }
