@@ -323,6 +323,7 @@ namespace cn.tordelix.sky
                     dgvBase3["a_serialnumber", row].Value = this.serialnumber;
 
                     setdgv();
+                    bool_askchange = true;
                 }
             }
         }

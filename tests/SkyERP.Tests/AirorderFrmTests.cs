@@ -196,5 +196,12 @@ namespace SkyERP.Tests
             Assert.True((bool)model.GetType().GetMethod("Delete", new[] { typeof(string), typeof(cn.tordelix.data.ERPSystem.UserManage) }).Invoke(model, new object[] { "S1", Db.User() }));
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from trd_airaskorder")) + Convert.ToInt64(Db.Scalar("select count(*) from trd_airaskorder_pay")));
         }
+
+        [Fact]
+        public void FirstWaybillOfANewShipmentIsPrefilledFromTheEntrust()
+        {
+            DataGridView g = Grid(Open(), "dgvBase4");
+            Assert.Equal("ACME|BOB", g["odr_consignor", 0].Value + "|" + g["odr_consignee", 0].Value);
+        }
     }
 }

@@ -117,7 +117,6 @@ namespace SkyERP.Tests
             g.CurrentCell = g["op_currency", 1];
             Call(f, "dgvBasepay_CellClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 1));
             ComboBox cur = (ComboBox)Get(f, "curlist");
-            cur.BindingContext = f.BindingContext; // Mono leaves a list bound before it had a parent empty
             cur.SelectedIndex = 0;
             cur.SelectedIndex = 1;
             Assert.Equal("USD", g["op_currency", 1].Value);
@@ -240,6 +239,23 @@ namespace SkyERP.Tests
             Assert.True(Convert.ToBoolean(g["IsSelected", 0].Value));
             f.setReadOnly(false);
             Assert.True(C(f, "btnreceiveadd").Enabled && C(f, "paylist").Enabled && !Rg(f).ReadOnly);
+        }
+
+        [Fact]
+        public void DeletingTheLineBeingEditedLeavesTheOthersUsable()
+        {
+            Rec("FSC", "USD", 100m);
+            Rec("THC", "USD", 50m);
+            AirpayFrm f = Open();
+            DataGridView g = Rg(f);
+            g["IsSelected", 1].Value = true;
+            g.CurrentCell = g["op_price", 1];
+            Call(f, "dgvBasepay_CellClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 1));
+            g.BeginEdit(true);
+            Call(f, "btnreceivedel_Click");
+            g.CurrentCell = g["op_price", 0];
+            Call(f, "dgvBasepay_CellClick", new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, 0));
+            Assert.Equal("FSC", Assert.Single(g.Rows.Cast<DataGridViewRow>()).Cells["op_payname"].Value);
         }
     }
 }

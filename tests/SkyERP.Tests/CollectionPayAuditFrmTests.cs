@@ -285,5 +285,19 @@ namespace SkyERP.Tests
                 Assert.Equal("X1", g["ap_serialnumber", 0].Value);
             }
         }
+
+        [Fact]
+        public void HistoryFilterShowsFewerRowsThanTheRowThatWasCurrent()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_haswriteoff(examine,payment_type,payment_order) values('1','2','P1'),('0','2','P2'),('0','2','P3')");
+            using (CollectionPayAuditFrm f = Open("", "tabItem2"))
+            {
+                DgvBase g = Grid(f, "dgvBase3");
+                g.CurrentCell = g["payment_order", 2];
+                ((RadioButton)Get(f, "radioButton6")).Checked = true;
+                Assert.Equal("P1", g["payment_order", 0].Value);
+                Assert.Equal(1, g.RowCount);
+            }
+        }
     }
 }

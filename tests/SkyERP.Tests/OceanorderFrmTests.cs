@@ -211,5 +211,18 @@ namespace SkyERP.Tests
                 Assert.Equal('A', k.KeyChar);
             }
         }
+
+        [Fact]
+        public void FirstBillTypedIntoAnEmptyListKeepsTheTypeChosenNext()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_entrust(e_serialnumber,e_statelistid) values('SN1',5)");
+            using (OceanorderFrm f = Open(5, Entrust(5)))
+            {
+                Ctl<Control>(f, "askordernumber").Text = "M1";
+                Ctl<Control>(f, "askordertype").Text = "船东提单";
+                Save(f, 5);
+            }
+            Assert.Equal("船东提单", Db.Scalar("select a_type from trd_askorder where a_number='M1'"));
+        }
     }
 }

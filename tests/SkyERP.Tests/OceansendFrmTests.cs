@@ -91,5 +91,17 @@ namespace SkyERP.Tests
                 Assert.Equal("long text", C(f, "s_waredetail").Text);
             }
         }
+
+        [Fact]
+        public void DeliveryAddedToAnEmptyListCanBeDeleted()
+        {
+            using (OceansendFrm f = Open())
+            {
+                C(f, "s_counts").Text = C(f, "s_weight").Text = C(f, "s_volumn").Text = "1";
+                LoginTests.Click(f, "btnaddsend_Click");
+                LoginTests.Click(f, "btndelsend_Click");
+                Assert.Equal(0, OceanorderFrmTests.Ctl<DataGridView>(f, "dgvBase9").Rows.Count);
+            }
+        }
     }
 }

@@ -217,5 +217,44 @@ namespace SkyERP.Tests
             Assert.Equal("S2|11", dt.Rows.Count == 1 ? dt.Rows[0]["流水号"] + "|" + f.frmtype : dt.Rows.Count + " rows");
             f.Dispose();
         }
+
+        [Fact]
+        public void BoxTypesPickedFromTheListAreCounted()
+        {
+            Db.User(Rights);
+            Db.Clean("trd_box_typesize");
+            SqlHelper.ExecuteNonQuery("insert into trd_box_typesize (boxtypesize) values ('20GP'),('40HQ')");
+            SeatranOperFrm f = Open();
+            LoginTests.Click(f, "btnadd_Click");
+            LoginTests.Click(f, "btnpackadd_Click");
+            LoginTests.Click(f, "btnpackadd_Click");
+            DataGridView g = C<DataGridView>(f, "dgvBase2");
+            for (int row = 0; row < 2; row++)
+            {
+                g.CurrentCell = g["cl_boxtype", row];
+                Call(f, "dgvBase2_CellClick", f, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row));
+                C<ComboBox>(f, "boxlist").SelectedIndex = 1 - row;
+            }
+            Assert.Equal("1x40HQ 1x20GP ", C<Control>(f, "totalboxcount").Text);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void NewLclShipmentGetsItsPackingRowAndSaves()
+        {
+            Db.User(Rights);
+            using (Modal m = new Modal(d => DialogResult.Yes))
+            {
+                SeatranOperFrm f = Open();
+                LoginTests.Click(f, "btnadd_Click");
+                C<RadioButton>(f, "rdolcl").Checked = true;
+                C<Control>(f, "entrust_serialnumber").Text = "L1";
+                C<Control>(f, "entrustunit").Text = "客户B";
+                LoginTests.Click(f, "btnsave_Click");
+                Assert.Equal("保存成功!", m.All);
+                Assert.Equal("LCL", Db.Scalar("select cl_boxtype from trd_packingtype_cl where cl_serialnumber='L1'"));
+                f.Dispose();
+            }
+        }
     }
 }
