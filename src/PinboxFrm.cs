@@ -49,6 +49,7 @@ namespace cn.tordelix.sky
         private void save()
         {
             dgv.EndEdit();
+            BindingContext[dt].EndCurrentEdit();
             foreach (DataRow row in dt.Rows)
             {
                 if (row.RowState == DataRowState.Deleted)

@@ -161,12 +161,16 @@ namespace SkyERP.Tests
             Db.User(Rights);
             Db.Clean("trd_zipinbox");
             Order(1, "S1");
+            SqlHelper.ExecuteNonQuery("insert into trd_zipinbox (z_serialnumber,z_serialno,z_goodsowner) values ('S1','S1-0','旧货主')");
             string titles = "";
             using (Modal m = new Modal(d =>
             {
                 if (!(d is PinboxFrm)) return null;
                 DataGridView g = C<DataGridView>(d, "dgv");
                 titles = g.Columns["z_goodsowner"].HeaderText + g.Columns["zid"].Visible;
+                g.CurrentCell = g["z_goodsowner", 0];
+                g.BeginEdit(true);
+                g.EditingControl.Text = "货主B";
                 ((DataTable)g.DataSource).Rows.Add(null, null, "S1-1", "货主A");
                 d.Controls.OfType<Button>().First().PerformClick();
                 return d.DialogResult;
@@ -178,7 +182,7 @@ namespace SkyERP.Tests
                 C<CheckBox>(f, "cbzipinbox").Checked = true;
                 LoginTests.Click(f, "btnpinboxdata_Click");
                 Assert.Equal("货主False|自拼箱数据 S1|保存成功!", titles + "|" + m.All);
-                Assert.Equal("货主A|S1", Db.Scalar("select z_goodsowner from trd_zipinbox where z_serialno='S1-1'") + "|" + Db.Scalar("select z_serialnumber from trd_zipinbox"));
+                Assert.Equal("货主B,货主A", Db.Scalar("select group_concat(z_goodsowner order by zid) from trd_zipinbox where z_serialnumber='S1'"));
                 f.Dispose();
             }
         }
