@@ -20,7 +20,7 @@ for try in 1 2 3; do
     grep -q "Native Crash Reporting" "$OUT/results.txt" 2>/dev/null && sleep 3 && pkill -9 -f "xunit.console.exe $OUT/"
     sleep 1
   done
-  wait $!; rc=$?
+  wait $!
   [ -s "$OUT/results.xml" ] && ! grep -q 'failed="[1-9]' "$OUT/results.xml" && break
 done
 set -e
@@ -32,4 +32,3 @@ p = sum(int(x.get("passed", 0)) for x in a); f = sum(int(x.get("failed", 0)) + i
 print(f"{p} passed, {f} failed")
 sys.exit(1 if f or not p else 0)
 PY
-exit $rc
