@@ -40,10 +40,25 @@ namespace cn.tordelix.sky
                     dgv.Columns[s[0]].Visible = s[1] != "";
                 }
             };
-            Button btnsave = new Button { Text = "保存", Dock = DockStyle.Bottom };
+            // 无占位新行：添加在表中增行并设为当前行，删除标记当前行为删除（保存时删除）
+            dgv.AllowUserToAddRows = false;
+            Button btnadd = new Button { Text = "添加" };
+            btnadd.Click += delegate
+            {
+                dt.Rows.Add(dt.NewRow());
+                dgv.CurrentCell = dgv["z_serialno", dgv.Rows.Count - 1];
+            };
+            Button btndel = new Button { Text = "删除" };
+            btndel.Click += delegate
+            {
+                if (dgv.CurrentRow != null) ((DataRowView)dgv.CurrentRow.DataBoundItem).Row.Delete();
+            };
+            Button btnsave = new Button { Text = "保存" };
             btnsave.Click += delegate { save(); };
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+            buttons.Controls.AddRange(new Control[] { btnadd, btndel, btnsave });
             Controls.Add(dgv);
-            Controls.Add(btnsave);
+            Controls.Add(buttons);
         }
 
         private void save()

@@ -168,6 +168,9 @@ namespace SkyERP.Tests
                 Assert.Equal("客户A", g["odr_notifyman", 0].Value);
                 Assert.Equal("客户A", f.getodr_transport);
                 Assert.Equal("AWLAX" + DateTime.Now.ToString("yyMM") + "007", g["odr_number", 0].Value);
+                // each number taken advances the rule
+                Call(f, "btnodrno_Click");
+                Assert.Equal("AWLAX" + DateTime.Now.ToString("yyMM") + "008|9", g["odr_number", 0].Value + "|" + Db.Scalar("select currentserial from trd_worknumber"));
                 Box(f, "odr_consignor").Text = "OTHER";
                 Call(f, "btngetedata_Click");
                 Assert.EndsWith("是否取委托资料作为当前提单数据?", m.All);

@@ -202,10 +202,13 @@ namespace SkyERP.Tests
                     LoginTests.Click(f, "btna_consignee_Click");
                     Ctl<Control>(f, "a_destinateport").Text = " la ";
                     LoginTests.Click(f, "btnorder_Click");
+                    Assert.Equal("HBLA" + DateTime.Now.ToString("yyMM") + "0007", Ctl<Control>(f, "askordernumber").Text);
+                    LoginTests.Click(f, "btnorder_Click");
                 }
                 Assert.Equal("CUST", Ctl<Control>(f, "a_consignee").Text);
                 Assert.Equal("CUST LTD\r\nADD:1 ROAD\r\nTEL:123\r\nATTN:TOM\r\n", Ctl<Control>(f, "a_consigneedetail").Text);
-                Assert.Equal("HBLA" + DateTime.Now.ToString("yyMM") + "0007", Ctl<Control>(f, "askordernumber").Text);
+                // each number taken advances the rule
+                Assert.Equal("HBLA" + DateTime.Now.ToString("yyMM") + "0008|9", Ctl<Control>(f, "askordernumber").Text + "|" + Db.Scalar("select currentserial from trd_worknumber"));
                 KeyPressEventArgs k = new KeyPressEventArgs('a');
                 Call(f, "a_consignordetail_KeyPress", null, k);
                 Assert.Equal('A', k.KeyChar);

@@ -161,18 +161,28 @@ namespace SkyERP.Tests
             Db.User(Rights);
             Db.Clean("trd_zipinbox");
             Order(1, "S1");
-            SqlHelper.ExecuteNonQuery("insert into trd_zipinbox (z_serialnumber,z_serialno,z_goodsowner) values ('S1','S1-0','旧货主')");
+            SqlHelper.ExecuteNonQuery("insert into trd_zipinbox (z_serialnumber,z_serialno,z_goodsowner) values ('S1','S1-0','旧货主'),('S1','S1-9','删去')");
             string titles = "";
             using (Modal m = new Modal(d =>
             {
                 if (!(d is PinboxFrm)) return null;
                 DataGridView g = C<DataGridView>(d, "dgv");
-                titles = g.Columns["z_goodsowner"].HeaderText + g.Columns["zid"].Visible;
+                Func<string, Button> button = t => d.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == t);
+                Action<string, string> type = (col, text) =>
+                {
+                    g.CurrentCell = g[col, g.CurrentRow.Index];
+                    g.BeginEdit(true);
+                    g.EditingControl.Text = text;
+                };
+                titles = g.Columns["z_goodsowner"].HeaderText + g.Columns["zid"].Visible + g.AllowUserToAddRows;
                 g.CurrentCell = g["z_goodsowner", 0];
-                g.BeginEdit(true);
-                g.EditingControl.Text = "货主B";
-                ((DataTable)g.DataSource).Rows.Add(null, null, "S1-1", "货主A");
-                d.Controls.OfType<Button>().First().PerformClick();
+                type("z_goodsowner", "货主B");
+                g.CurrentCell = g["z_goodsowner", 1];
+                button("删除").PerformClick();
+                button("添加").PerformClick();
+                type("z_serialno", "S1-1");
+                type("z_goodsowner", "货主A");
+                button("保存").PerformClick();
                 return d.DialogResult;
             }))
             {
@@ -181,8 +191,8 @@ namespace SkyERP.Tests
                 Tab(f, 1);
                 C<CheckBox>(f, "cbzipinbox").Checked = true;
                 LoginTests.Click(f, "btnpinboxdata_Click");
-                Assert.Equal("货主False|自拼箱数据 S1|保存成功!", titles + "|" + m.All);
-                Assert.Equal("货主B,货主A", Db.Scalar("select group_concat(z_goodsowner order by zid) from trd_zipinbox where z_serialnumber='S1'"));
+                Assert.Equal("货主FalseFalse|自拼箱数据 S1|保存成功!", titles + "|" + m.All);
+                Assert.Equal("S1-0货主B,S1-1货主A", Db.Scalar("select group_concat(z_serialno,z_goodsowner order by zid) from trd_zipinbox where z_serialnumber='S1'"));
                 f.Dispose();
             }
         }
