@@ -73,7 +73,7 @@ namespace cn.tordelix.sky
             if (frm.boolserial)
             {
                 odr_number.Text = frm.serialnumber;
-                new trd_worknumber { id = frm.ruleid, currentserial = (Generic.ToInt32(frm.currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
+                frm.Advance();
             }
         }
 

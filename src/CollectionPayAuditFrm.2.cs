@@ -155,7 +155,7 @@ namespace cn.tordelix.sky
             frm.ShowDialog();
             if (!"".Equals(frm.serialnumber))
             {
-                new trd_worknumber { id = frm.ruleid, currentserial = (Generic.ToInt32(frm.currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
+                frm.Advance();
                 return frm.serialnumber;
             }
             else

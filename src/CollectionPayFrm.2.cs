@@ -258,7 +258,7 @@ namespace cn.tordelix.sky
             SerialNumberCreateFrm frm = new SerialNumberCreateFrm(5);
             frm.ShowDialog();
             if (!"".Equals(frm.serialnumber)){
-                new trd_worknumber { id = frm.ruleid, currentserial = (Generic.ToInt32(frm.currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
+                frm.Advance();
                 return frm.serialnumber;  
             }
             return "";

@@ -445,7 +445,7 @@ namespace cn.tordelix.sky
             if (frm.boolserial)
             {
                 askordernumber.Text = frm.serialnumber;
-                new trd_worknumber { id = frm.ruleid, currentserial = (Generic.ToInt32(frm.currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
+                frm.Advance();
             }
         }
 

@@ -9,7 +9,7 @@ namespace cn.tordelix.sky
 {
     /// <summary>
     /// 生成流水号：按trd_worknumber中该业务类型(types)的规则生成下一个号码
-    /// （前缀+目的港+年月+当前流水号，补0时补足流水号长度）；保存单据时调用者把规则的当前流水号加一，
+    /// （前缀+目的港+年月+当前流水号，补0时补足流水号长度）；调用者在保存单据时（或取号后用Advance）把规则的当前流水号加一，
     /// 并写入sn（trd_serialno中该前缀的当前号码）
     /// </summary>
     public class SerialNumberCreateFrm : Form
@@ -69,6 +69,12 @@ namespace cn.tordelix.sky
             sn.zerovalue = Generic.ToInt32(rule["serialsize"].ToString());
             boolserial = true;
             Close();
+        }
+
+        /// <summary>把所取号码的规则的当前流水号加一（取号后不在保存事务中的调用者用）</summary>
+        public void Advance()
+        {
+            new trd_worknumber { id = ruleid, currentserial = (Generic.ToInt32(currentserial) + 1).ToString() }.UpdateCurrentserial(FormMain.user);
         }
     }
 }
