@@ -118,6 +118,10 @@ namespace cn.tordelix.sky
             // This must be cleared before the first Text assignment below. Otherwise each
             // assignment would raise the write-back handler, which would copy fields not yet
             // loaded into the row being read.
+            if (dgvBase9.CurrentRow == null)
+            {
+                return;
+            }
             boolgoodsend = false;
             // The form is filled from CurrentRow, the row the grid has made current, not from
             // e.RowIndex.
