@@ -220,8 +220,9 @@ namespace cn.tordelix.sky
                     }
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                     
                 }
                 finally
@@ -294,6 +295,8 @@ namespace cn.tordelix.sky
         //应付复制应收数据
         private void btncopy_Click(object sender, EventArgs e)
         {
+            if (dgvBase2.CurrentRow == null)
+                return;
             int rowindex = dgvBase2.CurrentRow.Index;
             dt_pay.Rows.Add(new object[]{ 0,airworkid, dgvBase2["payname",rowindex].Value, 
                 dgvBase2["payfullname",rowindex].Value,dgvBase2["settleunit",rowindex].Value,dgvBase2["settlemethod",rowindex].Value, 
