@@ -360,12 +360,18 @@ namespace cn.tordelix.sky
                                     rp.airpayid = Generic.ToInt32(dgvBase2["airpayid", i].Value.ToString());
                                     if (!Util.IsAudit(FormMain.user.audit, "E_F7_3"))
                                     {
-                                        rp.Update(cn, st, FormMain.user);
+                                        if (rp.Update(cn, st, FormMain.user) == 0)
+                                        {
+                                            throw new Exception("应收费用保存失败。");
+                                        }
                                     }
                                 }
                                 else
                                 {
-                                    rp.Add(cn, st, FormMain.user);
+                                    if (rp.Add(cn, st, FormMain.user) == 0)
+                                    {
+                                        throw new Exception("应收费用保存失败。");
+                                    }
                                 }
                             }
                         }
@@ -522,6 +528,7 @@ namespace cn.tordelix.sky
                         }
                         #endregion
                     }
+                    else { throw new Exception("工作单信息保存失败!"); }
                 }
                 #endregion
                 // The commit is reached only after the header and every fee line and deletion
