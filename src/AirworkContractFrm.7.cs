@@ -396,8 +396,8 @@ namespace cn.tordelix.sky
                             }
                             else
                             {
-                                incost += -1 * Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
-                                intax += -1 * Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
+                                lblprofit.Text = "利润：" + dgvBase2["currency", i].Value.ToString() + "无汇率";
+                                return;
                             }
                         }
                         else
@@ -441,8 +441,8 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    outcost += -1 * Generic.ToDecimal(dgvBase3["receiveaccount", i].Value);
-                                    outtax += -1 * Generic.ToDecimal(dgvBase3["taxaccount", i].Value);
+                                    lblprofit.Text = "利润：" + dgvBase3["currency", i].Value.ToString() + "无汇率";
+                                    return;
                                 }
                             }
                             else
