@@ -143,7 +143,10 @@ namespace cn.tordelix.sky
                 finally
                 {
                     // If getConnection threw, connection is still null here.
-                    connection.Close();
+                    if (connection != null)
+                    {
+                        connection.Close();
+                    }
                 }
             }
         }
@@ -266,7 +269,7 @@ namespace cn.tordelix.sky
                                                 // thisoff 500 returns the balance to 500.
                                                 payable.ap_nooff = Generic.ToDecimal(op_dt.Rows[0]["ap_nooff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
                                                 payable.ap_thisoff = Generic.ToDecimal(op_dt.Rows[0]["ap_thisoff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
-                                                payable.ap_offtaxmoney = Generic.ToDecimal(op_dt.Rows[0]["ap_thisoff"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
+                                                payable.ap_offtaxmoney = Generic.ToDecimal(op_dt.Rows[0]["ap_offtaxmoney"].ToString()) + Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString());
                                                 // ap_writeoff is set to the negative of the
                                                 // reversed amount; Update2 adds it to the stored total.
                                                 payable.ap_writeoff = (-1 * Generic.ToDecimal(hasList.Rows[y]["ap_thisoff"].ToString()));
