@@ -50,11 +50,11 @@ namespace cn.tordelix.sky
                     {
                         // The customer name goes into SQL as a string literal, with single quotes
                         // doubled so the literal cannot be closed early.
-                        strWhere2 = " op_settle='" + dgvBase6["op_settle", 0].Value.ToString().Replace("'", "''") + "' and op_auditstate='已审' and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)) ";
+                        strWhere2 = " op_settle='" + dgvBase6["op_settle", 0].Value.ToString().Replace("'", "''") + "' and ((op_auditstate='已审' and op_nooff>0) or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))) ";
                     }
                     else
                     {
-                        strWhere2 = " op_settle='" + dgvBase6["op_settle", 0].Value.ToString().Replace("'", "''") + "' and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)) ";
+                        strWhere2 = " op_settle='" + dgvBase6["op_settle", 0].Value.ToString().Replace("'", "''") + "' and (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))) ";
                     }
                 }
                 pager2.PageCurrent = 1;
@@ -273,11 +273,11 @@ namespace cn.tordelix.sky
                 op_settle = dgvBase6["op_settle", selectRow].Value.ToString();//结算对象
                 if (bmad)
                 {
-                    strWhere2 = " op_settle='" + op_settle.Replace("'", "''") + "' and op_auditstate='已审' and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " op_settle='" + op_settle.Replace("'", "''") + "' and ((op_auditstate='已审' and op_nooff>0) or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " op_settle='" + op_settle.Replace("'", "''") + "' and op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " op_settle='" + op_settle.Replace("'", "''") + "' and (op_nooff>0 or (op_taxsum=0 and op_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 pager2.PageCurrent = 1;
                 pager2.Bind();

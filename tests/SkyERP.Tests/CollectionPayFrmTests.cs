@@ -257,6 +257,10 @@ namespace SkyERP.Tests
             {
                 DgvBase g = Grid(f, "dgvBase5");
                 Grid(f, "dgvBase6").CurrentCell = Grid(f, "dgvBase6")[0, 0];
+                // a zero-sum line of another party is not listed under the party clicked
+                g.CurrentCell = null;
+                f.GetType().GetMethod("dgvBase6_CellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                Assert.Equal(2, g.RowCount);
                 Key(f, "textBoxX6", "", "textBoxX6_KeyDown");
                 Assert.Equal(2, g.RowCount);
                 Key(f, "textBoxX1", "S", "textBoxX1_KeyDown");
