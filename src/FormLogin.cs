@@ -197,7 +197,7 @@ namespace cn.tordelix.sky
             }
 
             DataTable dt = SqlHelper.DB_Select("select [password],isquit from trd_staffinfo where staffname=@UserName", new SqlParameter("@UserName", UserName));
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString().Equals(UserPwd))
             {
                 stop = dt.Rows[0][1].ToString().Equals("true") ? "1" : "2";
                 return true;

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using cn.tordelix.data.ERPSystem;
 using cn.tordelix.sky;
+using cn.tordelix.data.sky;
 using Xunit;
 
 namespace SkyERP.Tests
@@ -102,6 +103,22 @@ namespace SkyERP.Tests
             {
                 Click(f, "btnsetip_Click");
                 Assert.Equal("dbhost", Generic.ReadConnIni("Conn", "server"));
+            }
+        }
+
+        [Fact]
+        public void OnlyTheStoredPasswordLogsAStaffMemberIn()
+        {
+            Db.Clean("trd_staffinfo");
+            SqlHelper.ExecuteNonQuery("insert into trd_staffinfo(staffname,password,isquit) values('clerk','pw1','false')");
+            using (FormLogin f = Login("clerk"))
+            {
+                MethodInfo validate = typeof(FormLogin).GetMethod("LoginValidate", BindingFlags.NonPublic | BindingFlags.Instance);
+                object[] right = { "clerk", "pw1", null }, wrong = { "clerk", "pw2", null };
+                Assert.True((bool)validate.Invoke(f, right));
+                Assert.Equal("2", right[2]);
+                Assert.False((bool)validate.Invoke(f, wrong));
+                Assert.Equal("0", wrong[2]);
             }
         }
 
