@@ -32,6 +32,8 @@ namespace cn.tordelix.sky
             // hold.
             if (bool_askorder)//保存提单
             {
+                e_odrnomb = "";
+                e_odrnohb = "";
                 if (dgvBase3.Rows.Count > 0)
                 {
                     
@@ -404,8 +406,8 @@ namespace cn.tordelix.sky
         private void askordernumber_Leave(object sender, EventArgs e)
         {
             int row = 0;
-            // The duplicate check and editor stamp run only when the grid has more than one row.
-            if (dgvBase3.Rows.Count > 1)
+            // The duplicate check and editor stamp run only when the grid has at least one row.
+            if (dgvBase3.Rows.Count > 0)
             {
                 row = dgvBase3.CurrentRow.Index;
                 if (!"".Equals(askordernumber.Text.Trim()) && Generic.ToInt32(dgvBase3["a_id", row].Value) <= 0)
