@@ -462,7 +462,7 @@ namespace cn.tordelix.sky
                     // used as tax/basecount. Only rows whose startdate..enddate window holds
                     // operdate count, and the latest enddate wins. With no match the query returns
                     // -1.00, which is rounded and written to the cell as -1.
-                    DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ", new SqlParameter[]
+                    DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ", new SqlParameter[]
 					{
 						new SqlParameter("@lcur", this.lcur ?? ""),
 						new SqlParameter("@cur", cur),
@@ -546,12 +546,9 @@ namespace cn.tordelix.sky
                     if (!this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString().Equals(this.lcur))
                     {
                         string cur = this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();
-                        // Unlike the dropdown handler, this lookup only checks operdate<=enddate,
-                        // ignores startdate and has no ORDER BY. When several rows match, which
-                        // one TOP 1 returns is not fixed. The same pair of currencies can
-                        // therefore get a different rate here than in
-                        // paylist_SelectedIndexChanged.
-                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ", new SqlParameter[]
+                        // Like the dropdown handler, this lookup only counts rows whose
+                        // startdate..enddate window holds operdate, and the latest enddate wins.
+                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ", new SqlParameter[]
 						{
 							new SqlParameter("@lcur", this.lcur ?? ""),
 							new SqlParameter("@cur", cur),
