@@ -47,6 +47,12 @@ namespace cn.tordelix.sky
                 if (dgvBasepay["op_finish", e.RowIndex].Value.ToString() .Equals ( "1"))//已制单已核销不允许修改
                 {
                     dgvBasepay.Rows[e.RowIndex].ReadOnly = true;
+                    paylist.Enabled = false;
+                    setlist.Enabled = false;
+                    mdlist.Enabled = false;
+                    packlist.Enabled = false;
+                    boxlist.Enabled = false;
+                    curlist.Enabled = e.ColumnIndex != 7;
                 }
                 else
                 {
