@@ -374,7 +374,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void dgvBasepay_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvBasepay.Columns[e.ColumnIndex].Name.Equals("IsSelected"))
+            if (e.RowIndex >= 0 && dgvBasepay.Columns[e.ColumnIndex].Name.Equals("IsSelected"))
             {
                 dgvBasepay.Columns["IsSelected"].ReadOnly = false;
                 if (Generic.ToBoolean(dgvBasepay["IsSelected", e.RowIndex].Value))
