@@ -333,6 +333,7 @@ namespace cn.tordelix.sky
                 // This overload opens its own connection and transaction and commits them itself,
                 // unlike the other methods here, which work inside the caller's transaction. The
                 // conn and tran fields exist for these self-contained deletes.
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 
@@ -362,7 +363,7 @@ namespace cn.tordelix.sky
                 flag = false;
                 // Rollback undoes both the item rows and the header row, so a failure never leaves
                 // items without a header or a header without items.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
 
                 System.Windows.Forms.MessageBox.Show(E.Message);
             }
@@ -370,7 +371,7 @@ namespace cn.tordelix.sky
             {
                 // The connection is closed on both success and failure, because this method opened
                 // it itself.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
             return flag;
