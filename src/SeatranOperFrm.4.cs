@@ -322,7 +322,10 @@ namespace cn.tordelix.sky
             if (this.business.Items.Count > 0)
             {
                 MyItem item = this.business.SelectedItem as MyItem;
-                this.dept.Text = item.textenname;
+                if (null != item)
+                {
+                    this.dept.Text = item.textenname;
+                }
             }
         }
         private void business_TextChanged(object sender, EventArgs e)
@@ -395,7 +398,10 @@ namespace cn.tordelix.sky
         {
             // Stores the selected company's value as t_noticeid.
             MyItem item = noticetrailer.SelectedItem as MyItem;
-            this.t_noticeid = item.value;
+            if (null != item)
+            {
+                this.t_noticeid = item.value;
+            }
         }
         #endregion
 
@@ -451,6 +457,7 @@ namespace cn.tordelix.sky
                             data1.tl_serialnumber = this.trailer_serialnumber.Text;
                             data1.tl_firm = this.dgvBase4["tl_firm", i].Value.ToString();
                             data1.tl_contract = this.dgvBase4["tl_contract", i].Value.ToString();
+                            data1.tl_tel = this.dgvBase4["tl_tel", i].Value.ToString();
                             data1.tl_loaddate1 = this.dgvBase4["tl_loaddate1", i].Value.ToString();
                             data1.tl_loadaddr1 = this.dgvBase4["tl_loadaddr1", i].Value.ToString();
                             data1.tl_id = Generic.ToInt32(this.dgvBase4["tl_id", i].Value);
@@ -585,7 +592,7 @@ namespace cn.tordelix.sky
         {
             // Assumes the combo items follow the row order of dtcarfirm; contact and phone are
             // filled only while the index lies inside that table.
-            if (this.trailerfirm.SelectedIndex < dtcarfirm.Rows.Count)
+            if (this.trailerfirm.SelectedIndex >= 0 && this.trailerfirm.SelectedIndex < dtcarfirm.Rows.Count)
             {
                 this.trailercontract.Text = dtcarfirm.Rows[this.trailerfirm.SelectedIndex]["cust_contact"].ToString();
                 this.trailertel.Text = dtcarfirm.Rows[this.trailerfirm.SelectedIndex]["tel"].ToString();
@@ -599,7 +606,7 @@ namespace cn.tordelix.sky
                     // The firm name is copied to every trailer row even when contact and phone are
                     // not.
                     this.dgvBase4["tl_firm", i].Value = this.trailerfirm.Text;
-                    if (this.trailerfirm.SelectedIndex < dtcarfirm.Rows.Count)
+                    if (this.trailerfirm.SelectedIndex >= 0 && this.trailerfirm.SelectedIndex < dtcarfirm.Rows.Count)
                     {
                         this.dgvBase4["tl_contract", i].Value = dtcarfirm.Rows[this.trailerfirm.SelectedIndex]["cust_contact"].ToString();
                         this.dgvBase4["tl_tel", i].Value = dtcarfirm.Rows[this.trailerfirm.SelectedIndex]["tel"].ToString();
