@@ -70,10 +70,9 @@ namespace cn.tordelix.sky
                 bagtype.Text = dataTable.Rows[0]["e_bagtype"].ToString();
                 roughweight.Text = dataTable.Rows[0]["e_roughweight"].ToString();
                 volume.Text = dataTable.Rows[0]["e_volume"].ToString();
-                // The box is only ever checked here, never unchecked. A stored value other than
-                // "true" leaves its previous state in place.
-                if (dataTable.Rows[0]["e_isopenballot"].ToString().Equals("true"))
-                    isopenballot.Checked = true;
+                // The box is checked only when the stored value is exactly "true", and unchecked
+                // for any other value.
+                isopenballot.Checked = dataTable.Rows[0]["e_isopenballot"].ToString().Equals("true");
                 invoiceno.Text = dataTable.Rows[0]["e_invoiceno"].ToString();
                 loadingport.Text = dataTable.Rows[0]["e_loadingport"].ToString();
                 transhipmentport.Text = dataTable.Rows[0]["e_transhipmentport"].ToString();
