@@ -517,6 +517,10 @@ namespace cn.tordelix.sky
                         {
                             ordfrm.Enabled = false;
                         }
+                        else
+                        {
+                            ordfrm.Enabled = true;
+                        }
                     }
                     // Ship name and voyage come from the booking screen when it exists, so unsaved
                     // edits there carry over. Otherwise they come from the b_boatname and
@@ -623,6 +627,10 @@ namespace cn.tordelix.sky
                     if (runoperstatus.Equals("取消") || runoperstatus.Equals("已完成"))
                     {
                         bookfrm.Enabled = false;
+                    }
+                    else
+                    {
+                        bookfrm.Enabled = true;
                     }
 
                     // The serial number and SO list are pushed on every visit, not only on first
@@ -862,6 +870,7 @@ namespace cn.tordelix.sky
                     filefrm.Dock = DockStyle.Fill;
                     filefrm.Show();
                     tabControlPanel9.Controls.Add(filefrm);
+                    boolfirstfile = false;
 
                 }
                 if (null != filefrm)
