@@ -603,8 +603,9 @@ namespace cn.tordelix.sky
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
