@@ -95,7 +95,10 @@ namespace cn.tordelix.sky
                             MessageBox.Show("已经是最前一单了!");
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     finally
                     {
                         conn.Close();
@@ -180,7 +183,10 @@ namespace cn.tordelix.sky
                             MessageBox.Show("已经是最后一单了!");
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     finally
                     {
                         conn.Close();
