@@ -34,6 +34,7 @@ namespace cn.tordelix.sky
 			// commands that leave out the pending transaction of their connection; that is why
 			// each lookup and save below passes both.
 			SqlTransaction st = conn.BeginTransaction();
+			int savedid = this.oceanworkid;
 			try
 			{
 				//必填项验证
@@ -529,6 +530,8 @@ namespace cn.tordelix.sky
 								}
 							}
 						}
+					}else{
+						throw new Exception("业务下单信息保存失败。");
 					}
 				}
 				
@@ -539,6 +542,7 @@ namespace cn.tordelix.sky
 			}catch(Exception ex)
 			{
 				st.Rollback();
+				this.oceanworkid = savedid;
 				MessageBox.Show("保存失败!"+ex.Message);
 			}finally{
 				conn.Close();
