@@ -59,8 +59,8 @@ namespace cn.tordelix.sky
                                     }
                                 }
                                 else {//没有汇率
-                                    receprofit += (-1) * Generic.ToDecimal(dgvBase3["receiveaccount", a].Value);
-                                    taxreceprofit += (-1) * Generic.ToDecimal(dgvBase3["taxaccount", a].Value);
+                                    lblprofit.Text = "利润：" + dgvBase3["currency", a].Value.ToString() + "无汇率";
+                                    return;
                                 }
                             }
                             else {//相同币种
@@ -95,8 +95,8 @@ namespace cn.tordelix.sky
                                         }
                                     }
                                     else {//没有汇率
-                                        payprofit += (-1) * Generic.ToDecimal(dgvBase2["receiveaccount", b].Value);
-                                        taxpayprofit += (-1) * Generic.ToDecimal(dgvBase2["taxaccount", b].Value);
+                                        lblprofit.Text = "利润：" + dgvBase2["currency", b].Value.ToString() + "无汇率";
+                                        return;
                                     }
                                 }
                                 else {
