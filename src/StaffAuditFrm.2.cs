@@ -122,15 +122,15 @@ namespace cn.tordelix.sky
                     deptaudit = dt.Rows[0]["audit"].ToString();
                 }
             }
-            // Each checkbox's Tag is a right code. A box is ticked when its code occurs anywhere
-            // in the stored string, using substring matching rather than splitting on commas. Each
+            // Each checkbox's Tag is a right code. A box is ticked when its code equals one of the
+            // comma-separated entries in the stored string. Each
             // panel below repeats the same rule. Only CheckBoxX controls take part; other controls
             // in the panels are skipped.
             foreach (Control c in this.panel3.Controls)
             {
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null) {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -145,7 +145,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -160,7 +160,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -175,7 +175,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -190,7 +190,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -205,7 +205,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -220,7 +220,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -235,7 +235,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Contains(checkbox.Tag.ToString()))
+                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
