@@ -364,10 +364,11 @@ namespace cn.tordelix.sky
         {
             string now = DateTime.Now.ToString("yyyyMMddHHmmssfff");
             int dgvBase1colcount = dgvBase1.Columns.Count;
+            Excel.ApplicationClass excelapp = null;
             try
             {
                 int col = 1;
-                Excel.ApplicationClass excelapp = new Excel.ApplicationClass();
+                excelapp = new Excel.ApplicationClass();
                 excelapp.Application.Workbooks.Add(true);
                 excelapp.Caption = now;
                 // Cell (1,1) is written here and then overwritten further down, after the borders
@@ -458,6 +459,7 @@ namespace cn.tordelix.sky
             }
             catch
             {
+                if (excelapp != null) excelapp.Quit();
                 return false;
             }
             finally
@@ -577,7 +579,7 @@ namespace cn.tordelix.sky
                     }
                 }
                 // In this method the data starts on row 2, with the table's column names on row 1.
-                // Every table column is written, even when its grid column is hidden.
+                // Only table columns whose grid column is visible are written, matching the headers.
                 object[,] arry = new object[dt.Rows.Count, dgvBase1colcount];
                 for (int r = 0; r < dt.Rows.Count; r++)
                 {
@@ -585,6 +587,7 @@ namespace cn.tordelix.sky
                     col = 1;
                     for (int c = 0; c < dt.Columns.Count; c++)
                     {
+                        if (!dgvBase1.Columns[c].Visible) continue;
                         if (dt.Rows[r][c] != null)
                         {
                             arry[r, col - 1] = dt.Rows[r][c].ToString();
@@ -681,11 +684,11 @@ namespace cn.tordelix.sky
                 }
                 excelapp.get_Range(excelapp.Cells[3, 1], excelapp.Cells[dgvBase1.Rows.Count + 2, dgvBase1colcount]).Value2 = arry;
                 excelapp.Visible = false;
-                // Closing the workbook with SaveChanges set to true writes it to the given path
-                // before the alerts are turned off.
-                excelbook.Close(true, "D:\\test.xlsx");
                 excelapp.DisplayAlerts = false;
                 excelapp.AlertBeforeOverwriting = false;
+                // Closing the workbook with SaveChanges set to true writes it to the given path
+                // after the alerts are turned off.
+                excelbook.Close(true, "D:\\test.xlsx");
                 excelapp.Quit();
                 excelapp = null;
                 return true;
@@ -796,12 +799,12 @@ namespace cn.tordelix.sky
             DataTable dtinfo = new DataTable();//excel相关信息表
             // 选择版本
             connstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + ExcelFile + "';Extended Properties='Excel 8.0;'";
-            // A ".xlsx" extension only changes the Extended Properties to Excel 12.0; the provider
-            // string stays the same for both formats. The extension check ignores case, so ".XLSX"
+            // A ".xlsx" extension switches to the ACE 12.0 provider with Excel 12.0 Xml properties,
+            // since Jet 4.0 cannot read that format. The extension check ignores case, so ".XLSX"
             // and ".xlsx" are treated alike.
             if (Path.GetExtension(ExcelFile).ToUpper() == ".XLSX")
             {
-                connstring = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ExcelFile + ";Extended Properties='Excel 12.0;'";
+                connstring = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + ExcelFile + "';Extended Properties='Excel 12.0 Xml;'";
             }
             // A fresh connection is passed in here, and GetExcelTableName closes it after it reads
             // the schema. The data adapter below then opens a second connection of its own.
