@@ -146,7 +146,8 @@ namespace cn.tordelix.data.ERPSystem
                 DataColumn dc = dt.Columns.Add("IsSelected", typeof(bool));
                 dc.SetOrdinal(0);
             }
-            dt.AcceptChanges();//是IsSelected列不更改表数据的状态
+            if (dt != null)
+                dt.AcceptChanges();//是IsSelected列不更改表数据的状态
             dgv.DataSource = bs;
             dgv.Columns["IsSelected"].DisplayIndex = 0;
             dgv.Columns["IsSelected"].HeaderText = "";
