@@ -75,7 +75,7 @@ namespace cn.tordelix.data.ERPSystem
             {
                 string strOutNumber1 = objOutNumber.ToString();
 
-                return strOutNumber1.Substring(0, 2) + (Convert.ToInt64(strOutNumber1.Substring(2)) + 1).ToString("D8");
+                return (strInitials + strNumber_format) + (Convert.ToInt64(strOutNumber1.Substring((strInitials + strNumber_format).Length)) + 1).ToString("D" + (13 - (strInitials + strNumber_format).Length));
             }
             else
                 return strInitials + "00000000001";
@@ -358,7 +358,7 @@ namespace cn.tordelix.data.ERPSystem
         {
             if (var != null)
                 return IsNullOrEmpty(var.ToString());
-            return false;
+            return true;
         }
         #endregion
 
