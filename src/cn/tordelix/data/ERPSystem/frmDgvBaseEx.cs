@@ -30,7 +30,7 @@ namespace cn.tordelix.data.ERPSystem
         void DgvBaseEx_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Header clicks give negative indexes and are ignored.
-            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && Columns[e.ColumnIndex].Name == "ColAction")
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && Columns[e.ColumnIndex].Name == "ColAction" && !Rows[e.RowIndex].IsNewRow)
             {
                 this.Rows.RemoveAt(e.RowIndex);
             }
