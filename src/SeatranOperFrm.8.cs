@@ -840,7 +840,7 @@ namespace cn.tordelix.sky
                                                 }
                                             }
                                         }
-                                        this.dtpackingtype = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, "select * from trd_packingtype_cl where cl_serialnumber=@str", new System.Data.SqlClient.SqlParameter("@str", serialnumber));
+                                        this.dtpackingtype = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from trd_packingtype_cl where cl_serialnumber=@str", new System.Data.SqlClient.SqlParameter("@str", serialnumber));
                                     }
                                     if (null != bookfrm && !this.boolfirstbook)
                                     {

@@ -91,10 +91,14 @@ namespace SkyERP.Tests
             Assert.Equal(1, e.UpdateOperState(new[] { id.ToString() }, user));
             Assert.Equal("正操作", Db.Scalar("select e_operstatus from trd_entrust"));
 
-            // a field left null is "not supplied": the insert fails and Add answers 0
+            // a field left null is "not supplied": the insert fails, its error is shown and Add answers 0
             conn = SqlHelper.getConnection();
             tran = conn.BeginTransaction();
-            Assert.Equal(0, new trd_entrust().Add(conn, tran, user));
+            using (Modal m = new Modal())
+            {
+                Assert.Equal(0, new trd_entrust().Add(conn, tran, user));
+                Assert.Contains("was not supplied", m.All);
+            }
             tran.Rollback();
             conn.Close();
         }

@@ -114,6 +114,7 @@ namespace cn.tordelix.data.sky
             }
             catch(Exception )
             {
+                throw;
             }
             finally
             {
@@ -184,6 +185,7 @@ namespace cn.tordelix.data.sky
             }
             catch(Exception)
             {
+                throw;
 
             }
             return result;
@@ -208,12 +210,13 @@ namespace cn.tordelix.data.sky
                 {
                     cmd.Parameters.Add(parm);
                 }
-                // The first column of the first row is read as the new key. If no row comes back,
-                // ExecuteScalar yields null, ToString throws, and the method returns 0.
-                intPrimary = Generic.ToInt32(cmd.ExecuteScalar().ToString());
+                // The first column of the first row is read as the new key. A statement that
+                // returns no row (a log insert, an update, a delete) yields null, which gives 0.
+                intPrimary = Generic.ToInt32(cmd.ExecuteScalar());
             }
             catch (Exception)
             {
+                throw;
 
             }
             return intPrimary;
@@ -265,7 +268,7 @@ namespace cn.tordelix.data.sky
         public static DataTable DB_Select(string cmdText, params SqlParameter[] parameters)
         {
             SqlConnection conn=null;
-            // When the query fails, this empty table is what the caller receives.
+            // This table receives the rows of the query.
             DataTable dt=new DataTable ();
             try
             {
@@ -282,6 +285,7 @@ namespace cn.tordelix.data.sky
             }
             catch (Exception )
             {
+                throw;
 
             }
             finally
@@ -312,6 +316,7 @@ namespace cn.tordelix.data.sky
             }
             catch (Exception)
             {
+                throw;
 
             }
             return dt;
@@ -333,6 +338,7 @@ namespace cn.tordelix.data.sky
             }
             catch (Exception)
             {
+                throw;
 
             }
             return dt;
@@ -358,8 +364,8 @@ namespace cn.tordelix.data.sky
                         // type decides whether cmdText is run as a statement or as a stored
                         // procedure name.
                         da.SelectCommand = BuildQueryCommand(conn, cmdText, type, parameters);
-                        // The table is replaced just before filling, so a failed fill still leaves
-                        // an empty table to return.
+                        // The table is replaced just before filling. A failed fill reaches the
+                        // caller as an exception.
                         dt = new DataTable();
                         da.Fill(dt);
                     }
@@ -367,6 +373,7 @@ namespace cn.tordelix.data.sky
             }
             catch (Exception )
             {
+                throw;
 
             }
             finally
