@@ -276,10 +276,10 @@ namespace cn.tordelix.sky
                         payable.ap_offtax = "0.00";
                         payable.ap_offcurrency = "";
                         payable.ap_stateid = new int?(stateid);
-                        // The result is compared with == 0 here, whereas the receivable add and
-                        // the copy path use <= 0, so a negative result from this Add does not stop
+                        // The result is compared with <= 0 here, as in the receivable add and
+                        // the copy path, so a negative result from this Add also stops
                         // the save.
-                        if (payable.Add(conn, tran, FormMain.user) == 0)
+                        if (payable.Add(conn, tran, FormMain.user) <= 0)
                         {
                             return 0;
                         }
