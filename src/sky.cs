@@ -74,6 +74,7 @@ namespace cn.tordelix.sky
                 cmdParms[11].Value = this.oc_detail;
                 cmdParms[12].Value = this.reoper;
                 cmdParms[13].Value = this.reoperdate;
+                this.tran = null;
                 this.conn = SqlHelper.getConnection();
                 this.tran = this.conn.BeginTransaction();
                 SqlCommand cmd = new SqlCommand();
@@ -96,14 +97,20 @@ namespace cn.tordelix.sky
                 // Zero is the failure signal that callers test for. Rolling back removes both the
                 // data change and the log entry.
                 num = 0;
-                this.tran.Rollback();
+                if (this.tran != null)
+                {
+                    this.tran.Rollback();
+                }
                 MessageBox.Show(exception.Message);
             }
             finally
             {
                 // Runs on success and on failure alike, so the connection is released on every
                 // path.
-                this.conn.Close();
+                if (this.conn != null)
+                {
+                    this.conn.Close();
+                }
             }
             return num;
         }
