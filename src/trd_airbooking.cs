@@ -579,6 +579,8 @@ namespace cn.tordelix.sky
             bool flag = true;
             try
             {
+                tran = null;
+                conn = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -609,14 +611,26 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 flag = false;
-                tran.Rollback();
+                if (tran != null)
+                {
+                    try
+                    {
+                        tran.Rollback();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection is closed on both the success and the failure path, so the conn
                 // field is not left open after a call.
-                conn.Close();
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
 
 
