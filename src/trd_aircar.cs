@@ -477,14 +477,16 @@ namespace cn.tordelix.sky
             {
                 flag = false;
                 // If getConnection or BeginTransaction throws, tran is still null at this point.
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Runs on success and on failure, so the connection opened above is always
                 // released when conn was assigned.
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return flag;
         }
