@@ -172,12 +172,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 i = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
