@@ -158,13 +158,13 @@ namespace cn.tordelix.sky
                 // Any failure rolls back, shows the message to the user and reports 0 to the
                 // caller.
                 result = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(exp.Message);
             }
             finally
             {
                 // Runs on both the success and failure paths.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
             return result;
@@ -263,12 +263,12 @@ namespace cn.tordelix.sky
             catch (Exception exp)
             {
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(exp.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
