@@ -208,8 +208,8 @@ namespace cn.tordelix.sky
 
                 // Unlike trd_airetc.Add, this method opens and commits its own transaction.
                 // Building the command text and parameters happens before the connection is
-                // opened, so any error there leaves conn null, and both Rollback and Close would
-                // then throw.
+                // opened, so any error there leaves conn null, which the catch and finally allow
+                // for.
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 SqlCommand sqlcmd = new SqlCommand();
@@ -225,12 +225,18 @@ namespace cn.tordelix.sky
             catch (System.Exception E)
             {
                 num = 0;
-                tran.Rollback();
+                if (tran != null)
+                {
+                    tran.Rollback();
+                }
                 System.Windows.Forms.MessageBox.Show(E.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
             return num;
         }
