@@ -1221,12 +1221,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return result;
         }
