@@ -926,14 +926,16 @@ namespace cn.tordelix.sky
              catch (System.Exception ex)
              {
                  result = false;
-                 tran.Rollback();
+                 if (tran != null && tran.Connection != null)
+                     tran.Rollback();
                  MessageBox.Show(ex.Message);
              }
              finally
              {
                  // The connection is always closed, whether the transaction was committed or
                  // rolled back.
-                 conn.Close();
+                 if (conn != null)
+                     conn.Close();
              }
              return result;
          }
