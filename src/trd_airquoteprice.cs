@@ -448,6 +448,7 @@ namespace cn.tordelix.sky
             {
                 // This method opens its own connection and transaction, so it must not be called
                 // inside a transaction the caller already holds on these rows.
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -481,13 +482,15 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 i = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection is closed on both success and failure paths.
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
@@ -504,6 +507,7 @@ namespace cn.tordelix.sky
             int i = 1;
             try
             {
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -531,12 +535,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 i = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
