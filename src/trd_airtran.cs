@@ -573,6 +573,8 @@ namespace cn.tordelix.sky
             {
                 // Unlike Add and Update, Delete opens its own connection and transaction and is
                 // responsible for committing or rolling them back and closing the connection.
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
 
@@ -599,14 +601,14 @@ namespace cn.tordelix.sky
                 bFlag = false;
                 // Rolls back both the delete and any log entry written under this transaction
                 // before the error is shown.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Always closes the connection that Delete opened, whether it committed or rolled
                 // back.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return bFlag;
         }
