@@ -1166,14 +1166,14 @@ namespace  cn.tordelix.sky
                 result = 0;
                 // Undoes the status change and the log entry together. If the connection itself
                 // could not be opened, tran is still unset at this point.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Always closes the connection, whether the transaction was committed or rolled
                 // back.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
@@ -1224,13 +1224,13 @@ namespace  cn.tordelix.sky
                 result = false;
                 // Undoes all deletes and log entries made so far in this call, so a partial batch
                 // is never kept.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Always closes the connection after commit or rollback.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
