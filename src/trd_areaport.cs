@@ -83,6 +83,8 @@ namespace cn.tordelix.sky
                 strSql.Append(" values (");
                 strSql.Append("@areaname,@areaenglishname,@usetype,@detail)");
                 strSql.Append(";select @@IDENTITY");
+                conn = null;
+                tran = null;
                 SqlParameter[] parameters = {
 					new SqlParameter("@areaname", SqlDbType.VarChar,400),
 					new SqlParameter("@areaenglishname", SqlDbType.VarChar,400),
@@ -108,13 +110,19 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = 0;
-                tran.Rollback();
+                if (tran != null)
+                {
+                    tran.Rollback();
+                }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
             finally
             {
-                conn.Close();
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
             return result;
         }
