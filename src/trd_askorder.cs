@@ -907,14 +907,20 @@ namespace cn.tordelix.sky
                 result = false;
                 // Any failure, whether in the delete or in the log, undoes both statements before
                 // the message is shown.
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection is closed on both the success path and the failure path. The
                 // transaction must already be committed or rolled back before this point.
-                conn.Close();
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
             return result;
         }
