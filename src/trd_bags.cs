@@ -101,12 +101,18 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				flag = 0;
-				tran.Rollback();
+				if(null != tran)
+				{
+					tran.Rollback();
+				}
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 			finally
 			{
-				conn.Close();
+				if(null != conn)
+				{
+					conn.Close();
+				}
 			}
 			return flag;
 		}
@@ -149,12 +155,8 @@ namespace cn.tordelix.sky
 				cmd.Connection = conn;
 				// An update batch produces no result set, so this scalar call may return null.
 				Object obj = SqlHelper.ExecuteScalarSubmit(cmd,strSql.ToString(),parameters);
-				// flag stays 0 whenever the scalar result is null, even if the row was changed and
-				// the transaction still commits below.
-				if(null != obj)
-				{
-					flag = 1;
-				}
+				// A null scalar result is expected here; reaching this point means the update ran.
+				flag = 1;
 				Generic.SaveLog(user, " 修改货币资料,id为："+id,"1",cmd);
 				tran.Commit();
 			}
