@@ -186,6 +186,7 @@ namespace cn.tordelix.sky
 				
 				// The connection comes from SqlHelper and the transaction is opened on it before
 				// any command runs, so the insert and the log share one unit of work.
+				tran = null;
 				conn = SqlHelper.getConnection();
 				tran = conn.BeginTransaction();
 				System.Data.SqlClient.SqlCommand cmd = new SqlCommand();
@@ -208,13 +209,15 @@ namespace cn.tordelix.sky
 				flag = 0;
 				// Rolling back undoes everything done on this transaction so far, the audit entry
 				// included, and the error text is then shown to the user.
-				tran.Rollback();
+				if (tran != null)
+					tran.Rollback();
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 			finally
 			{
 				// The connection is closed on every path, after the commit or the rollback.
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 			return flag;
 		}
