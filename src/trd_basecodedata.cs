@@ -89,12 +89,14 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
@@ -136,13 +138,15 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 i = 0;
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
@@ -182,13 +186,15 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 i = 0;
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
