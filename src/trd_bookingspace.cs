@@ -731,7 +731,7 @@ namespace cn.tordelix.sky
             {
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("delete from [trd_bookingspace] ");
-                strSql.Append(" where serialnumber=@serialnumber ");
+                strSql.Append(" where b_serialnumber=@serialnumber ");
                 SqlParameter[] parameters = {
 					new SqlParameter("@serialnumber", SqlDbType.VarChar,50)			};
                 parameters[0].Value = serialnumber;
