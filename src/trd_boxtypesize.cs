@@ -133,6 +133,7 @@ namespace cn.tordelix.sky
                 object obj = SqlHelper.ExecuteScalarSubmit(cmd, strSql.ToString(), parameters);
                 Generic.SaveLog(user, " 修改基本代码,id为："+id , "1", cmd);
                 tran.Commit();
+                re = 1;
             }
             catch (System.Exception e)
             {
