@@ -137,7 +137,7 @@ namespace cn.tordelix.sky
                 // The exception is not rethrown. The caller only sees 0, and the user sees the
                 // message box.
                 resul = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
 
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
@@ -145,7 +145,7 @@ namespace cn.tordelix.sky
             {
                 // Runs on both the success and failure paths, so no connection is left open after
                 // the call.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return resul;
         }
@@ -211,13 +211,13 @@ namespace cn.tordelix.sky
             {
                 // Any failure rolls back both the update and the log entry and returns 0.
                 resul = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
 
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
 
