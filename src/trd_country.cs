@@ -108,12 +108,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 i = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }      
             return i;
 
@@ -156,20 +158,16 @@ namespace cn.tordelix.sky
                 cmd.Transaction = tran;
                 cmd.Connection = conn;
                 object obj = SqlHelper.ExecuteScalarSubmit(cmd, strSql.ToString(), parameters);
-                // Unlike the port update, the return value depends on the scalar result rather
-                // than on reaching this point.
-                if (null != obj)
-                {
-                    i = 1;
-                }
+                // An UPDATE returns no scalar, so success is marked on reaching this point.
+                i = 1;
 
                 Generic.SaveLog(user, " 修改国家资料,id为：" + id, "1", cmd);
                 tran.Commit();
             }
             catch (Exception ex)
             {
-                // Rolls back the update and any log row, then shows the message; i keeps whatever
-                // value it had when the exception was thrown.
+                // Rolls back the update and any log row, then shows the message; i is reset to 0.
+                i = 0;
                 tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
