@@ -72,6 +72,8 @@ namespace cn.tordelix.sky
         {
             // Returns 1 on commit and 0 on any failure; the new id only goes into the log text.
             int i = 0;
+            conn = null;
+            tran = null;
             try
             {
                 StringBuilder strSql = new StringBuilder();
@@ -109,12 +111,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 i = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
