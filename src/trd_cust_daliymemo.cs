@@ -157,12 +157,14 @@ namespace cn.tordelix.sky
                 flg = false;   //事务操作已经失败
                 // Undoes the insert and the log entry together, so the table and the operation log
                 // stay in step.
-                tran.Rollback();//回滚事务
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();//回滚事务
                 MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();//关闭数据库连接
+                if (conn != null)
+                    conn.Close();//关闭数据库连接
             }
             return flg;
 		}
