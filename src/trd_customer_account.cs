@@ -139,13 +139,15 @@ namespace cn.tordelix.sky
 				// Errors are shown in a message box and reported as false rather than rethrown, so
 				// callers must check the return value.
 				result = false;
-				tran.Rollback();
+				if (tran != null && tran.Connection != null)
+					tran.Rollback();
 				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
 				//关闭连接
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 			return result;
 		}
@@ -209,13 +211,15 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				result = 0;
-				tran.Rollback();
+				if (tran != null && tran.Connection != null)
+					tran.Rollback();
 				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
 				//关闭连接
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 			return result;
 		}
@@ -350,13 +354,15 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 //关闭连接
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
 
 
             }
