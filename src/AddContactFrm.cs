@@ -19,9 +19,7 @@ namespace cn.tordelix.sky
                 con_education = this["con_education"], con_hobby = this["con_hobby"] };
             if (rowId == 0)
                 return m.Add(FormMain.user) > 0;
-            // Update answers 0 even when the row was written (its scalar is null), so its result is not used.
-            m.Update(FormMain.user);
-            return true;
+            return m.Update(FormMain.user) > 0;
         }
     }
 }

@@ -325,8 +325,7 @@ namespace cn.tordelix.sky
         /// </summary>
         public Int32 Update(UserManage user)
         {
-            // Stays 0 unless the command returns a non-null scalar. The return value reflects that
-            // result, not the number of rows the update matched.
+            // Stays 0 unless the update runs without an exception.
             Int32 count = 0;
             try
             {
@@ -410,10 +409,8 @@ namespace cn.tordelix.sky
                 // Runs inside the transaction started above, so the log entry written next is
                 // committed or rolled back together with the update.
                 object obj = SqlHelper.ExecuteScalarSubmit(cmd, strSql.ToString(), parameters);
-                if (null != obj)
-                {
-                    count = 1;
-                }
+                // An UPDATE returns no scalar, so success is marked on reaching this point.
+                count = 1;
 
                 // The log records only the id, not which fields changed.
                 Generic.SaveLog(user, " 修改客户资料,id为：" + id, "1", cmd);
