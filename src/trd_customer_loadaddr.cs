@@ -149,14 +149,14 @@ namespace cn.tordelix.sky
                 // If the failure happened before the transaction was begun, tran is still null or
                 // left over from an earlier call on this instance, since conn and tran are
                 // instance fields.
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                // conn is null here when getConnection itself threw, which raises a new exception
-                // from finally.
-                conn.Close();
+                // conn is null here when getConnection itself threw, so it is only closed when
+                // present.
+                if (conn != null) conn.Close();
             }
             return flg;
         }
@@ -206,12 +206,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 flg = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return flg;
         }
@@ -309,12 +309,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 flg = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return flg;
         }
