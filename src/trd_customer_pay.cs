@@ -161,12 +161,12 @@ namespace cn.tordelix.sky
                 re = false;
                 // tran is only set once BeginTransaction succeeds; an exception thrown earlier
                 // reaches here with tran still null.
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
             return re;
@@ -230,12 +230,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 re = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
             return re;
@@ -344,12 +344,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 re = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return re;
         } 
