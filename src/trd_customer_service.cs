@@ -284,6 +284,8 @@ namespace cn.tordelix.sky
             parameters[18].Value = ser_staffid;
             parameters[19].Value = ser_staffname;
 
+            conn = null;
+            tran = null;
             try
             {
                 // The connection is used as returned by SqlHelper.getConnection. BeginTransaction
@@ -311,14 +313,16 @@ namespace cn.tordelix.sky
                 // Failures are shown to the user in a message box rather than rethrown. Callers
                 // learn of the failure only through the false return value.
                 isSuccess = false;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection is closed on both the success path and the failure path, after
                 // commit or rollback.
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
             return isSuccess;
