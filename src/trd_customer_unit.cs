@@ -141,6 +141,8 @@ namespace cn.tordelix.sky
                 parameters[6].Value = unit_address;
                 parameters[7].Value = unit_detail;
 
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
 
@@ -166,12 +168,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 reg = false;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return reg;
         }
@@ -215,6 +217,8 @@ namespace cn.tordelix.sky
                 parameters[7].Value = unitid;
                 parameters[8].Value = unit_custid;
 
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
 
@@ -234,12 +238,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 reg = 0;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
             return reg;
@@ -344,6 +348,8 @@ namespace cn.tordelix.sky
             bool reg = true;
             try
             {
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -365,12 +371,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 reg = false;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return reg;
         }
