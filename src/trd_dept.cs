@@ -130,12 +130,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 result = 0;
-                this.tran.Rollback();
+                if (this.tran != null && this.tran.Connection != null) this.tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                this.conn.Close();
+                if (this.conn != null) this.conn.Close();
             }
             return result;
         }
@@ -194,12 +194,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 result = 0;
-                this.tran.Rollback();
+                if (this.tran != null && this.tran.Connection != null) this.tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                this.conn.Close();
+                if (this.conn != null) this.conn.Close();
             }
             return result;
         }
@@ -236,12 +236,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 result = 0;
-                this.tran.Rollback();
+                if (this.tran != null && this.tran.Connection != null) this.tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                this.conn.Close();
+                if (this.conn != null) this.conn.Close();
             }
             return result;
         }
@@ -282,12 +282,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 result = false;
-                this.tran.Rollback();
+                if (this.tran != null && this.tran.Connection != null) this.tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                this.conn.Close();
+                if (this.conn != null) this.conn.Close();
             }
             return result;
         }
