@@ -73,7 +73,7 @@ namespace cn.tordelix.sky
             {
                 isview = 0;
 
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
@@ -121,12 +121,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 isview = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return isview;
         }
