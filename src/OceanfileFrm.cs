@@ -164,6 +164,9 @@ namespace cn.tordelix.sky
             {
                 trd_files file = fill();
                 file.fid = Generic.ToInt32(dgvfile.CurrentRow.Cells["fid"].Value);
+                // an attachment left as it was keeps its stored original name
+                if (file.annexfile == Convert.ToString(dgvfile.CurrentRow.Cells["annexfile"].Value))
+                    file.filenames = Convert.ToString(dgvfile.CurrentRow.Cells["filenames"].Value);
                 if (file.Update(FormMain.user) > 0) load();
             }
             catch (Exception ex)

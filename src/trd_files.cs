@@ -331,6 +331,8 @@ namespace cn.tordelix.sky
 			    parameters[22].Value = reoperdate;
                 parameters[23].Value = types;
                 parameters[24].Value = filenames;
+                conn = null;
+                tran = null;
 
                 conn = SqlHelper.getConnection();
                 // ADO.NET only begins a transaction on an open connection, so getConnection must
@@ -355,14 +357,14 @@ namespace cn.tordelix.sky
                 // r starts at 1 and is lowered only here, so 1 means the insert, its log and the
                 // commit all succeeded.
                 r = 0;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection is closed on both the success and failure paths, so each call
                 // opens and closes its own connection.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return r;
         }
@@ -400,7 +402,8 @@ namespace cn.tordelix.sky
                 strSql.Append("f_statelistid=@f_statelistid,");
                 strSql.Append("reoper=@reoper,");
                 strSql.Append("reoperdate=@reoperdate,");
-                strSql.Append("types=@types");
+                strSql.Append("types=@types,");
+                strSql.Append("filenames=@filenames");
                 // Only the row whose fid matches is changed, so the fid property must hold the key
                 // of an existing record before Update is called.
                 strSql.Append(" where fid=@fid ");
@@ -432,7 +435,8 @@ namespace cn.tordelix.sky
 				    new SqlParameter("@reoper", SqlDbType.VarChar,50),
 				    new SqlParameter("@reoperdate", SqlDbType.VarChar,50),
 				    new SqlParameter("@types", SqlDbType.VarChar,50),
-				    new SqlParameter("@fid", SqlDbType.BigInt,8)};
+				    new SqlParameter("@fid", SqlDbType.BigInt,8),
+				    new SqlParameter("@filenames", SqlDbType.VarChar,400)};
 			    parameters[0].Value = annexfile;
 			    parameters[1].Value = fileno;
 			    parameters[2].Value = filetype;
@@ -458,6 +462,7 @@ namespace cn.tordelix.sky
 			    parameters[22].Value = reoperdate;
 			    parameters[23].Value = types;
 			    parameters[24].Value = fid;
+			    parameters[25].Value = filenames;
 
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
