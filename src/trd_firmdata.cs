@@ -221,13 +221,15 @@ namespace cn.tordelix.sky
                 // Any error rolls back the transaction and is shown to the user instead of being
                 // thrown, so callers only see the 0 result.
                 result = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection is closed on every path, because this method opened it.
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return result;
             
@@ -316,12 +318,15 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                result = 0;
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return result;
          
