@@ -1071,13 +1071,13 @@ namespace cn.tordelix.sky
             catch (Exception e)
             {
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(e.Message);
             }
             finally
             {
                 // The connection is closed whether the transaction was committed or rolled back.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
@@ -1121,12 +1121,12 @@ namespace cn.tordelix.sky
                 // Returning false is the only signal the caller receives, because the exception
                 // text is shown to the user rather than rethrown.
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
