@@ -296,6 +296,7 @@ namespace cn.tordelix.sky
 			bool reg = true;
             try
             {
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
 
@@ -326,15 +327,17 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 reg = false;
-                // If getConnection or BeginTransaction throws, tran is still null or left over
-                // from an earlier call, so this rollback can throw again from inside the catch.
-                tran.Rollback();
+                // If getConnection or BeginTransaction throws, tran is still null and there is
+                // nothing to roll back.
+                if (tran != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // conn is null here if getConnection itself failed.
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
 			return reg;
