@@ -86,6 +86,8 @@ namespace cn.tordelix.sky
         {
             // Starts at 1 for success; only the catch sets it to 0.
             int _result = 1;
+            conn = null;
+            tran = null;
             try
             {
                 StringBuilder strSql = new StringBuilder();
@@ -122,20 +124,26 @@ namespace cn.tordelix.sky
             catch (Exception er)
             {
                 _result = 0;
-                tran.Rollback();
+                if (tran != null)
+                {
+                    tran.Rollback();
+                }
                 MessageBox.Show(er.Message);
             }
             finally
             {
                 // Closes the connection whether the commit or the rollback ran.
-                conn.Close();
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
             return _result;
         }
 
         public int Update(UserManage user)
         {
-            // Stays 0 unless the scalar call returns a non-null value.
+            // Stays 0 unless the update runs without an exception.
             int _result = 0;
             try
             {
@@ -165,10 +173,8 @@ namespace cn.tordelix.sky
                 cmd.Transaction = tran;
                 cmd.Connection = conn;
                 object result = SqlHelper.ExecuteScalarSubmit(cmd, strSql.ToString(), parameters);
-                if (null != result)
-                {
-                    _result = 1;
-                } 
+                // An UPDATE returns no scalar, so success is marked on reaching this point.
+                _result = 1;
                 // The log shares the transaction with the update, so the change and its log entry
                 // commit or roll back together.
                 Generic.SaveLog(user,  " 修改必输项定义,id为："+id, "1", cmd);
