@@ -133,13 +133,13 @@ namespace cn.tordelix.sky
                 // Any exception rolls back both the row and the log, reports the error in a
                 // message box, and returns 0 instead of throwing.
                 returns = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message); //出错
             }
             finally
             {
                 // The connection is closed on both success and failure.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
 
             return returns;
@@ -186,12 +186,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 returns = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message); //出错
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return returns;
         }
@@ -224,12 +224,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 blo = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message); //出错
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return blo;
         }
