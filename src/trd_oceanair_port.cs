@@ -206,14 +206,14 @@ namespace cn.tordelix.sky
                 i = 0;
                 // Undoes both the insert and any log row written, then shows the error text to the
                 // user.
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Runs on success and failure alike, so every call releases the connection it
                 // opened.
-                conn.Close();
+                if (conn != null) conn.Close();
             }            
             
             return i;
@@ -298,7 +298,7 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 i = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
@@ -348,7 +348,7 @@ namespace cn.tordelix.sky
 			catch(Exception ex)
 			{
                 flag = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
 			}
             finally
