@@ -87,6 +87,7 @@ namespace cn.tordelix.sky
                 parameters[5].Value = boaddetail;
 
 
+                tran = null;
                 conn = SqlHelper.getConnection();
                  tran = conn.BeginTransaction();
                 SqlCommand cmd = new SqlCommand();
@@ -100,13 +101,13 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = 0;
-                tran.Rollback();
+                try { if (tran != null) tran.Rollback(); } catch (Exception) { }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
 
             }
             return result;
@@ -147,6 +148,7 @@ namespace cn.tordelix.sky
             parameters[6].Value = obid;
 
 
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 SqlCommand cmd = new SqlCommand();
@@ -160,13 +162,13 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = 0;
-                tran.Rollback();
+                try { if (tran != null) tran.Rollback(); } catch (Exception) { }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
 
             }
             return result;
@@ -179,6 +181,7 @@ namespace cn.tordelix.sky
             try
             {
                
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -201,13 +204,13 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = false;
-                tran.Rollback();
+                try { if (tran != null) tran.Rollback(); } catch (Exception) { }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
 
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
 
             }
             return result;
