@@ -219,6 +219,8 @@ namespace cn.tordelix.sky
             param[12].Value = this.ch_tax;
             param[13].Value = this.ch_detail;
 
+            conn = null;
+            tran = null;
             try
             {
                 conn = SqlHelper.getConnection();
@@ -235,12 +237,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 UpdateResult = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
             return UpdateResult;
