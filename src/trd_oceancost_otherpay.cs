@@ -304,12 +304,12 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				isSuccess = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 			finally
 			{
-                conn.Close();
+                if (conn != null) conn.Close();
 			}
 			return isSuccess;
 		}
@@ -405,12 +405,12 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				isSuccess = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 			finally
 			{
-                conn.Close();
+                if (conn != null) conn.Close();
 			}
 			return isSuccess;
 		}
@@ -447,12 +447,12 @@ namespace cn.tordelix.sky
                 isSuccess = false;
                 // The rollback also undoes the log rows already written in this loop, so the audit
                 // trail shows only deletes that committed.
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return isSuccess;
         }
