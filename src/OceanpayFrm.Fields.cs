@@ -362,7 +362,7 @@ namespace cn.tordelix.sky
             SqlTransaction tran = conn.BeginTransaction();
             bool ok = new trd_oceanpay { op_types = 0 }.DeleteBySpId(conn, tran, recs.ToArray(), FormMain.user);
             foreach (string id in recs)
-                ok = ok && new trd_oceanpay { op_id = Generic.ToInt32(id), op_auditstate = "" }.UpdateSpmethod(conn, tran, FormMain.user) > 0;
+                ok = ok && new trd_oceanpay { op_id = Generic.ToInt32(id), op_spmethod = "" }.UpdateSpmethod(conn, tran, FormMain.user) > 0;
             foreach (string id in pays)
             {
                 SqlHelper.ExecuteNonQuery(tran, CommandType.Text, "delete from trd_oceanpayable where ap_spid=@id", new SqlParameter("@id", Generic.ToInt32(id)));

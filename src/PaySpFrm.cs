@@ -76,7 +76,7 @@ namespace cn.tordelix.sky
                             new SqlParameter("@sn", sn.Trim()), new SqlParameter("@n", sns.Length), new SqlParameter("@person", FormMain.user.staffname ?? ""),
                             new SqlParameter("@time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")), new SqlParameter("@operdate", operdate ?? ""), new SqlParameter("@id", row["id"]));
                     if (p == "op_")
-                        new trd_oceanpay { op_id = Convert.ToInt64(row["id"]), op_auditstate = "平均分摊" }.UpdateSpmethod(conn, tran, FormMain.user);
+                        new trd_oceanpay { op_id = Convert.ToInt64(row["id"]), op_spmethod = "平均分摊" }.UpdateSpmethod(conn, tran, FormMain.user);
                     else
                         new trd_oceanpayable { ap_id = Convert.ToInt64(row["id"]), ap_spmethod = "平均分摊" }.UpdateSpmethod(conn, tran, FormMain.user);
                 }

@@ -760,7 +760,7 @@ namespace cn.tordelix.sky
                 SqlParameter[] parameters = new SqlParameter[]{					
 					new SqlParameter("@op_spmethod",SqlDbType.VarChar,50),
 					new SqlParameter("@op_id",SqlDbType.BigInt,8)};
-                parameters[0].Value = op_auditstate;
+                parameters[0].Value = op_spmethod;
                 parameters[1].Value = op_id;
                 SqlCommand cmd = new SqlCommand();
                 cmd.Transaction = tran;//加入到事务中
