@@ -948,6 +948,8 @@ namespace cn.tordelix.sky
             int result = 1;
             try
             {
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -981,14 +983,20 @@ namespace cn.tordelix.sky
                 result = 0;
                 // Any failure rolls back every id in the batch, so statement numbers are applied
                 // to all ids or to none.
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
                 MessageBox.Show(err.Message);
             }
             finally
             {
                 // The connection is closed even after a rollback. The conn field still refers to
                 // the closed connection afterwards.
-                conn.Close();
+                if (conn != null)
+                {
+                    conn.Close();
+                }
             }
             return result;
         }
