@@ -51,17 +51,17 @@ namespace cn.tordelix.sky
                 commandParameters[0].Value = this.paycodename;
                 commandParameters[1].Value = this.payname;
                 commandParameters[2].Value = this.paymethod;
-                commandParameters[3].Value = this.gp_dry20;
-                commandParameters[4].Value = this.gp_dry40;
-                commandParameters[5].Value = this.hc_dry40;
-                commandParameters[6].Value = this.hc_open40;
-                commandParameters[7].Value = this.hc_ref40;
-                commandParameters[8].Value = this.hc_ref20;
-                commandParameters[9].Value = this.gp_dry45;
+                commandParameters[3].Value = (object)this.gp_dry20 ?? DBNull.Value;
+                commandParameters[4].Value = (object)this.gp_dry40 ?? DBNull.Value;
+                commandParameters[5].Value = (object)this.hc_dry40 ?? DBNull.Value;
+                commandParameters[6].Value = (object)this.hc_open40 ?? DBNull.Value;
+                commandParameters[7].Value = (object)this.hc_ref40 ?? DBNull.Value;
+                commandParameters[8].Value = (object)this.hc_ref20 ?? DBNull.Value;
+                commandParameters[9].Value = (object)this.gp_dry45 ?? DBNull.Value;
                 commandParameters[10].Value = this.currency;
-                commandParameters[11].Value = this.tax;
+                commandParameters[11].Value = (object)this.tax ?? DBNull.Value;
                 commandParameters[12].Value = this.otherpaydetail;
-                commandParameters[13].Value = this.opid;
+                commandParameters[13].Value = (object)this.opid ?? DBNull.Value;
                 // The connection is opened only after the parameters are built, so a failure
                 // before this point leaves conn and tran null for the catch and finally blocks.
                 this.conn = SqlHelper.getConnection();
@@ -170,30 +170,27 @@ namespace cn.tordelix.sky
                 commandParameters[0].Value = this.paycodename;
                 commandParameters[1].Value = this.payname;
                 commandParameters[2].Value = this.paymethod;
-                commandParameters[3].Value = this.gp_dry20;
-                commandParameters[4].Value = this.gp_dry40;
-                commandParameters[5].Value = this.hc_dry40;
-                commandParameters[6].Value = this.hc_open40;
-                commandParameters[7].Value = this.hc_ref40;
-                commandParameters[8].Value = this.hc_ref20;
-                commandParameters[9].Value = this.gp_dry45;
+                commandParameters[3].Value = (object)this.gp_dry20 ?? DBNull.Value;
+                commandParameters[4].Value = (object)this.gp_dry40 ?? DBNull.Value;
+                commandParameters[5].Value = (object)this.hc_dry40 ?? DBNull.Value;
+                commandParameters[6].Value = (object)this.hc_open40 ?? DBNull.Value;
+                commandParameters[7].Value = (object)this.hc_ref40 ?? DBNull.Value;
+                commandParameters[8].Value = (object)this.hc_ref20 ?? DBNull.Value;
+                commandParameters[9].Value = (object)this.gp_dry45 ?? DBNull.Value;
                 commandParameters[10].Value = this.currency;
-                commandParameters[11].Value = this.tax;
+                commandParameters[11].Value = (object)this.tax ?? DBNull.Value;
                 commandParameters[12].Value = this.otherpaydetail;
-                commandParameters[13].Value = this.opid;
+                commandParameters[13].Value = (object)this.opid ?? DBNull.Value;
                 commandParameters[14].Value = this.otherpayid;
                 this.conn = SqlHelper.getConnection();
                 this.tran = this.conn.BeginTransaction();
                 SqlCommand cmd = new SqlCommand();
                 cmd.Transaction = this.tran;
                 cmd.Connection = this.conn;
-                // The update is run through the scalar helper, and the result is treated as
-                // success only when that helper returns a non-null value.
+                // The update is run through the scalar helper, which returns no value for an
+                // UPDATE, so success is marked on reaching this point.
                 object obj2 = SqlHelper.ExecuteScalarSubmit(cmd, builder.ToString(), commandParameters);
-                if (null != obj2)
-                {
-                    num = 1;
-                }
+                num = 1;
                 // The log runs on the same command inside the transaction, before the commit, so a
                 // logging failure also undoes the update.
                 Generic.SaveLog(user, " 修改海运报价本地费用,id为：" + this.otherpayid, "1", cmd);
