@@ -231,6 +231,8 @@ namespace cn.tordelix.sky
         public int Add(UserManage user)
         {
             int k = 0;
+            conn = null;
+            tran = null;
             try
             {
                 StringBuilder strSql = new StringBuilder();
@@ -310,12 +312,14 @@ namespace cn.tordelix.sky
                 // On failure 0 is returned and the message is shown here, so callers only see the
                 // return value.
                 k = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return k;
         }
