@@ -156,6 +156,8 @@ namespace cn.tordelix.sky
         public int Add(UserManage user)
 		{
             int result = 0;
+            conn = null;
+            tran = null;
 			try
 			{
 				StringBuilder strSql = new StringBuilder();
@@ -238,13 +240,15 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				result = 0;
-				tran.Rollback();
+				if (tran != null && tran.Connection != null)
+					tran.Rollback();
                 MessageBox.Show(ex.Message);
 			}
 			finally
 			{
 				//关闭连接
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 			return result;
 		}
@@ -257,6 +261,8 @@ namespace cn.tordelix.sky
             // Starts at 1 and drops to 0 only when an exception is caught, so an update that
             // matches no oceanpayid still returns 1.
             int result = 1;
+            conn = null;
+            tran = null;
 			try       
 			{
 				StringBuilder strSql = new StringBuilder();
@@ -346,13 +352,15 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				result = 0;
-				tran.Rollback();
+				if (tran != null && tran.Connection != null)
+					tran.Rollback();
                 MessageBox.Show(ex.Message);
 			}
 			finally
 			{
 				//关闭连接
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 			return result;
 		}
@@ -365,6 +373,8 @@ namespace cn.tordelix.sky
           // All ids are deleted in one transaction opened here, so either every row and its log
           // line is removed or none is. An empty array commits nothing and returns true.
           bool result = true;
+          conn = null;
+          tran = null;
           try      
 			{
               conn = SqlHelper.getConnection();
@@ -397,13 +407,15 @@ namespace cn.tordelix.sky
                 // Errors are shown in a message box and reported as false, not rethrown, after the
                 // whole batch is rolled back.
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
 			finally
 			{
               //关闭连接
-              conn.Close();
+              if (conn != null)
+                  conn.Close();
 
             }
             return result;
