@@ -731,15 +731,14 @@ namespace cn.tordelix.sky
 				strSql.Append("reoper=@reoper,");
 				strSql.Append("reoperdate=@reoperdate");
 				strSql.Append(" where oceanworkid=@oceanworkid ");
-				// These sizes differ from Add in two places: entrustunit is 50 here but 400 in
-				// Add, and loadmethod is 400 here but 50 in Add. Keep this in mind when changing
-				// column sizes.
+				// These sizes differ from Add in one place: loadmethod is 400 here but 50 in Add.
+				// Keep this in mind when changing column sizes.
 				SqlParameter[] parameters = {
 											new SqlParameter("@contractno", SqlDbType.VarChar,400),
 											new SqlParameter("@ordersdate", SqlDbType.VarChar,50),
 											new SqlParameter("@businesstype", SqlDbType.VarChar,50),
 											new SqlParameter("@dealstate", SqlDbType.VarChar,50),
-											new SqlParameter("@entrustunit", SqlDbType.VarChar,50),
+											new SqlParameter("@entrustunit", SqlDbType.VarChar,400),
 											new SqlParameter("@contract", SqlDbType.VarChar,400),
 											new SqlParameter("@contracttel", SqlDbType.VarChar,400),
 											new SqlParameter("@contractfax", SqlDbType.VarChar,400),
@@ -1013,6 +1012,8 @@ namespace cn.tordelix.sky
 
 				// The connection is expected to come back open, because BeginTransaction is called
 				// on it straight away.
+				conn = null;
+				tran = null;
 				conn = SqlHelper.getConnection();
 				tran = conn.BeginTransaction();
 				SqlCommand command=new SqlCommand();
@@ -1026,14 +1027,15 @@ namespace cn.tordelix.sky
 			catch(Exception ep)
 			{
 				flag = 0;
-				tran.Rollback();
+				if (tran != null)
+					tran.Rollback();
 				MessageBox.Show(ep.Message);
 			}
 			finally
 			{
-				// Runs on both success and failure. If getConnection threw, conn may be null or
-				// still point to a connection from an earlier call on this instance.
-				conn.Close();
+				// Runs on both success and failure. If getConnection threw, conn is null.
+				if (conn != null)
+					conn.Close();
 			}
 			return flag;
 		}
@@ -1046,6 +1048,8 @@ namespace cn.tordelix.sky
 			bool flag = true;
 			try
 			{
+				conn = null;
+				tran = null;
 				conn = SqlHelper.getConnection();
 				tran = conn.BeginTransaction();
 				StringBuilder strSql=new StringBuilder();
@@ -1077,12 +1081,14 @@ namespace cn.tordelix.sky
 			catch(Exception ep)
 			{
 				flag = false;
-				tran.Rollback();
+				if (tran != null)
+					tran.Rollback();
 				MessageBox.Show(ep.Message);
 			}
 			finally
 			{
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 			return flag;
 		}
