@@ -264,7 +264,7 @@ namespace cn.tordelix.sky
         sqlcmd.Connection = conn;
         // The result of this call is read as the inserted identity, and its text is parsed into
         // the id below.
-        object obj= SqlHelper.ExecuteNonQueryUpdate(sqlcmd,strSql.ToString(),parameters);
+        object obj= SqlHelper.ExecuteScalarSubmit(sqlcmd,strSql.ToString(),parameters);
             if (null == obj)
             {
                 id = 0;
@@ -411,12 +411,12 @@ namespace cn.tordelix.sky
                 isSuccess = false;
                 // If getConnection or BeginTransaction throws, tran is still null or stale here,
                 // and so is conn in the finally block.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return isSuccess;
         }
