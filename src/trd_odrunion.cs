@@ -49,6 +49,7 @@ namespace cn.tordelix.sky
         {
             // Starts at 0, so a failure before the identity is read still returns 0.
             int resul = 0;
+            tran = null;
             try
             {
                 StringBuilder strSql = new StringBuilder();
@@ -83,13 +84,15 @@ namespace cn.tordelix.sky
             catch (Exception e)
             {
                 resul = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
 
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return resul;
         }
@@ -99,6 +102,7 @@ namespace cn.tordelix.sky
         public int Update(cn.tordelix.data.ERPSystem.UserManage user)
         {
             int resul = 1;
+            tran = null;
             try
             {
                 StringBuilder strSql = new StringBuilder();
@@ -131,13 +135,15 @@ namespace cn.tordelix.sky
             catch (Exception e)
             {
                 resul = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
 
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
 
@@ -150,6 +156,7 @@ namespace cn.tordelix.sky
         public bool Delete(List<string> list, cn.tordelix.data.ERPSystem.UserManage user)
         {
             bool resul = true;
+            tran = null;
             try
             {
                 conn = data.sky.SqlHelper.getConnection();
@@ -185,13 +192,15 @@ namespace cn.tordelix.sky
             catch (Exception e)
             {
                 resul = false;
-                tran.Rollback(); 
+                if (tran != null)
+                    tran.Rollback(); 
 
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return resul;
         
