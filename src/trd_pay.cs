@@ -219,30 +219,30 @@ namespace cn.tordelix.sky
 					new SqlParameter("@airpay_price", SqlDbType.Decimal,9),
 					new SqlParameter("@description", SqlDbType.VarChar,4000),
                     new SqlParameter("@commision", SqlDbType.VarChar,50)};
-                parameters[0].Value = payname;
-                parameters[1].Value = payfullname;
-                parameters[2].Value = payenglishname;
-                parameters[3].Value = paytypeid;
-                parameters[4].Value = paytype;
-                parameters[5].Value = defaultcurrency;
-                parameters[6].Value = checksort;
-                parameters[7].Value = oceanreceive;
-                // A null nullable price is passed as a plain null, not DBNull.Value; for an input
-                // parameter, SqlClient treats a null Value as if no value were supplied.
-                parameters[8].Value = oceanreceive_price;
-                parameters[9].Value = oceanpay;
-                parameters[10].Value = oceanpay_price;
-                parameters[11].Value = airreceive;
-                parameters[12].Value = airreceive_price;
-                parameters[13].Value = airpay;
-                parameters[14].Value = airpay_price;
-                parameters[15].Value = description;
-                parameters[16].Value = commision;
+                parameters[0].Value = (object)payname ?? DBNull.Value;
+                parameters[1].Value = (object)payfullname ?? DBNull.Value;
+                parameters[2].Value = (object)payenglishname ?? DBNull.Value;
+                parameters[3].Value = (object)paytypeid ?? DBNull.Value;
+                parameters[4].Value = (object)paytype ?? DBNull.Value;
+                parameters[5].Value = (object)defaultcurrency ?? DBNull.Value;
+                parameters[6].Value = (object)checksort ?? DBNull.Value;
+                parameters[7].Value = (object)oceanreceive ?? DBNull.Value;
+                // A null nullable price or text value is passed as DBNull.Value, so the column is
+                // stored as NULL.
+                parameters[8].Value = (object)oceanreceive_price ?? DBNull.Value;
+                parameters[9].Value = (object)oceanpay ?? DBNull.Value;
+                parameters[10].Value = (object)oceanpay_price ?? DBNull.Value;
+                parameters[11].Value = (object)airreceive ?? DBNull.Value;
+                parameters[12].Value = (object)airreceive_price ?? DBNull.Value;
+                parameters[13].Value = (object)airpay ?? DBNull.Value;
+                parameters[14].Value = (object)airpay_price ?? DBNull.Value;
+                parameters[15].Value = (object)description ?? DBNull.Value;
+                parameters[16].Value = (object)commision ?? DBNull.Value;
 
 
                 // The connection is opened only after all parameters are built, so an exception
                 // before this point reaches the catch while tran and conn may still be null. In
-                // that case the Rollback and Close calls there would throw.
+                // that case the Rollback and Close calls there are skipped.
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
 
@@ -265,12 +265,14 @@ namespace cn.tordelix.sky
                 i = 0;
                 // This path rolls back and shows the message to the user itself, so callers only
                 // see a 0 and never the exception.
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return i;
         }
@@ -321,23 +323,23 @@ namespace cn.tordelix.sky
 					new SqlParameter("@description", SqlDbType.VarChar,4000),
                     new SqlParameter("@commision", SqlDbType.VarChar,50),
 					new SqlParameter("@id", SqlDbType.BigInt,8)};
-                parameters[0].Value = payname;
-                parameters[1].Value = payfullname;
-                parameters[2].Value = payenglishname;
-                parameters[3].Value = paytypeid;
-                parameters[4].Value = paytype;
-                parameters[5].Value = defaultcurrency;
-                parameters[6].Value = checksort;
-                parameters[7].Value = oceanreceive;
-                parameters[8].Value = oceanreceive_price;
-                parameters[9].Value = oceanpay;
-                parameters[10].Value = oceanpay_price;
-                parameters[11].Value = airreceive;
-                parameters[12].Value = airreceive_price;
-                parameters[13].Value = airpay;
-                parameters[14].Value = airpay_price;
-                parameters[15].Value = description;
-                parameters[16].Value = commision;
+                parameters[0].Value = (object)payname ?? DBNull.Value;
+                parameters[1].Value = (object)payfullname ?? DBNull.Value;
+                parameters[2].Value = (object)payenglishname ?? DBNull.Value;
+                parameters[3].Value = (object)paytypeid ?? DBNull.Value;
+                parameters[4].Value = (object)paytype ?? DBNull.Value;
+                parameters[5].Value = (object)defaultcurrency ?? DBNull.Value;
+                parameters[6].Value = (object)checksort ?? DBNull.Value;
+                parameters[7].Value = (object)oceanreceive ?? DBNull.Value;
+                parameters[8].Value = (object)oceanreceive_price ?? DBNull.Value;
+                parameters[9].Value = (object)oceanpay ?? DBNull.Value;
+                parameters[10].Value = (object)oceanpay_price ?? DBNull.Value;
+                parameters[11].Value = (object)airreceive ?? DBNull.Value;
+                parameters[12].Value = (object)airreceive_price ?? DBNull.Value;
+                parameters[13].Value = (object)airpay ?? DBNull.Value;
+                parameters[14].Value = (object)airpay_price ?? DBNull.Value;
+                parameters[15].Value = (object)description ?? DBNull.Value;
+                parameters[16].Value = (object)commision ?? DBNull.Value;
                 parameters[17].Value = id;
 
                 conn = SqlHelper.getConnection();
@@ -347,15 +349,15 @@ namespace cn.tordelix.sky
                 cmd.Transaction = tran;
                 cmd.Connection = conn;
                 object obj = SqlHelper.ExecuteScalarSubmit(cmd, strSql.ToString(), parameters);
-                // An UPDATE batch returns no result set, so this scalar is normally null and the
-                // method returns 0 even after a successful commit. Callers cannot tell success
-                // from failure by this value alone.
+                // An UPDATE batch returns no result set, so this scalar is normally null; the
+                // method returns 1 once the commit below succeeds.
                 if (obj != null)
                 {
                     i = 1;
                 }
                 Generic.SaveLog(user, " 修改费用,id为：" + id, "1", cmd);
                 tran.Commit();
+                i = 1;
             }
             catch (Exception ex)
             {
