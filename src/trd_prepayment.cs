@@ -319,12 +319,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 ret = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return ret;
         }
@@ -504,12 +504,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 ret = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return ret;
         }
@@ -549,12 +549,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 ret = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return ret;
         }
