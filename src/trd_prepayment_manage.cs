@@ -258,7 +258,7 @@ namespace cn.tordelix.sky
 				parameters[24].Value = handing;
 				// The connection is opened only after the parameters are built, so an exception
 				// before this point reaches the catch with tran and conn still null from
-				// construction and fails there instead of rolling back.
+				// construction, and the catch then skips the rollback.
 				conn = SqlHelper.getConnection();
 				tran = conn.BeginTransaction();
 				SqlCommand cmd = new SqlCommand();
@@ -276,16 +276,16 @@ namespace cn.tordelix.sky
 			catch (Exception ue)
 			{
 				result = 0;
-				// Rollback relies on tran having been started; if getConnection or
+				// Rollback runs only when tran has been started and is still active; if getConnection or
 				// BeginTransaction itself threw, tran may be null or still hold a previous call's
 				// transaction.
-				tran.Rollback();
+				if (tran != null && tran.Connection != null) tran.Rollback();
 				System.Windows.Forms.MessageBox.Show(ue.Message);
 			}
 			finally
 			{
-				// Close runs on every path, but it throws when conn was never assigned.
-				conn.Close();
+				// Close runs on every path once conn has been assigned.
+				if (conn != null) conn.Close();
 			}
 			return result;
 		}
@@ -398,12 +398,12 @@ namespace cn.tordelix.sky
 			catch (Exception ue)
 			{
 				result = 0;
-				tran.Rollback();
+				if (tran != null && tran.Connection != null) tran.Rollback();
 				System.Windows.Forms.MessageBox.Show(ue.Message);
 			}
 			finally
 			{
-				conn.Close();
+				if (conn != null) conn.Close();
 			}
 			return result;
 
@@ -449,12 +449,12 @@ namespace cn.tordelix.sky
 			catch (Exception ex)
 			{
 				result = false;
-				tran.Rollback();
+				if (tran != null && tran.Connection != null) tran.Rollback();
 				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 			finally
 			{
-				conn.Close();
+				if (conn != null) conn.Close();
 			}
 			return result;
 		}		
