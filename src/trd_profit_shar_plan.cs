@@ -132,6 +132,7 @@ namespace cn.tordelix.sky
         public int Update(SqlConnection conn, SqlTransaction tran, UserManage user)
         {
             int re = 0;
+            bool ownConn = conn == null;
             try
             {
                 StringBuilder strSql = new StringBuilder();
@@ -162,8 +163,11 @@ namespace cn.tordelix.sky
                 parameters[6].Value = modify_proson;
                 parameters[7].Value = id;
 
-                conn = SqlHelper.getConnection();
-                tran = conn.BeginTransaction();
+                if (ownConn)
+                {
+                    conn = SqlHelper.getConnection();
+                    tran = conn.BeginTransaction();
+                }
                 SqlCommand cmd = new SqlCommand();
                 cmd.Transaction = tran;
                 cmd.Connection = conn;
@@ -171,17 +175,17 @@ namespace cn.tordelix.sky
                 // Returns 1 whenever no exception occurs, including when no row matches id.
                 re = 1;
                 Generic.SaveLog(user, " 修改利润方案,id为：" + id, "1", cmd);
-                tran.Commit();
+                if (ownConn) tran.Commit();
             }
             catch (System.Exception e)
             {
                 re = 0;
-                tran.Rollback();
+                if (ownConn) tran.Rollback();
                 MessageBox.Show(e.Message);
             }
             finally
             {
-                conn.Close();
+                if (ownConn) conn.Close();
             }
             return re;
         }
