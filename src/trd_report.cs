@@ -167,7 +167,7 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
@@ -211,7 +211,7 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
@@ -250,12 +250,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
 
