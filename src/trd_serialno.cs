@@ -87,6 +87,8 @@ namespace cn.tordelix.sky
             bool flag = true;
             try
             {
+                this.conn = null;
+                this.tran = null;
                 this.conn = SqlHelper.getConnection();
                 this.tran = this.conn.BeginTransaction();
                 StringBuilder builder = new StringBuilder();
@@ -105,14 +107,20 @@ namespace cn.tordelix.sky
             {
                 flag = false;
                 // If the connection or transaction could not be created, tran is still null at
-                // this point, and Rollback would throw from inside the catch.
-                this.tran.Rollback();
+                // this point, so Rollback is skipped.
+                if (this.tran != null)
+                {
+                    this.tran.Rollback();
+                }
                 MessageBox.Show(exception.Message);
             }
             finally
             {
                 // Closes the connection on both paths. If getConnection failed, conn is null here.
-                this.conn.Close();
+                if (this.conn != null)
+                {
+                    this.conn.Close();
+                }
             }
             return flag;
         }
