@@ -58,6 +58,17 @@ namespace cn.tordelix.sky
 
         public trd_staffinfo()
         { }
+        private void RollbackOpen()
+        {
+            try
+            {
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
+            }
+            catch (Exception)
+            {
+            }
+        }
         public long staffid
         {
             set { _staffid = value; }
@@ -341,12 +352,12 @@ namespace cn.tordelix.sky
             catch (Exception error)
             {
                 info = 0;
-                tran.Rollback();
+                RollbackOpen();
                 System.Windows.Forms.MessageBox.Show(error.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return info;
         }
@@ -666,12 +677,12 @@ namespace cn.tordelix.sky
             catch (Exception error)
             {
                 blFlag = false;
-                tran.Rollback();
+                RollbackOpen();
                 System.Windows.Forms.MessageBox.Show(error.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return blFlag;
         }
