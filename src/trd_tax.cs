@@ -112,12 +112,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 ret = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null)
+                    tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return ret;
         }
@@ -166,6 +168,7 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
+                ret = 0;
                 tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
