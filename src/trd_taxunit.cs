@@ -121,6 +121,7 @@ namespace cn.tordelix.sky
                 parameters[4].Value = startdate;
                 parameters[5].Value = enddate;
 
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 SqlCommand cmd = new SqlCommand();
@@ -136,12 +137,14 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 returns = 0;
-                tran.Rollback();
+                if (tran != null)
+                    tran.Rollback();
                 MessageBox.Show(ex.Message); //出错
             }
             finally
             {
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return returns;
         }
@@ -150,8 +153,8 @@ namespace cn.tordelix.sky
         /// </summary>
         public int Update(UserManage user)
         {
-            // The value stays 0 unless the update runs without an exception. The catch block does
-            // not need to reset it.
+            // The value stays 0 unless the update runs without an exception. The catch block
+            // resets it to 0.
             int returns = 0; 
             try
             {
@@ -195,6 +198,7 @@ namespace cn.tordelix.sky
             }
             catch (Exception ex)
             {
+                returns = 0;
                 tran.Rollback();
                 MessageBox.Show(ex.Message); //出错
             }
