@@ -199,6 +199,7 @@ namespace cn.tordelix.sky
                 parameters[18].Value = t_notice;
 
 
+                this.tran = null;
                 this.conn = data.sky.SqlHelper.getConnection();
                 this.tran = conn.BeginTransaction();
                 SqlCommand cmd = new SqlCommand();
@@ -213,12 +214,12 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 result = 0;
-                this.tran.Rollback();
+                if (this.tran != null) this.tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             finally
             {
-                this.conn.Close();
+                if (this.conn != null) this.conn.Close();
             }
             return result;
         }
@@ -416,6 +417,7 @@ namespace cn.tordelix.sky
             bool result = true;
             try
             {
+                this.tran = null;
                 this.conn = data.sky.SqlHelper.getConnection();
                 this.tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -445,13 +447,13 @@ namespace cn.tordelix.sky
             catch (System.Exception e)
             {
                 result = false;
-                this.tran.Rollback();
+                if (this.tran != null) this.tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(e.Message);
 
             }
             finally
             {
-                this.conn.Close();
+                if (this.conn != null) this.conn.Close();
             }
             return result;
         }
