@@ -747,6 +747,8 @@ namespace cn.tordelix.sky
 
                 // The connection and transaction are stored in the instance fields, so one
                 // instance should not run Add or Update from two threads at once.
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 SqlCommand FFF = new SqlCommand();
@@ -781,7 +783,7 @@ namespace cn.tordelix.sky
                 n = 0;
                 // This rolls back both the insert and any log row already written through the same
                 // transaction.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 // Errors are shown to the user here and are not rethrown. Callers learn of failure
                 // only from the zero result.
                 MessageBox.Show(ex.Message);
@@ -790,7 +792,7 @@ namespace cn.tordelix.sky
             {
                 // The connection is opened inside this method and closed here on both paths, so
                 // the instance never holds an open connection between calls.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return n;
         }
@@ -1079,6 +1081,8 @@ namespace cn.tordelix.sky
                 // a SET column.
                 parameters[61].Value = tl_id;
 
+                conn = null;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 // BeginTransaction needs an open connection, so getConnection is expected to
                 // return one already opened.
@@ -1099,14 +1103,14 @@ namespace cn.tordelix.sky
             {
                 n = 0;
                 // This undoes the update and any log row already written by this call.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
                 // The connection opened by this method is always closed here, whether it succeeded
                 // or failed.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return n;
         }
