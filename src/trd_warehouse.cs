@@ -261,6 +261,8 @@ namespace cn.tordelix.sky
         public bool Delete(string[] id, UserManage user)
         {
             bool isdel = true;
+            conn = null;
+            tran = null;
             try
             {
                 // Uses the fields rather than locals, so the catch and finally blocks can reach
@@ -298,13 +300,13 @@ namespace cn.tordelix.sky
                 isdel = false;
                 // Undoes both the deletes and the log entries written so far, then reports the
                 // error and returns false.
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(exp.Message);
             }
             finally
             {
                 // Closes the connection whether the batch was committed or rolled back.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return isdel;
         }
