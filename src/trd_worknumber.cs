@@ -183,17 +183,15 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = 0;
-                // If getConnection or BeginTransaction throws, tran is still null here. The
-                // Rollback call would then throw out of the catch block, and no message box is
-                // shown.
-                tran.Rollback();
+                // If getConnection or BeginTransaction throws, there is no open transaction to
+                // roll back, so Rollback is skipped.
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
            finally
             {
-                // If getConnection threw, conn is still null here, and the finally block throws a
-                // NullReferenceException in place of the original error.
-                conn.Close();
+                // If getConnection threw, conn may still be null here, so Close is skipped.
+                if (conn != null) conn.Close();
             }
             return result;
 
@@ -258,12 +256,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = 0;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
@@ -346,12 +344,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
 
@@ -388,12 +386,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result =false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
 
@@ -435,12 +433,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 result = false;
-                tran.Rollback();
+                if (tran != null && tran.Connection != null) tran.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return result;
         }
