@@ -225,6 +225,7 @@ namespace cn.tordelix.sky
                 parameters[14].Value = z_shippingmark;
                 // The connection and transaction are kept in fields. Each call replaces them, so
                 // one instance should run one operation at a time.
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 SqlCommand command = new SqlCommand();
@@ -244,7 +245,7 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 rowsAffected = 0;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 // Errors are shown to the user and not rethrown. Callers learn of failure only
                 // from the return value of 0.
                 MessageBox.Show(ex.Message);
@@ -252,7 +253,7 @@ namespace cn.tordelix.sky
             finally
             {
                 // The connection is closed on both the success and the failure path.
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return rowsAffected;
         }
@@ -323,6 +324,7 @@ namespace cn.tordelix.sky
                 // zid is the last parameter, at index 15, matching its position after the fifteen
                 // column parameters.
                 parameters[15].Value = zid;
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 SqlCommand command = new SqlCommand();
@@ -338,12 +340,12 @@ namespace cn.tordelix.sky
             catch (Exception ex)
             {
                 rowsAffected = 0;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return rowsAffected;
         }
@@ -362,6 +364,7 @@ namespace cn.tordelix.sky
             {
                 // One transaction covers every id. If any delete or log entry fails, all earlier
                 // deletes in this call are rolled back as well.
+                tran = null;
                 conn = SqlHelper.getConnection();
                 tran = conn.BeginTransaction();
                 StringBuilder strSql = new StringBuilder();
@@ -393,12 +396,12 @@ namespace cn.tordelix.sky
                 // Failure is reported through the bool result and a message box. The exception is
                 // not passed on.
                 isSuccessfulTran = false;
-                tran.Rollback();
+                if (tran != null) tran.Rollback();
                 MessageBox.Show(ex.Message);
             }
             finally
             {
-                conn.Close();
+                if (conn != null) conn.Close();
             }
             return isSuccessfulTran;
         }
