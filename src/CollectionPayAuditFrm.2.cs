@@ -172,16 +172,16 @@ namespace cn.tordelix.sky
                 int rowIndex = dgvBase6.CurrentRow.Index;
                 op_settle = dgvBase6["ap_settle", rowIndex].Value.ToString();
                 // Single quotes are doubled because the settle name is spliced into the filter
-                // text. Note that the "or" clause is not grouped, so rows with a zero tax sum that
-                // are not yet written off match whatever their settle party is.
+                // text. The "or" clause is grouped, so rows with a zero tax sum that are not yet
+                // written off match only under their own settle party.
                 string settleSql = op_settle.Replace("'", "''");
                  if (bmad)
                 {
-                    strWhere2 = " ap_settle='" + settleSql + "' and ap_auditstate='已审' and ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " ap_settle='" + settleSql + "' and ((ap_auditstate='已审' and ap_nooff>0) or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
                 else
                 {
-                    strWhere2 = " ap_settle='" + settleSql + "' and ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    strWhere2 = " ap_settle='" + settleSql + "' and (ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
 
                  pager2.PageCurrent = 1;

@@ -857,11 +857,11 @@ FROM            trd_oceanpayable LEFT OUTER JOIN
 
                 if (this.dgvBase6.RowCount > 0)
                 {
-                    // The partner filter joins the rest with AND, but it sits before an OR. So
-                    // entries with zero tax sum and no write-off record are listed for every
-                    // partner, not only the first one shown. Quotes in the partner name are
-                    // doubled before the name is put into the SQL text.
-                    strWhere2 = " ap_settle='" + dgvBase6["ap_settle", 0].Value.ToString().Replace("'", "''") + "' and " + (bmad ? "ap_auditstate='已审' and " : "") + "ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list))";
+                    // The partner filter joins the grouped OR with AND, so entries with zero tax
+                    // sum and no write-off record are listed only for the first partner shown.
+                    // Quotes in the partner name are doubled before the name is put into the SQL
+                    // text.
+                    strWhere2 = " ap_settle='" + dgvBase6["ap_settle", 0].Value.ToString().Replace("'", "''") + "' and (" + (bmad ? "ap_auditstate='已审' and " : "") + "ap_nooff>0 or (ap_taxsum=0 and ap_id not in (select op_id from trd_haswriteoff_list)))";
                 }
 
                 this.pager2.PageCurrent = 1;

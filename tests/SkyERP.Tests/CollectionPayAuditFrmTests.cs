@@ -303,7 +303,8 @@ namespace SkyERP.Tests
                 Assert.Equal(1, g.RowCount);
                 Assert.Equal("S3", g["ap_serialnumber", 0].Value);
                 Call(f, "dgvBase6_CellMouseClick", null);
-                Assert.Equal(2, g.RowCount);
+                Assert.Equal(1, g.RowCount);
+                Assert.Equal("S3", g["ap_serialnumber", 0].Value);
                 Click(f, "btnfind_Click");
                 Assert.Equal(1, g.RowCount);
                 Assert.Equal("X1", g["ap_serialnumber", 0].Value);
