@@ -269,7 +269,7 @@ namespace cn.tordelix.sky
                 // stored as-is, so the row gets -1.00 instead of staying empty. Example: tax 650
                 // and basecount 100 give 650/100 = 6.50.
                 string strtax = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 " +
-                     " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)" +
+                     " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)" +
                      " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 " +
                      " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) " +
                      " else -1.00 end as tax ";
@@ -348,7 +348,7 @@ namespace cn.tordelix.sky
                     {
                         string nlcur = dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();//输入币种
                         string strtax = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 " +
-                             " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)" +
+                             " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)" +
                              " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 " +
                              " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) " +
                              " else -1.00 end as tax ";
@@ -415,7 +415,7 @@ namespace cn.tordelix.sky
                     // orders by enddate descending. So when several rates are still valid on
                     // operdate, the latest-ending one wins.
                     string strtax = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 " +
-                         " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate order by enddate desc)" +
+                         " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate order by enddate desc)" +
                          " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 " +
                          " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) " +
                          " else -1.00 end as tax ";

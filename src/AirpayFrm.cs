@@ -450,7 +450,7 @@ namespace cn.tordelix.sky
                     // basecount. With neither, it is -1.00, which matches the initial value of
                     // dtax. For example, a reverse row with tax 650 and basecount 100 gives 650 /
                     // 100 = 6.50. Only rows whose enddate is on or after operdate count.
-                    dtd = SqlHelper.DB_Select(conn, "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ",
+                    dtd = SqlHelper.DB_Select(conn, "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) else -1.00 end as tax ",
                         new SqlParameter("@lcur", lcur), new SqlParameter("@cur", str), new SqlParameter("@operdate", operdate));
                     if (dtd != null && dtd.Rows.Count > 0)
                     {

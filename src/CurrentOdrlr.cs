@@ -38,7 +38,7 @@ namespace cn.tordelix.sky
                 decimal tax = 1;
                 if (!lcur.Equals(r["currency"].ToString()))
                 {
-                    DataTable dtd = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate order by enddate desc)"
+                    DataTable dtd = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate order by enddate desc)"
                         + " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) else -1.00 end as tax",
                         new SqlParameter("@lcur", lcur), new SqlParameter("@cur", r["currency"].ToString()), new SqlParameter("@operdate", operdate ?? ""));
                     tax = dtd != null && dtd.Rows.Count > 0 ? Math.Round(Generic.ToDecimal(dtd.Rows[0]["tax"].ToString()), 4) : -1;

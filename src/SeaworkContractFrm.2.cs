@@ -419,7 +419,7 @@ namespace cn.tordelix.sky
                         // such row exists. In the second branch the rate is tax / basecount: tax
                         // 650.00 with basecount 100 gives 6.50.
                         string str_taxselect = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@change and "
-                                + "@orderdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)" +
+                                + "@orderdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)" +
                                 " from trd_tax where oldcurrency=@lcur and sucurrency=@change and @orderdate<=enddate) " +
                                 " when (select count(*) from trd_tax where oldcurrency=@change and sucurrency=@lcur and @orderdate<=enddate)>0 " +
                                 " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount) " +

@@ -38,7 +38,7 @@ namespace cn.tordelix.sky
                     // With basecount 100 and tax 650, that gives 0.15 one way and 6.50 the other.
                     // When neither exists, the result is -1.
                     DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
-                        + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
+                        + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                         + "<=enddate)  when (select count(*) from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate) else -1.00 end as tax ",
@@ -205,7 +205,7 @@ namespace cn.tordelix.sky
                     {
                         String lcur2 = dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString();
                         DataTable dt = SqlHelper.DB_Select(conn, "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
-                            + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
+                            + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                             + "<=enddate)  when (select count(*) from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                             + "<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                             + "<=enddate) else -1.00 end as tax ",
@@ -348,7 +348,7 @@ namespace cn.tordelix.sky
                 {
                     String lcur2 = dgvBase2.CurrentCell.Value.ToString();
                     DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
-                        + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 0),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
+                        + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                         + "<=enddate)  when (select count(*) from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate) else -1.00 end as tax ",
