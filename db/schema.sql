@@ -174,7 +174,7 @@ CREATE TABLE trd_customs (c_id bigint AUTO_INCREMENT PRIMARY KEY, c_serialnumber
 CREATE TABLE trd_dept (deptid bigint AUTO_INCREMENT PRIMARY KEY, deptenname text, deptcnname text, refbranchfirm text, branchfirmname text, editdate varchar(50),
   editer varchar(50), islimit varchar(50), deptaudit text);
 CREATE TABLE trd_diskcpu (id bigint AUTO_INCREMENT PRIMARY KEY, staffid int, diskcpu varchar(500));
--- no model class yet: columns from the property sets in SeatranOperFrm.8.cs and the reads in SeatranOperFrm.5.cs / AirpayFrm.6.cs / OceanpayFrm.3.cs
+-- no model class yet: columns from the property sets in SeatranOperFrm.Save.cs and the reads in SeatranOperFrm.LoadAndLock.cs / AirpayFrm.SaveAndPrint.cs / OceanpayFrm.ChargeLoading.cs
 CREATE TABLE trd_entrust (e_id bigint AUTO_INCREMENT PRIMARY KEY, e_serialnumber varchar(400), e_operater varchar(50), e_operdate varchar(50), e_operstatus varchar(50),
   e_unit varchar(400), e_contract varchar(400), e_tel varchar(400), e_fax varchar(400), e_business varchar(50), e_businesstype varchar(50),
   e_dept varchar(50), e_accountdept varchar(50), e_type varchar(50), e_loadingport varchar(400), e_transhipmentport varchar(400),
@@ -204,7 +204,7 @@ CREATE TABLE trd_goodsend (s_id bigint AUTO_INCREMENT PRIMARY KEY, s_serialnumbe
   s_carstate varchar(50), s_customs text, s_ctmcontact text, s_ctmtel text, s_ctmfax text, s_ctmmethod text, s_ctmstate varchar(50), s_ctmdetail text,
   s_warefirm text, s_warecontact text, s_waretel text, s_warestate text, s_wareno text, s_wareindate varchar(50), s_wareoutdate varchar(50),
   s_wareaddress text, s_waredetail text, s_statelistid int);
--- no model class yet: columns from the property sets in CollectionPayFrm.3.cs / CollectionPayAuditFrm.2.cs; examine 0/1, payment_type 1 AR / 2 AP
+-- no model class yet: columns from the property sets in CollectionPayFrm.WriteOffPosting.cs / CollectionPayAuditFrm.StatementsAndWriteOff.cs; examine 0/1, payment_type 1 AR / 2 AP
 CREATE TABLE trd_haswriteoff (id bigint AUTO_INCREMENT PRIMARY KEY, op_id bigint, examine varchar(50), payment_order varchar(50), set_object varchar(400), currency varchar(50),
   payment_date varchar(50), amount_money decimal(18,2), fina_expenses decimal(18,2), exch_gains decimal(18,2), taxes decimal(18,2),
   tax_total decimal(18,2), remarks text, handling varchar(50), payment_type varchar(50), serial_number text, time_modifi varchar(50), modifier varchar(50),

@@ -1,5 +1,5 @@
 // Fifth partial piece of AirorderFrm: the grid-column name holders the code indexes dgvBase4 with, Dispose,
-// and the handlers and method the designer and AirorderFrm.3.cs use but no file held.
+// and the handlers and method the designer and AirorderFrm.WaybillEditing.cs use but no file held.
 using System;
 using System.Data;
 using System.Windows.Forms;

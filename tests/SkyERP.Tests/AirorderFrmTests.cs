@@ -26,7 +26,7 @@ namespace SkyERP.Tests
                 a_loadingport = "pvg", a_transhipmentport = "", a_destinationport = "lax", a_destination = "la" };
         }
 
-        // as AirtranOperFrm.4.cs:380 creates the tab
+        // as AirtranOperFrm.TabSwitch.cs:380 creates the tab
         private static AirorderFrm Open()
         {
             AirorderFrm f = new AirorderFrm(7, "S1", Entrust());

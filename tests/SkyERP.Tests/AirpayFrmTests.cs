@@ -30,7 +30,7 @@ namespace SkyERP.Tests
             SqlHelper.ExecuteNonQuery("insert into trd_oceanpayable(ap_serialnumber,ap_payname,ap_settle,ap_currency,ap_numbers,ap_price,ap_paysum,ap_tax,ap_taxsum,ap_writeoff,ap_auditstate,ap_finish,ap_entryperson,ap_types)"
                 + " values('A1','" + name + "','航司','" + cur + "',1," + sum + "," + sum + ",'0%'," + sum + ",0,'0','0','" + person + "',0)");
 
-        // as AirtranOperFrm.4.cs:615-651 creates and fills the charges tab
+        // as AirtranOperFrm.TabSwitch.cs:615-651 creates and fills the charges tab
         static AirpayFrm Open()
         {
             AirpayFrm f = new AirpayFrm("A1", null);

@@ -17,7 +17,7 @@ namespace SkyERP.Tests
             Db.User();
         }
 
-        // as AirtranOperFrm.4.cs:730 creates the tab
+        // as AirtranOperFrm.TabSwitch.cs:730 creates the tab
         private static AirsendFrm Open()
         {
             AirsendFrm f = new AirsendFrm(7, "S1");

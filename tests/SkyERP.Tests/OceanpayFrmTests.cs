@@ -25,7 +25,7 @@ namespace SkyERP.Tests
             SqlHelper.ExecuteNonQuery("insert into trd_bags(englishname) values('CTNS')");
         }
 
-        // SeatranOperFrm.6.cs creates the tab this way; Show runs Load (settitle)
+        // SeatranOperFrm.TabSwitching.cs creates the tab this way; Show runs Load (settitle)
         private static OceanpayFrm Open(string audit = ALL)
         {
             Db.User(audit);
