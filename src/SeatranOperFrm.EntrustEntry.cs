@@ -576,13 +576,13 @@ namespace cn.tordelix.sky
                                     // The row just added is taken to be the grid's last row. This
                                     // holds only while the grid shows rows in table order and has
                                     // no new-row placeholder, which findbox turns off.
-                                    int ii = dgvBase2.Rows[dgvBase2.Rows.Count - 1].Index;
-                                    dgvBase2["cl_id", ii].Value = pid;
-                                    dgvBase2["cl_boxtype", ii].Value = dtoceanwork.Rows[0]["boxtype"].ToString();
+                                    int lastRow = dgvBase2.Rows[dgvBase2.Rows.Count - 1].Index;
+                                    dgvBase2["cl_id", lastRow].Value = pid;
+                                    dgvBase2["cl_boxtype", lastRow].Value = dtoceanwork.Rows[0]["boxtype"].ToString();
                                     // New boxes start with zero weight, volume and piece count.
-                                    dgvBase2["cl_roughweight", ii].Value = 0.00;
-                                    dgvBase2["cl_invoice", ii].Value = 0.00;
-                                    dgvBase2["cl_numbers", ii].Value = 0.00;
+                                    dgvBase2["cl_roughweight", lastRow].Value = 0.00;
+                                    dgvBase2["cl_invoice", lastRow].Value = 0.00;
+                                    dgvBase2["cl_numbers", lastRow].Value = 0.00;
                                     DataRow dr = dttrailer.NewRow();
                                     // The trailer row carries the same pid as its box row, so the
                                     // two stay paired one to one.

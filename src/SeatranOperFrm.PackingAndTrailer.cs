@@ -431,8 +431,8 @@ namespace cn.tordelix.sky
                 data.tl_contract = this.dgvBase4["tl_contract", currentindex].Value.ToString();
                 data.tl_tel = this.dgvBase4["tl_tel", currentindex].Value.ToString();
                 data.tl_loadaddr1 = this.dgvBase4["tl_loadaddr1", currentindex].Value.ToString();
-                CarDataEditFrm dialgCarDataEditFrm = new CarDataEditFrm(serialnumber, Generic.ToInt32(dgvLine_id), data);
-                dialgCarDataEditFrm.ShowDialog();
+                CarDataEditFrm dialogCarDataEditFrm = new CarDataEditFrm(serialnumber, Generic.ToInt32(dgvLine_id), data);
+                dialogCarDataEditFrm.ShowDialog();
 
 
                 // Every trailer row except the one just passed to CarDataEditFrm is written in one

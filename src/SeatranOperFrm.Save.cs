@@ -190,7 +190,7 @@ namespace cn.tordelix.sky
                         // The serialnumber field is kept after the method ends. It is used for the
                         // post-commit reloads, the pay-form title and the list filter.
                         serialnumber = this.entrust_serialnumber.Text.Trim();
-                        DataTable dt_se = null;
+                        DataTable dtDuplicateSerial = null;
                         // The duplicate check reads the serial number and id from the current row
                         // of dgvBase1, not from the text box, while the record itself is saved
                         // with the text box value. The union spans both trd_statelist and
@@ -201,16 +201,16 @@ namespace cn.tordelix.sky
                         // throws inside the try, and the catch rolls back and shows the message.
                         if (cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase1["id", dgvBase1.CurrentRow.Index].Value) > 0)
                         {
-                            dt_se = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from (select * from trd_statelist union select * from trd_airoperlist)a where serialnumber=@serial and id<>@id",
+                            dtDuplicateSerial = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from (select * from trd_statelist union select * from trd_airoperlist)a where serialnumber=@serial and id<>@id",
                                 new System.Data.SqlClient.SqlParameter("@serial", dgvBase1["serialnumber", dgvBase1.CurrentRow.Index].Value.ToString()),
                                 new System.Data.SqlClient.SqlParameter("@id", cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase1["id", dgvBase1.CurrentRow.Index].Value)));
                         }
                         else
                         {
-                            dt_se = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from (select * from trd_statelist union select * from trd_airoperlist)a where serialnumber=@serial",
+                            dtDuplicateSerial = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from (select * from trd_statelist union select * from trd_airoperlist)a where serialnumber=@serial",
                                 new System.Data.SqlClient.SqlParameter("@serial", dgvBase1["serialnumber", dgvBase1.CurrentRow.Index].Value.ToString()));
                         }
-                        if (dt_se != null && dt_se.Rows.Count > 0)
+                        if (dtDuplicateSerial != null && dtDuplicateSerial.Rows.Count > 0)
                         {
                             MessageBox.Show("流水号" + dgvBase1["serialnumber", dgvBase1.CurrentRow.Index].Value.ToString() + "已被使用!");
                             // This return still runs the finally block, so the connection is
@@ -339,14 +339,14 @@ namespace cn.tordelix.sky
                                 // at once, and a later rollback does not put the rows back.
                                 if (cn.tordelix.data.ERPSystem.Generic.MsgBox(this, "有箱型为空,是否自动删除?"))
                                 {
-                                    string id1 = dgvBase2["cl_id", i].Value.ToString();
+                                    string removedClId = dgvBase2["cl_id", i].Value.ToString();
                                     // Trailer rows are linked to this container by tl_packid equal
                                     // to cl_id, and they are removed first while cl_id can still
                                     // be read from the row. The j-- steps back after each RemoveAt
                                     // so the row that slides into slot j is also checked.
                                     for (int j = 0; j < dgvBase4.RowCount; j++)
                                     {
-                                        if (dgvBase4["tl_packid", j].Value.ToString().Equals(id1))
+                                        if (dgvBase4["tl_packid", j].Value.ToString().Equals(removedClId))
                                         {
                                             dgvBase4.Rows.RemoveAt(j);
                                             j--;
@@ -610,13 +610,13 @@ namespace cn.tordelix.sky
                                     // to the ask-order record. With no ORDER BY, top 1 picks an
                                     // arbitrary row when several match. With no row, the boat name
                                     // and voyage are left unchanged.
-                                    DataTable dt2 = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select top 1 a_boatname,a_voyage from trd_askorder where a_statelistid='" + id + "'");
-                                    if (dt2 != null && dt2.Rows.Count > 0)
+                                    DataTable dtAskOrder = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select top 1 a_boatname,a_voyage from trd_askorder where a_statelistid='" + id + "'");
+                                    if (dtAskOrder != null && dtAskOrder.Rows.Count > 0)
                                     {
                                         if ("".Equals(bookfrm.getboatname))
                                         {
-                                            trdbk.b_boatname = dt2.Rows[0]["a_boatname"].ToString();
-                                            bookfrm.setboatname(dt2.Rows[0]["a_boatname"].ToString());
+                                            trdbk.b_boatname = dtAskOrder.Rows[0]["a_boatname"].ToString();
+                                            bookfrm.setboatname(dtAskOrder.Rows[0]["a_boatname"].ToString());
                                         }
                                         else
                                         {
@@ -624,8 +624,8 @@ namespace cn.tordelix.sky
                                         }
                                         if ("".Equals(bookfrm.getvoyage))
                                         {
-                                            trdbk.b_voyageno = dt2.Rows[0]["a_voyage"].ToString();
-                                            bookfrm.setvoyage(dt2.Rows[0]["a_voyage"].ToString());
+                                            trdbk.b_voyageno = dtAskOrder.Rows[0]["a_voyage"].ToString();
+                                            bookfrm.setvoyage(dtAskOrder.Rows[0]["a_voyage"].ToString());
                                         }
                                         else
                                         {
@@ -735,18 +735,18 @@ namespace cn.tordelix.sky
                                     string so = "";
                                     if (dgvBase2.Rows.Count > 0)
                                     {
-                                        // dirpackid maps the cl_id shown in the grid to the key
+                                        // packIdMap maps the cl_id shown in the grid to the key
                                         // returned by Add. Trailer rows in dgvBase4 are then
                                         // matched through this map by tl_packid. Trailer rows
                                         // whose tl_packid has no entry are skipped. Two container
                                         // rows with the same grid cl_id make Dictionary.Add throw,
                                         // which rolls back the whole save.
-                                        Dictionary<int, int> dirpackid = new Dictionary<int, int>();
+                                        Dictionary<int, int> packIdMap = new Dictionary<int, int>();
                                         for (int i = 0; i < dgvBase2.Rows.Count; i++)
                                         {
                                             // Rows with an empty box type are not saved in the new
                                             // and copy branches, and their trailer rows drop out
-                                            // because their id never enters dirpackid.
+                                            // because their id never enters packIdMap.
                                             if (!"".Equals(dgvBase2["cl_boxtype", i].Value.ToString()))
                                             {
                                                 trd_packingtype_cl packingtype = new trd_packingtype_cl();
@@ -792,7 +792,7 @@ namespace cn.tordelix.sky
                                                 int packid = packingtype.Add(conn, tran, FormMain.user);
                                                 if (packid > 0)
                                                 {
-                                                    dirpackid.Add(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase2["cl_id", i].Value), packid);
+                                                    packIdMap.Add(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase2["cl_id", i].Value), packid);
                                                 }
                                                 else
                                                 {
@@ -804,7 +804,7 @@ namespace cn.tordelix.sky
                                         {
                                             for (int i = 0; i < dgvBase4.RowCount; i++)
                                             {
-                                                if (dirpackid.ContainsKey(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)))
+                                                if (packIdMap.ContainsKey(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)))
                                                 {
                                                     trd_trailerlist trailerlist = new trd_trailerlist();
                                                     trailerlist.tl_boxtype = dgvBase4["tl_boxtype", i].Value.ToString();
@@ -819,7 +819,7 @@ namespace cn.tordelix.sky
                                                     trailerlist.tl_loaddate1 = dgvBase4["tl_loaddate1", i].Value.ToString();
                                                     trailerlist.tl_loadaddr1 = dgvBase4["tl_loadaddr1", i].Value.ToString();
                                                     trailerlist.tl_serialnumber = serialnumber;
-                                                    trailerlist.tl_packid = dirpackid[cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)];
+                                                    trailerlist.tl_packid = packIdMap[cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)];
                                                     trailerlist.tl_id = cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_id", i].Value);
                                                     // A positive tl_id means the trailer row already
                                                     // exists and is updated. Otherwise it is added.
@@ -892,52 +892,52 @@ namespace cn.tordelix.sky
                                         // string and any order-form ship name and voyage. This way
                                         // later updates by serial number or list id always find a
                                         // row.
-                                        trd_bookingspace trdso = new trd_bookingspace();
-                                        trdso.b_serialnumber = serialnumber;
-                                        trdso.b_proxy = "";
-                                        trdso.b_proxycontract = "";
-                                        trdso.b_proxytel = "";
-                                        trdso.b_proxyfax = "";
-                                        trdso.b_boatcompany = "";
-                                        trdso.b_boatcontract = "";
-                                        trdso.b_boattel = "";
-                                        trdso.b_destinationport = "";
-                                        trdso.b_sonumber = so;
-                                        trdso.b_boatname = "";
-                                        trdso.b_voyageno = "";
+                                        trd_bookingspace booking = new trd_bookingspace();
+                                        booking.b_serialnumber = serialnumber;
+                                        booking.b_proxy = "";
+                                        booking.b_proxycontract = "";
+                                        booking.b_proxytel = "";
+                                        booking.b_proxyfax = "";
+                                        booking.b_boatcompany = "";
+                                        booking.b_boatcontract = "";
+                                        booking.b_boattel = "";
+                                        booking.b_destinationport = "";
+                                        booking.b_sonumber = so;
+                                        booking.b_boatname = "";
+                                        booking.b_voyageno = "";
                                         if (null != ordfrm && !this.boolfirstodr)
                                         {
-                                            trdso.b_boatname = ordfrm.getboatname;
-                                            trdso.b_voyageno = ordfrm.getboatvoyage;
+                                            booking.b_boatname = ordfrm.getboatname;
+                                            booking.b_voyageno = ordfrm.getboatvoyage;
                                         }
-                                        trdso.b_startboatdate = "";
-                                        trdso.b_arriveportdate = "";
-                                        trdso.b_cutofftime = "";
-                                        trdso.b_detail = "";
+                                        booking.b_startboatdate = "";
+                                        booking.b_arriveportdate = "";
+                                        booking.b_cutofftime = "";
+                                        booking.b_detail = "";
                                         // dtoceanwork values are applied after the defaults, the
                                         // SO string and the order-form boat and voyage, so they
                                         // replace all of these. Only row 0 is read, and an empty
                                         // table would throw and roll back the save.
                                         if (!(null == dtoceanwork))
                                         {
-                                            trdso.b_proxy = dtoceanwork.Rows[0]["bookproxy"].ToString();
-                                            trdso.b_proxycontract = dtoceanwork.Rows[0]["bookcontract"].ToString();
-                                            trdso.b_proxytel = dtoceanwork.Rows[0]["booktel"].ToString();
-                                            trdso.b_proxyfax = dtoceanwork.Rows[0]["bookfax"].ToString();
-                                            trdso.b_boatcompany = dtoceanwork.Rows[0]["boadfirm"].ToString();
-                                            trdso.b_boatcontract = dtoceanwork.Rows[0]["boadcontract"].ToString();
-                                            trdso.b_boattel = dtoceanwork.Rows[0]["boadtel"].ToString();
-                                            trdso.b_destinationport = dtoceanwork.Rows[0]["destinationport"].ToString();
-                                            trdso.b_sonumber = dtoceanwork.Rows[0]["bookno"].ToString();
-                                            trdso.b_boatname = dtoceanwork.Rows[0]["boadname"].ToString();
-                                            trdso.b_voyageno = dtoceanwork.Rows[0]["voyage"].ToString();
-                                            trdso.b_startboatdate = dtoceanwork.Rows[0]["startboaddate"].ToString();
-                                            trdso.b_arriveportdate = dtoceanwork.Rows[0]["arriveportdate"].ToString();
-                                            trdso.b_cutofftime = dtoceanwork.Rows[0]["writeoffdate"].ToString();
-                                            trdso.b_detail = dtoceanwork.Rows[0]["bookdetail"].ToString();
+                                            booking.b_proxy = dtoceanwork.Rows[0]["bookproxy"].ToString();
+                                            booking.b_proxycontract = dtoceanwork.Rows[0]["bookcontract"].ToString();
+                                            booking.b_proxytel = dtoceanwork.Rows[0]["booktel"].ToString();
+                                            booking.b_proxyfax = dtoceanwork.Rows[0]["bookfax"].ToString();
+                                            booking.b_boatcompany = dtoceanwork.Rows[0]["boadfirm"].ToString();
+                                            booking.b_boatcontract = dtoceanwork.Rows[0]["boadcontract"].ToString();
+                                            booking.b_boattel = dtoceanwork.Rows[0]["boadtel"].ToString();
+                                            booking.b_destinationport = dtoceanwork.Rows[0]["destinationport"].ToString();
+                                            booking.b_sonumber = dtoceanwork.Rows[0]["bookno"].ToString();
+                                            booking.b_boatname = dtoceanwork.Rows[0]["boadname"].ToString();
+                                            booking.b_voyageno = dtoceanwork.Rows[0]["voyage"].ToString();
+                                            booking.b_startboatdate = dtoceanwork.Rows[0]["startboaddate"].ToString();
+                                            booking.b_arriveportdate = dtoceanwork.Rows[0]["arriveportdate"].ToString();
+                                            booking.b_cutofftime = dtoceanwork.Rows[0]["writeoffdate"].ToString();
+                                            booking.b_detail = dtoceanwork.Rows[0]["bookdetail"].ToString();
                                         }
-                                        trdso.b_statelistid = statelistid;
-                                        if (trdso.AddBook(conn, tran, FormMain.user) == 0)
+                                        booking.b_statelistid = statelistid;
+                                        if (booking.AddBook(conn, tran, FormMain.user) == 0)
                                         {
                                             throw new Exception("订舱信息保存失败!");
                                         }
@@ -1219,7 +1219,7 @@ namespace cn.tordelix.sky
                                 }
                                 if (dgvBase2.Rows.Count > 0)
                                 {
-                                    Dictionary<int, int> dirpackid = new Dictionary<int, int>();
+                                    Dictionary<int, int> packIdMap = new Dictionary<int, int>();
                                     for (int i = 0; i < dgvBase2.Rows.Count; i++)
                                     {
                                         if (!"".Equals(dgvBase2["cl_boxtype", i].Value.ToString()))
@@ -1260,7 +1260,7 @@ namespace cn.tordelix.sky
                                             int packid = packingtype.Add(conn, tran, FormMain.user);
                                             if (packid > 0)
                                             {
-                                                dirpackid.Add(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase2["cl_id", i].Value), packid);
+                                                packIdMap.Add(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase2["cl_id", i].Value), packid);
                                             }
                                             else
                                             {
@@ -1275,7 +1275,7 @@ namespace cn.tordelix.sky
                                     {
                                         for (int i = 0; i < dgvBase4.RowCount; i++)
                                         {
-                                            if (dirpackid.ContainsKey(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)))
+                                            if (packIdMap.ContainsKey(cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)))
                                             {
                                                 trd_trailerlist trailerlist = new trd_trailerlist();
                                                 trailerlist.tl_boxtype = dgvBase4["tl_boxtype", i].Value.ToString();
@@ -1290,7 +1290,7 @@ namespace cn.tordelix.sky
                                                 trailerlist.tl_loaddate1 = dgvBase4["tl_loaddate1", i].Value.ToString();
                                                 trailerlist.tl_loadaddr1 = dgvBase4["tl_loadaddr1", i].Value.ToString();
                                                 trailerlist.tl_serialnumber = serialnumber;
-                                                trailerlist.tl_packid = dirpackid[cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)];
+                                                trailerlist.tl_packid = packIdMap[cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_packid", i].Value)];
                                                 trailerlist.tl_id = cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["tl_id", i].Value);
                                                 if (trailerlist.tl_id > 0)
                                                 {
@@ -1357,43 +1357,43 @@ namespace cn.tordelix.sky
                                     dt = cn.tordelix.data.sky.SqlHelper.DB_Select(conn, tran, "select * from trd_bookingspace where b_serialnumber=@serial", new System.Data.SqlClient.SqlParameter("@serial", copyserialno ?? ""));
                                     if (dt.Rows.Count > 0)
                                     {
-                                        trd_bookingspace trdso = new trd_bookingspace();
-                                        trdso.b_serialnumber = serialnumber;
-                                        trdso.b_proxy = dt.Rows[0]["b_proxy"].ToString();
-                                        trdso.b_proxycontract = dt.Rows[0]["b_proxycontract"].ToString();
-                                        trdso.b_proxytel = dt.Rows[0]["b_proxytel"].ToString();
-                                        trdso.b_proxyfax = dt.Rows[0]["b_proxyfax"].ToString();
-                                        trdso.b_boatcompany = dt.Rows[0]["b_boatcompany"].ToString();
-                                        trdso.b_boatcontract = dt.Rows[0]["b_boatcontract"].ToString();
-                                        trdso.b_boattel = dt.Rows[0]["b_boattel"].ToString();
-                                        trdso.b_destinationport = dt.Rows[0]["b_destinationport"].ToString();
-                                        trdso.b_sonumber = dt.Rows[0]["b_sonumber"].ToString();
-                                        trdso.b_boatname = dt.Rows[0]["b_boatname"].ToString();
-                                        trdso.b_voyageno = dt.Rows[0]["b_voyageno"].ToString();
-                                        trdso.b_startboatdate = dt.Rows[0]["b_startboatdate"].ToString();
-                                        trdso.b_arriveportdate = dt.Rows[0]["b_arriveportdate"].ToString();
-                                        trdso.b_cutofftime = dt.Rows[0]["b_cutofftime"].ToString();
-                                        trdso.b_detail = dt.Rows[0]["b_detail"].ToString();
+                                        trd_bookingspace booking = new trd_bookingspace();
+                                        booking.b_serialnumber = serialnumber;
+                                        booking.b_proxy = dt.Rows[0]["b_proxy"].ToString();
+                                        booking.b_proxycontract = dt.Rows[0]["b_proxycontract"].ToString();
+                                        booking.b_proxytel = dt.Rows[0]["b_proxytel"].ToString();
+                                        booking.b_proxyfax = dt.Rows[0]["b_proxyfax"].ToString();
+                                        booking.b_boatcompany = dt.Rows[0]["b_boatcompany"].ToString();
+                                        booking.b_boatcontract = dt.Rows[0]["b_boatcontract"].ToString();
+                                        booking.b_boattel = dt.Rows[0]["b_boattel"].ToString();
+                                        booking.b_destinationport = dt.Rows[0]["b_destinationport"].ToString();
+                                        booking.b_sonumber = dt.Rows[0]["b_sonumber"].ToString();
+                                        booking.b_boatname = dt.Rows[0]["b_boatname"].ToString();
+                                        booking.b_voyageno = dt.Rows[0]["b_voyageno"].ToString();
+                                        booking.b_startboatdate = dt.Rows[0]["b_startboatdate"].ToString();
+                                        booking.b_arriveportdate = dt.Rows[0]["b_arriveportdate"].ToString();
+                                        booking.b_cutofftime = dt.Rows[0]["b_cutofftime"].ToString();
+                                        booking.b_detail = dt.Rows[0]["b_detail"].ToString();
                                         if (!(null == dtoceanwork))
                                         {
-                                            trdso.b_proxy = dtoceanwork.Rows[0]["bookproxy"].ToString();
-                                            trdso.b_proxycontract = dtoceanwork.Rows[0]["bookcontract"].ToString();
-                                            trdso.b_proxytel = dtoceanwork.Rows[0]["booktel"].ToString();
-                                            trdso.b_proxyfax = dtoceanwork.Rows[0]["bookfax"].ToString();
-                                            trdso.b_boatcompany = dtoceanwork.Rows[0]["boadfirm"].ToString();
-                                            trdso.b_boatcontract = dtoceanwork.Rows[0]["boadcontract"].ToString();
-                                            trdso.b_boattel = dtoceanwork.Rows[0]["boadtel"].ToString();
-                                            trdso.b_destinationport = dtoceanwork.Rows[0]["destinationport"].ToString();
-                                            trdso.b_sonumber = dtoceanwork.Rows[0]["bookno"].ToString();
-                                            trdso.b_boatname = dtoceanwork.Rows[0]["boadname"].ToString();
-                                            trdso.b_voyageno = dtoceanwork.Rows[0]["voyage"].ToString();
-                                            trdso.b_startboatdate = dtoceanwork.Rows[0]["startboaddate"].ToString();
-                                            trdso.b_arriveportdate = dtoceanwork.Rows[0]["arriveportdate"].ToString();
-                                            trdso.b_cutofftime = dtoceanwork.Rows[0]["writeoffdate"].ToString();
-                                            trdso.b_detail = dtoceanwork.Rows[0]["bookdetail"].ToString();
+                                            booking.b_proxy = dtoceanwork.Rows[0]["bookproxy"].ToString();
+                                            booking.b_proxycontract = dtoceanwork.Rows[0]["bookcontract"].ToString();
+                                            booking.b_proxytel = dtoceanwork.Rows[0]["booktel"].ToString();
+                                            booking.b_proxyfax = dtoceanwork.Rows[0]["bookfax"].ToString();
+                                            booking.b_boatcompany = dtoceanwork.Rows[0]["boadfirm"].ToString();
+                                            booking.b_boatcontract = dtoceanwork.Rows[0]["boadcontract"].ToString();
+                                            booking.b_boattel = dtoceanwork.Rows[0]["boadtel"].ToString();
+                                            booking.b_destinationport = dtoceanwork.Rows[0]["destinationport"].ToString();
+                                            booking.b_sonumber = dtoceanwork.Rows[0]["bookno"].ToString();
+                                            booking.b_boatname = dtoceanwork.Rows[0]["boadname"].ToString();
+                                            booking.b_voyageno = dtoceanwork.Rows[0]["voyage"].ToString();
+                                            booking.b_startboatdate = dtoceanwork.Rows[0]["startboaddate"].ToString();
+                                            booking.b_arriveportdate = dtoceanwork.Rows[0]["arriveportdate"].ToString();
+                                            booking.b_cutofftime = dtoceanwork.Rows[0]["writeoffdate"].ToString();
+                                            booking.b_detail = dtoceanwork.Rows[0]["bookdetail"].ToString();
                                         }
-                                        trdso.b_statelistid = statelistid;
-                                        if (trdso.AddBook(conn, tran, FormMain.user) == 0)
+                                        booking.b_statelistid = statelistid;
+                                        if (booking.AddBook(conn, tran, FormMain.user) == 0)
                                         {
                                             throw new Exception("订舱信息添加失败!");
                                         }

@@ -496,15 +496,15 @@ namespace cn.tordelix.sky
                     SqlParameter param = new SqlParameter("@strwhere", SqlDbType.NVarChar, 100);
                     param.Value = frm.custname;
                     SqlConnection cnxn = SqlHelper.getConnection();
-                    SqlCommand commnad = new SqlCommand {
+                    SqlCommand command = new SqlCommand {
                         Connection = cnxn,
                         CommandType = CommandType.StoredProcedure,
                         CommandText = "pro_islimitodr"
                     };
-                    commnad.Parameters.Add(param);
+                    command.Parameters.Add(param);
                     DataSet dataSet = new DataSet();
                     // Fill opens and closes the connection itself when it is closed.
-                    new SqlDataAdapter { SelectCommand = commnad }.Fill(dataSet);
+                    new SqlDataAdapter { SelectCommand = command }.Fill(dataSet);
                     DataTable dtl = dataSet.Tables[0];
                     // A positive totalall stops here, before any field is filled, so the form
                     // keeps the previous shipper.

@@ -36,7 +36,7 @@ namespace cn.tordelix.sky {
         private ComboBoxEx dglist = new ComboBoxEx();
         private DateTimeInput lodate = new DateTimeInput();
         private ComboBoxEx cbcar = new ComboBoxEx();
-        private DataTable dtetrp = null;
+        private DataTable dtbagunits = null;
         private DataTable dtbt = null;
         private DataTable dtds = null;
         private string straudit = "";
@@ -133,7 +133,7 @@ namespace cn.tordelix.sky {
             return (p.TotalCount);
         }
 
-        private int pager1_EventPaging(MyControl.EventPagingArg e) {
+        private int pager5_EventPaging(MyControl.EventPagingArg e) {
             return (dgvBind());
         }
 
@@ -226,10 +226,10 @@ namespace cn.tordelix.sky {
                 // The dropdown editors are added to the grid's own controls and start hidden.
                 dgvBase2.Controls.Add(boxlist);
 
-                dtetrp = SqlHelper.DB_Select(conn, "select bagunitname from trd_bags");
+                dtbagunits = SqlHelper.DB_Select(conn, "select bagunitname from trd_bags");
                 packlist.ValueMember = "bagunitname";
                 packlist.DisplayMember = "bagunitname";
-                packlist.DataSource = dtetrp;
+                packlist.DataSource = dtbagunits;
                 packlist.DropDownStyle = ComboBoxStyle.DropDownList;
                 packlist.DrawMode = DrawMode.OwnerDrawFixed;
                 packlist.Visible = false;

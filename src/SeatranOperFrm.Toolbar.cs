@@ -142,11 +142,11 @@ namespace cn.tordelix.sky
         {
             if (dgvBase1.Rows.Count > 0)
             {
-                // all is the row index before moving. The first row stops navigation with a
+                // currentIndex is the row index before moving. The first row stops navigation with a
                 // message.
-                int all = dgvBase1.CurrentRow.Index;
+                int currentIndex = dgvBase1.CurrentRow.Index;
 
-                if (all == 0)
+                if (currentIndex == 0)
                 {
                     MessageBox.Show("已经是第一单了!");
                     return;
@@ -177,11 +177,11 @@ namespace cn.tordelix.sky
                 boolcopy = false;
                 copyserialno = "";
 
-                dgvBase1.CurrentCell = dgvBase1.Rows[all - 1].Cells[1];
+                dgvBase1.CurrentCell = dgvBase1.Rows[currentIndex - 1].Cells[1];
 
-                serialnumber = dgvBase1["serialnumber", all - 1].Value.ToString();
+                serialnumber = dgvBase1["serialnumber", currentIndex - 1].Value.ToString();
 
-                id = Generic.ToInt32(dgvBase1["id", all - 1].Value.ToString());
+                id = Generic.ToInt32(dgvBase1["id", currentIndex - 1].Value.ToString());
 
                 // btngetodr is shown only when the row has no positive id.
                 if (id > 0)
@@ -232,10 +232,10 @@ namespace cn.tordelix.sky
         {
             if (dgvBase1.Rows.Count > 0)
             {
-                int all = dgvBase1.CurrentRow.Index;
+                int currentIndex = dgvBase1.CurrentRow.Index;
 
                 // The last row stops navigation with a message.
-                if (all == dgvBase1.Rows.Count - 1)
+                if (currentIndex == dgvBase1.Rows.Count - 1)
                 {
                     MessageBox.Show("已经是最后一单了!");
                     return;
@@ -266,11 +266,11 @@ namespace cn.tordelix.sky
                 copyserialno = "";
 
 
-                dgvBase1.CurrentCell = dgvBase1.Rows[all + 1].Cells[1];
+                dgvBase1.CurrentCell = dgvBase1.Rows[currentIndex + 1].Cells[1];
 
-                serialnumber = dgvBase1["serialnumber", all + 1].Value.ToString();
+                serialnumber = dgvBase1["serialnumber", currentIndex + 1].Value.ToString();
 
-                id = Generic.ToInt32(dgvBase1["id", all + 1].Value.ToString());
+                id = Generic.ToInt32(dgvBase1["id", currentIndex + 1].Value.ToString());
 
 
                 if (id > 0)

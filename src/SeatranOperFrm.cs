@@ -2259,7 +2259,7 @@ namespace cn.tordelix.sky
             this.pager5.Size = new System.Drawing.Size(1259, 30);
             this.pager5.SortType = 0;
             this.pager5.TabIndex = 7;
-            this.pager5.EventPaging += new cn.tordelix.sky.MyControl.EventPagingHandler(this.pager1_EventPaging);
+            this.pager5.EventPaging += new cn.tordelix.sky.MyControl.EventPagingHandler(this.pager5_EventPaging);
             // 
             // tabItem1
             // 
