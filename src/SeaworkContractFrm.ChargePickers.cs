@@ -31,7 +31,7 @@ namespace cn.tordelix.sky
             {
                 if (!dgvBase3.CurrentCell.Value.ToString().Equals(lcur))
                 {
-                    String lcur2 = dgvBase3.CurrentCell.Value.ToString();
+                    String rowCurrency = dgvBase3.CurrentCell.Value.ToString();
                     // The rate comes from trd_tax rows whose enddate is on or after the order
                     // date. If a row runs from lcur to the picked currency, the rate is
                     // basecount/tax. If only the opposite direction exists, it is tax/basecount.
@@ -42,7 +42,7 @@ namespace cn.tordelix.sky
                         + "<=enddate)  when (select count(*) from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate) else -1.00 end as tax ",
-                        new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@lcur2", lcur2), new SqlParameter("@odate", ordersdate.Text) });
+                        new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@lcur2", rowCurrency), new SqlParameter("@odate", ordersdate.Text) });
                     // The CASE query has no FROM, so it yields one row whenever it runs. A missing
                     // rate shows up as -1 here, not as an empty table.
                     if (dt != null && dt.Rows.Count > 0)
@@ -81,8 +81,8 @@ namespace cn.tordelix.sky
                         // The list is sized and placed from the cell's display rectangle at click
                         // time. It does not follow the cell afterwards.
                         Rectangle rec = dgvBase3.GetCellDisplayRectangle(dgvBase3.CurrentCell.ColumnIndex, dgvBase3.CurrentCell.RowIndex, false);
-                        string sColCurrencyName = dgvBase3.CurrentCell.Value.ToString();
-                        paylist.Text = sColCurrencyName;
+                        string cellText = dgvBase3.CurrentCell.Value.ToString();
+                        paylist.Text = cellText;
                         paylist.Left = rec.Left;
                         paylist.Top = rec.Top;
                         paylist.Width = rec.Width;
@@ -97,8 +97,8 @@ namespace cn.tordelix.sky
                     {
                         dgvBase3.CurrentCell.ReadOnly = true;
                         Rectangle rec = dgvBase3.GetCellDisplayRectangle(dgvBase3.CurrentCell.ColumnIndex, dgvBase3.CurrentCell.RowIndex, false);
-                        string sColCurrencyName = dgvBase3.CurrentCell.Value.ToString();
-                        setlist.Text = sColCurrencyName;
+                        string cellText = dgvBase3.CurrentCell.Value.ToString();
+                        setlist.Text = cellText;
                         setlist.Left = rec.Left;
                         setlist.Top = rec.Top;
                         setlist.Width = rec.Width;
@@ -113,8 +113,8 @@ namespace cn.tordelix.sky
                     {
                         dgvBase3.CurrentCell.ReadOnly = true;
                         Rectangle rec = dgvBase3.GetCellDisplayRectangle(dgvBase3.CurrentCell.ColumnIndex, dgvBase3.CurrentCell.RowIndex, false);
-                        string sColCurrencyName = dgvBase3.CurrentCell.Value.ToString();
-                        mdlist.Text = sColCurrencyName;
+                        string cellText = dgvBase3.CurrentCell.Value.ToString();
+                        mdlist.Text = cellText;
                         mdlist.Left = rec.Left;
                         mdlist.Top = rec.Top;
                         mdlist.Width = rec.Width;
@@ -129,8 +129,8 @@ namespace cn.tordelix.sky
                     {
                         dgvBase3.CurrentCell.ReadOnly = true;
                         Rectangle rec = dgvBase3.GetCellDisplayRectangle(dgvBase3.CurrentCell.ColumnIndex, dgvBase3.CurrentCell.RowIndex, false);
-                        string sColCurrencyName = dgvBase3.CurrentCell.Value.ToString();
-                        curlist.Text = sColCurrencyName;
+                        string cellText = dgvBase3.CurrentCell.Value.ToString();
+                        curlist.Text = cellText;
                         curlist.Left = rec.Left;
                         curlist.Top = rec.Top;
                         curlist.Width = rec.Width;
@@ -145,8 +145,8 @@ namespace cn.tordelix.sky
                     {
                         dgvBase3.CurrentCell.ReadOnly = true;
                         Rectangle rec = dgvBase3.GetCellDisplayRectangle(dgvBase3.CurrentCell.ColumnIndex, dgvBase3.CurrentCell.RowIndex, false);
-                        string sColCurrencyName = dgvBase3.CurrentCell.Value.ToString();
-                        boxlist.Text = sColCurrencyName;
+                        string cellText = dgvBase3.CurrentCell.Value.ToString();
+                        boxlist.Text = cellText;
                         boxlist.Left = rec.Left;
                         boxlist.Top = rec.Top;
                         boxlist.Width = rec.Width;
@@ -203,13 +203,13 @@ namespace cn.tordelix.sky
                 {
                     if (!dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString().Equals(lcur))
                     {
-                        String lcur2 = dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString();
+                        String rowCurrency = dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString();
                         DataTable dt = SqlHelper.DB_Select(conn, "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                             + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                             + "<=enddate)  when (select count(*) from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                             + "<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                             + "<=enddate) else -1.00 end as tax ",
-                            new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@lcur2", lcur2), new SqlParameter("@odate", ordersdate.Text) });
+                            new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@lcur2", rowCurrency), new SqlParameter("@odate", ordersdate.Text) });
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dt.Rows[0]["tax"].ToString()), 2);
@@ -346,13 +346,13 @@ namespace cn.tordelix.sky
             {
                 if (!dgvBase2.CurrentCell.Value.ToString().Equals(lcur))
                 {
-                    String lcur2 = dgvBase2.CurrentCell.Value.ToString();
+                    String rowCurrency = dgvBase2.CurrentCell.Value.ToString();
                     DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                         + "<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@lcur2 and @odate"
                         + "<=enddate)  when (select count(*) from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@lcur2 and sucurrency=@lcur and @odate"
                         + "<=enddate) else -1.00 end as tax ",
-                        new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@lcur2", lcur2), new SqlParameter("@odate", ordersdate.Text) });
+                        new SqlParameter[] { new SqlParameter("@lcur", lcur), new SqlParameter("@lcur2", rowCurrency), new SqlParameter("@odate", ordersdate.Text) });
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dt.Rows[0]["tax"].ToString()), 2);
@@ -384,8 +384,8 @@ namespace cn.tordelix.sky
 
                             dgvBase2.CurrentCell.ReadOnly = true;
                             Rectangle rec = dgvBase2.GetCellDisplayRectangle(dgvBase2.CurrentCell.ColumnIndex, dgvBase2.CurrentCell.RowIndex, false);
-                            string sColCurrencyName = dgvBase2.CurrentCell.Value.ToString();
-                            paylist2.Text = sColCurrencyName;
+                            string cellText = dgvBase2.CurrentCell.Value.ToString();
+                            paylist2.Text = cellText;
                             paylist2.Left = rec.Left;
                             paylist2.Top = rec.Top;
                             paylist2.Width = rec.Width;
@@ -401,8 +401,8 @@ namespace cn.tordelix.sky
                         {
                             dgvBase2.CurrentCell.ReadOnly = true;
                             Rectangle rec = dgvBase2.GetCellDisplayRectangle(dgvBase2.CurrentCell.ColumnIndex, dgvBase2.CurrentCell.RowIndex, false);
-                            string sColCurrencyName = dgvBase2.CurrentCell.Value.ToString();
-                            setlist2.Text = sColCurrencyName;
+                            string cellText = dgvBase2.CurrentCell.Value.ToString();
+                            setlist2.Text = cellText;
                             setlist2.Left = rec.Left;
                             setlist2.Top = rec.Top;
                             setlist2.Width = rec.Width;
@@ -418,8 +418,8 @@ namespace cn.tordelix.sky
                         if (colindex == 5)
                         {
                             Rectangle rec = dgvBase2.GetCellDisplayRectangle(dgvBase2.CurrentCell.ColumnIndex, dgvBase2.CurrentCell.RowIndex, false);
-                            string sColCurrencyName = dgvBase2.CurrentCell.Value.ToString();
-                            mdlist2.Text = sColCurrencyName;
+                            string cellText = dgvBase2.CurrentCell.Value.ToString();
+                            mdlist2.Text = cellText;
                             mdlist2.Left = rec.Left;
                             mdlist2.Top = rec.Top;
                             mdlist2.Width = rec.Width;
@@ -434,8 +434,8 @@ namespace cn.tordelix.sky
                         {
                             dgvBase2.CurrentCell.ReadOnly = true;
                             Rectangle rec = dgvBase2.GetCellDisplayRectangle(dgvBase2.CurrentCell.ColumnIndex, dgvBase2.CurrentCell.RowIndex, false);
-                            string sColCurrencyName = dgvBase2.CurrentCell.Value.ToString();
-                            boxlist2.Text = sColCurrencyName;
+                            string cellText = dgvBase2.CurrentCell.Value.ToString();
+                            boxlist2.Text = cellText;
                             boxlist2.Left = rec.Left;
                             boxlist2.Top = rec.Top;
                             boxlist2.Width = rec.Width;
@@ -450,8 +450,8 @@ namespace cn.tordelix.sky
                         {
                             dgvBase2.CurrentCell.ReadOnly = true;
                             Rectangle rec = dgvBase2.GetCellDisplayRectangle(dgvBase2.CurrentCell.ColumnIndex, dgvBase2.CurrentCell.RowIndex, false);
-                            string sColCurrencyName = dgvBase2.CurrentCell.Value.ToString();
-                            curlist2.Text = sColCurrencyName;
+                            string cellText = dgvBase2.CurrentCell.Value.ToString();
+                            curlist2.Text = cellText;
                             curlist2.Left = rec.Left;
                             curlist2.Top = rec.Top;
                             curlist2.Width = rec.Width;

@@ -92,7 +92,7 @@ namespace cn.tordelix.sky
                             "boxtype,箱型",
                             "detail,备注");
                         paytotal();
-                        toalprofit();
+                        totalprofit();
                     }
                     else
                     {
@@ -128,8 +128,8 @@ namespace cn.tordelix.sky
             if (dgvBase3.Rows.Count > 0)
             {
                 int curr = dgvBase3.CurrentRow.Index;
-                String vid = dgvBase3["payid", curr].Value.ToString();
-                if (!"0".Equals(vid))
+                String payId = dgvBase3["payid", curr].Value.ToString();
+                if (!"0".Equals(payId))
                 {
                     if (receiveid.Equals(""))
                     {
@@ -200,8 +200,8 @@ namespace cn.tordelix.sky
             if (dgvBase2.Rows.Count > 0)
             {
                 int curr = dgvBase2.CurrentRow.Index;
-                String vid = dgvBase2["payid", curr].Value.ToString();
-                if (!"0".Equals(vid))
+                String payId = dgvBase2["payid", curr].Value.ToString();
+                if (!"0".Equals(payId))
                 {
                     if (receiveid.Equals(""))
                     {
@@ -221,12 +221,12 @@ namespace cn.tordelix.sky
             f.ShowDialog();
             if (!"".Equals(f.bid))
             {
-                String[] carr = f.bid.Split(',');
-                for (int i = 0; i < carr.Length; i++)
+                String[] chargeIds = f.bid.Split(',');
+                for (int i = 0; i < chargeIds.Length; i++)
                 {
-                    if (!"".Equals(carr[i]))
+                    if (!"".Equals(chargeIds[i]))
                     {
-                        DataTable dt = SqlHelper.DB_Select("select * from trd_oceancost_charge where ch_id=@chid", new SqlParameter("@chid", carr[i]));
+                        DataTable dt = SqlHelper.DB_Select("select * from trd_oceancost_charge where ch_id=@chid", new SqlParameter("@chid", chargeIds[i]));
                         if (dt.Rows.Count > 0)
                         {
                             dt_pay.Rows.Add(0, oceanworkid, "", "", "", "", 0, 0d, "", 0d, "0.00%", 0d, DateTime.Now.ToString("yyyy-MM-dd"), "", "", "", "", 1);

@@ -83,10 +83,10 @@ namespace cn.tordelix.sky
                                         "payname,费用简称", "payfullname,费用名称", "settleunit,结算单位", "settlemethod,结算方式", "numbers,数量", "price,单价",
                                         "currency,币种", "receiveaccount,应付金额", "tax,税率", "taxaccount,含税金额", "paydate,费用日期","currencytax,本位币汇率",
                                         "commision,佣金","boxtype,箱型","detail,备注"});
-                                    // paytotal runs before toalprofit, so the payable labels are
+                                    // paytotal runs before totalprofit, so the payable labels are
                                     // already refreshed when profit is worked out.
                                     paytotal();
-                                    toalprofit();
+                                    totalprofit();
                                 }
                             }
                         }
@@ -174,7 +174,7 @@ namespace cn.tordelix.sky
                                         "currency,币种", "receiveaccount,应付金额", "tax,税率", "taxaccount,含税金额", "paydate,费用日期","currencytax,本位币汇率",
                                         "commision,佣金","boxtype,箱型","detail,备注"});
                                     paytotal();
-                                    toalprofit();
+                                    totalprofit();
                                 }
                             }
                         }
@@ -214,7 +214,7 @@ namespace cn.tordelix.sky
             else
             {
                 int num = 0;
-                string oceanworkid = "";
+                string selectedId = "";
                 // Exactly one ticked row is allowed. A second tick stops the whole action before
                 // anything is changed.
                 for (int i = 0; i < dgvBase1.RowCount; i++)
@@ -231,16 +231,16 @@ namespace cn.tordelix.sky
                         {
                             MessageBox.Show("已产生委托,不能取消!");
                         }
-                        // Only an order in "未处理" can be cancelled. In any other state oceanworkid
+                        // Only an order in "未处理" can be cancelled. In any other state selectedId
                         // stays empty, and the prompt below reports that no data was chosen.
                         if ("未处理".Equals(dgvBase1["dealstate", i].Value.ToString()))
                         {
-                            oceanworkid = dgvBase1["oceanworkid", i].Value.ToString();
+                            selectedId = dgvBase1["oceanworkid", i].Value.ToString();
                         }
                     }
                 }
                 // The empty string means no cancellable row was ticked.
-                if ("".Equals(oceanworkid))
+                if ("".Equals(selectedId))
                 {
                     MessageBox.Show("请选择数据!");
                 }
@@ -248,11 +248,11 @@ namespace cn.tordelix.sky
                 {
                     if (Generic.MsgBox(this, "是否取消当前业务下单?"))
                     {
-                        trd_oceanwork o = new trd_oceanwork();
-                        o.dealstate = "取消";
-                        o.oceanworkid = Generic.ToInt32(oceanworkid);
+                        trd_oceanwork oceanwork = new trd_oceanwork();
+                        oceanwork.dealstate = "取消";
+                        oceanwork.oceanworkid = Generic.ToInt32(selectedId);
                         // A return of 0 from UpDealstate is treated as failure.
-                        if (o.UpDealstate(FormMain.user) == 0)
+                        if (oceanwork.UpDealstate(FormMain.user) == 0)
                         {
                             MessageBox.Show("操作失败!");
                         }
@@ -283,7 +283,7 @@ namespace cn.tordelix.sky
             else
             {
                 int num = 0;
-                string oceanworkid = "";
+                string selectedId = "";
                 for (int i = 0; i < dgvBase1.RowCount; i++)
                 {
                     if (Generic.ToBoolean(dgvBase1["IsSelected", i].Value))
@@ -294,15 +294,15 @@ namespace cn.tordelix.sky
                             MessageBox.Show("一次只能操作一条数据!");
                             return;
                         }
-                        // Only a "取消" order can be restored. Other ticked rows leave oceanworkid
+                        // Only a "取消" order can be restored. Other ticked rows leave selectedId
                         // empty.
                         if ("取消".Equals(dgvBase1["dealstate", i].Value.ToString()))
                         {
-                            oceanworkid = dgvBase1["oceanworkid", i].Value.ToString();
+                            selectedId = dgvBase1["oceanworkid", i].Value.ToString();
                         }
                     }
                 }
-                if ("".Equals(oceanworkid))
+                if ("".Equals(selectedId))
                 {
                     MessageBox.Show("请选择数据!");
                 }
@@ -310,12 +310,12 @@ namespace cn.tordelix.sky
                 {
                     if (Generic.MsgBox(this, "是否恢复当前业务下单?"))
                     {
-                        trd_oceanwork o = new trd_oceanwork();
+                        trd_oceanwork oceanwork = new trd_oceanwork();
                         // Restoring puts the order back to "未处理", the only state the cancel button
                         // accepts.
-                        o.dealstate = "未处理";
-                        o.oceanworkid = Generic.ToInt32(oceanworkid);
-                        if (o.UpDealstate(FormMain.user) == 0)
+                        oceanwork.dealstate = "未处理";
+                        oceanwork.oceanworkid = Generic.ToInt32(selectedId);
+                        if (oceanwork.UpDealstate(FormMain.user) == 0)
                         {
                             MessageBox.Show("操作失败!");
                         }
@@ -456,14 +456,14 @@ namespace cn.tordelix.sky
         private void paytotal()
         {
             string currency = "";
-            decimal usd1 = 0;
-            decimal usd2 = 0;
-            decimal hkd1 = 0;
-            decimal hkd2 = 0;
-            decimal eur1 = 0;
-            decimal eur2 = 0;
-            decimal rmb1 = 0;
-            decimal rmb2 = 0;
+            decimal usdAmount = 0;
+            decimal usdTaxAmount = 0;
+            decimal hkdAmount = 0;
+            decimal hkdTaxAmount = 0;
+            decimal eurAmount = 0;
+            decimal eurTaxAmount = 0;
+            decimal rmbAmount = 0;
+            decimal rmbTaxAmount = 0;
             for (int i = 0; i < dgvBase2.RowCount; i++)
             {
                 // Same grouping as rectotal for the payable grid. Only USD, HKD, EUR and RMB are
@@ -471,33 +471,33 @@ namespace cn.tordelix.sky
                 currency = dgvBase2["currency", i].Value.ToString().ToUpper();
                 if (currency.Equals("USD"))
                 {
-                    usd1 += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
-                    usd2 += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
+                    usdAmount += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
+                    usdTaxAmount += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
                 }
                 else if (currency.Equals("HKD"))
                 {
-                    hkd1 += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
-                    hkd2 += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
+                    hkdAmount += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
+                    hkdTaxAmount += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
                 }
                 else if (currency.Equals("EUR"))
                 {
-                    eur1 += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
-                    eur2 += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
+                    eurAmount += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
+                    eurTaxAmount += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
                 }
                 else if (currency.Equals("RMB"))
                 {
-                    rmb1 += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
-                    rmb2 += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
+                    rmbAmount += Generic.ToDecimal(dgvBase2["receiveaccount", i].Value);
+                    rmbTaxAmount += Generic.ToDecimal(dgvBase2["taxaccount", i].Value);
                 }
             }
-            usd3.Text = "USD" + usd1;
-            usd4.Text = "USD" + usd2;
-            hkd3.Text = "HKD" + hkd1;
-            hkd4.Text = "HKD" + hkd2;
-            eur3.Text = "EUR" + eur1;
-            eur4.Text = "EUR" + eur2;
-            rmb3.Text = "RMB" + rmb1;
-            rmb4.Text = "RMB" + rmb2;
+            usd3.Text = "USD" + usdAmount;
+            usd4.Text = "USD" + usdTaxAmount;
+            hkd3.Text = "HKD" + hkdAmount;
+            hkd4.Text = "HKD" + hkdTaxAmount;
+            eur3.Text = "EUR" + eurAmount;
+            eur4.Text = "EUR" + eurTaxAmount;
+            rmb3.Text = "RMB" + rmbAmount;
+            rmb4.Text = "RMB" + rmbTaxAmount;
             // Zero rows switch the labels to the fixed "0.0" text instead of the plain decimal
             // zero.
             if (dgvBase2.RowCount == 0)

@@ -17,7 +17,7 @@ namespace cn.tordelix.sky
         /// <summary>
         /// 计算利润
         /// </summary>
-        private void toalprofit() {
+        private void totalprofit() {
             // Profit is calculated only when Util.IsAudit returns false for "E_F6_8". Otherwise
             // lblprofit is left as it was.
             if (!Util.IsAudit(FormMain.user.audit, "E_F6_8")) {//有权限看到利润

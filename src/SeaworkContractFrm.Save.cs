@@ -451,12 +451,12 @@ namespace cn.tordelix.sky
 						// receiveid holds comma-separated charge ids, and Split turns, say,
 						// "12,15" into two entries.
 						if(this.receiveid.Length>0){
-							string[] id = this.receiveid.Split(',');
+							string[] ids = this.receiveid.Split(',');
 							
 							trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 							// Delete gets only the id array and the user, not conn or st, unlike
 							// every other write in this method.
-							src.Delete(id,FormMain.user);
+							src.Delete(ids,FormMain.user);
 							// Cleared so that the next save does not send the same ids again.
 							this.receiveid = "";
 						}
@@ -466,11 +466,11 @@ namespace cn.tordelix.sky
 					}
 				}else{
 					// Add returns the new key; only a value above zero writes any charges.
-					int oceanworkid = model.Add(conn,st,FormMain.user);
-					if(oceanworkid > 0){
+					int newId = model.Add(conn,st,FormMain.user);
+					if(newId > 0){
 						// The new id is stored before the charges are written, so each charge row
 						// points at this order and a later save takes the update path.
-						this.oceanworkid = oceanworkid;
+						this.oceanworkid = newId;
 						if(this.dgvBase3.Rows.Count>0){
 							for(int i=0;i<this.dgvBase3.Rows.Count;i++)
 							{
@@ -551,7 +551,7 @@ namespace cn.tordelix.sky
 			// Reached after both success and failure, so the list and the profit total are
 			// reloaded even when the save was rolled back.
 			this.load();
-			this.toalprofit();
+			this.totalprofit();
 		}
 		
 		/// <summary>

@@ -166,11 +166,11 @@ namespace SkyERP.Tests
                 Call(f, "btnpayadd_Click");
                 Line(pay, "RMB", 1, 10m, "0%");
                 Call(f, "dgvBase2_CellEndEdit", null, null);
-                Call(f, "toalprofit");
+                Call(f, "totalprofit");
                 Assert.Equal("RMB10|不含税利润：RMB27.5   含税利润：RMB30", T(f, "rmb3") + "|" + T(f, "lblprofit"));
                 // a currency with no rate on the order date is named, not counted as a negative amount
                 pay["currency", 0].Value = "USD";
-                Call(f, "toalprofit");
+                Call(f, "totalprofit");
                 Assert.Equal("利润：USD无汇率", T(f, "lblprofit"));
                 pay["currency", 0].Value = "RMB";
                 Call(f, "btnreceivedefault_Click");
