@@ -73,12 +73,12 @@ namespace cn.tordelix.sky
             // a_id is then copied into it from the row that is current when the button is pressed,
             // so the copy gets no booking number of its own and is saved as a new bill.
             dtorder.Rows.Add();
-            DataGridViewRow dr = dgvBase3.Rows[dgvBase3.Rows.Count -1];//得到当前行
+            DataGridViewRow newRow = dgvBase3.Rows[dgvBase3.Rows.Count -1];//得到当前行
             for (int i = 0; i < dgvBase3.Columns.Count; i++)
             {
                 if (!dgvBase3.Columns[i].Name.Equals("a_number") && !dgvBase3.Columns[i].Name.Equals("a_id"))
                 {
-                    dr.Cells[i].Value = dgvBase3.CurrentRow.Cells[i].Value;
+                    newRow.Cells[i].Value = dgvBase3.CurrentRow.Cells[i].Value;
                 }
             }
         }
@@ -464,39 +464,39 @@ namespace cn.tordelix.sky
                 if (dt.Rows.Count > 0)
                 {
                     dtorder.Rows.Add();
-                    int rowcount = dgvBase3.Rows.Count - 1;//得到当前行
-                    dgvBase3["a_serialnumber", rowcount].Value = serialnumber;
-                    dgvBase3["a_type", rowcount].Value = dt.Rows[0]["a_type"].ToString();
-                    dgvBase3["a_consignor", rowcount].Value = dt.Rows[0]["a_consignor"].ToString();
-                    dgvBase3["a_consignee", rowcount].Value = dt.Rows[0]["a_consignee"].ToString();
-                    dgvBase3["a_notifyman", rowcount].Value = dt.Rows[0]["a_notifyman"].ToString();
-                    dgvBase3["a_distportproxy", rowcount].Value = dt.Rows[0]["a_distportproxy"].ToString();
-                    dgvBase3["a_loadport", rowcount].Value = dt.Rows[0]["a_loadport"].ToString();
-                    dgvBase3["a_changeport", rowcount].Value = dt.Rows[0]["a_changeport"].ToString();
-                    dgvBase3["a_destinateport", rowcount].Value = dt.Rows[0]["a_destinateport"].ToString();
-                    dgvBase3["a_destination", rowcount].Value = dt.Rows[0]["a_destination"].ToString();
-                    dgvBase3["a_issueaddr", rowcount].Value = dt.Rows[0]["a_issueaddr"].ToString();
-                    dgvBase3["a_pages", rowcount].Value = dt.Rows[0]["a_pages"].ToString();
-                    dgvBase3["a_goodsenglishname", rowcount].Value = dt.Rows[0]["a_goodsenglishname"].ToString();
-                    dgvBase3["a_shippingmark", rowcount].Value = dt.Rows[0]["a_shippingmark"].ToString();
-                    dgvBase3["a_receiveaddress", rowcount].Value = dt.Rows[0]["a_receiveaddress"].ToString();
-                    dgvBase3["a_tranpayaddress", rowcount].Value = dt.Rows[0]["a_tranpayaddress"].ToString();
-                    dgvBase3["a_issuedate", rowcount].Value = dt.Rows[0]["a_issuedate"].ToString();
-                    dgvBase3["a_loadterm", rowcount].Value = dt.Rows[0]["a_loadterm"].ToString();
-                    dgvBase3["a_singletype", rowcount].Value = dt.Rows[0]["a_singletype"].ToString();
-                    dgvBase3["a_mblnumber", rowcount].Value = dt.Rows[0]["a_mblnumber"].ToString();
-                    dgvBase3["a_consignordetail", rowcount].Value = dt.Rows[0]["a_consignordetail"].ToString();
-                    dgvBase3["a_consingeedetail", rowcount].Value = dt.Rows[0]["a_consingeedetail"].ToString();
-                    dgvBase3["a_notifymandetail", rowcount].Value = dt.Rows[0]["a_notifymandetail"].ToString();
-                    dgvBase3["a_distportproxydetail", rowcount].Value = dt.Rows[0]["a_distportproxydetail"].ToString();
-                    dgvBase3["a_askorderdetail", rowcount].Value = dt.Rows[0]["a_askorderdetail"].ToString();
-                    dgvBase3["a_packtype", rowcount].Value = dt.Rows[0]["a_packtype"].ToString();
-                    dgvBase3["a_boxdetail", rowcount].Value = dt.Rows[0]["a_boxdetail"].ToString();
-                    dgvBase3["a_goodsdetail", rowcount].Value = dt.Rows[0]["a_goodsdetail"].ToString();
-                    dgvBase3["a_fronttran", rowcount].Value = dt.Rows[0]["a_fronttran"].ToString();
-                    dgvBase3["a_boatname", rowcount].Value = dt.Rows[0]["a_boatname"].ToString();
-                    dgvBase3["a_voyage", rowcount].Value = dt.Rows[0]["a_voyage"].ToString();
-                    dgvBase3["a_paymethod", rowcount].Value = dt.Rows[0]["a_paymethod"].ToString();
+                    int lastRow = dgvBase3.Rows.Count - 1;//得到当前行
+                    dgvBase3["a_serialnumber", lastRow].Value = serialnumber;
+                    dgvBase3["a_type", lastRow].Value = dt.Rows[0]["a_type"].ToString();
+                    dgvBase3["a_consignor", lastRow].Value = dt.Rows[0]["a_consignor"].ToString();
+                    dgvBase3["a_consignee", lastRow].Value = dt.Rows[0]["a_consignee"].ToString();
+                    dgvBase3["a_notifyman", lastRow].Value = dt.Rows[0]["a_notifyman"].ToString();
+                    dgvBase3["a_distportproxy", lastRow].Value = dt.Rows[0]["a_distportproxy"].ToString();
+                    dgvBase3["a_loadport", lastRow].Value = dt.Rows[0]["a_loadport"].ToString();
+                    dgvBase3["a_changeport", lastRow].Value = dt.Rows[0]["a_changeport"].ToString();
+                    dgvBase3["a_destinateport", lastRow].Value = dt.Rows[0]["a_destinateport"].ToString();
+                    dgvBase3["a_destination", lastRow].Value = dt.Rows[0]["a_destination"].ToString();
+                    dgvBase3["a_issueaddr", lastRow].Value = dt.Rows[0]["a_issueaddr"].ToString();
+                    dgvBase3["a_pages", lastRow].Value = dt.Rows[0]["a_pages"].ToString();
+                    dgvBase3["a_goodsenglishname", lastRow].Value = dt.Rows[0]["a_goodsenglishname"].ToString();
+                    dgvBase3["a_shippingmark", lastRow].Value = dt.Rows[0]["a_shippingmark"].ToString();
+                    dgvBase3["a_receiveaddress", lastRow].Value = dt.Rows[0]["a_receiveaddress"].ToString();
+                    dgvBase3["a_tranpayaddress", lastRow].Value = dt.Rows[0]["a_tranpayaddress"].ToString();
+                    dgvBase3["a_issuedate", lastRow].Value = dt.Rows[0]["a_issuedate"].ToString();
+                    dgvBase3["a_loadterm", lastRow].Value = dt.Rows[0]["a_loadterm"].ToString();
+                    dgvBase3["a_singletype", lastRow].Value = dt.Rows[0]["a_singletype"].ToString();
+                    dgvBase3["a_mblnumber", lastRow].Value = dt.Rows[0]["a_mblnumber"].ToString();
+                    dgvBase3["a_consignordetail", lastRow].Value = dt.Rows[0]["a_consignordetail"].ToString();
+                    dgvBase3["a_consingeedetail", lastRow].Value = dt.Rows[0]["a_consingeedetail"].ToString();
+                    dgvBase3["a_notifymandetail", lastRow].Value = dt.Rows[0]["a_notifymandetail"].ToString();
+                    dgvBase3["a_distportproxydetail", lastRow].Value = dt.Rows[0]["a_distportproxydetail"].ToString();
+                    dgvBase3["a_askorderdetail", lastRow].Value = dt.Rows[0]["a_askorderdetail"].ToString();
+                    dgvBase3["a_packtype", lastRow].Value = dt.Rows[0]["a_packtype"].ToString();
+                    dgvBase3["a_boxdetail", lastRow].Value = dt.Rows[0]["a_boxdetail"].ToString();
+                    dgvBase3["a_goodsdetail", lastRow].Value = dt.Rows[0]["a_goodsdetail"].ToString();
+                    dgvBase3["a_fronttran", lastRow].Value = dt.Rows[0]["a_fronttran"].ToString();
+                    dgvBase3["a_boatname", lastRow].Value = dt.Rows[0]["a_boatname"].ToString();
+                    dgvBase3["a_voyage", lastRow].Value = dt.Rows[0]["a_voyage"].ToString();
+                    dgvBase3["a_paymethod", lastRow].Value = dt.Rows[0]["a_paymethod"].ToString();
                 }
             }
         }
@@ -562,11 +562,11 @@ namespace cn.tordelix.sky
         {
             a_boxdetail.Text = "";
             a_bsno.Text = "";
-            string boxestype = "";
+            string boxSummary = "";
             if(dtbox != null && dtbox.Rows.Count > 0)
             {
                 int count = 0;
-                Dictionary<string, int> hashboxestype = new Dictionary<string, int>();
+                Dictionary<string, int> boxTypeCounts = new Dictionary<string, int>();
                 for(int i = 0; i < dtbox.Rows.Count; i++)
                 {
                     // Each container adds one line in the form
@@ -578,22 +578,22 @@ namespace cn.tordelix.sky
                         dtbox.Rows[i]["cl_roughweight"].ToString() + "KGS" + " " + dtbox.Rows[i]["cl_invoice"].ToString() + "CBM\r\n";
                     count++;
                     //统计各箱型的数量
-                    if(!hashboxestype.ContainsKey(dtbox.Rows[i]["cl_boxtype"].ToString().Trim()))
+                    if(!boxTypeCounts.ContainsKey(dtbox.Rows[i]["cl_boxtype"].ToString().Trim()))
                     {
-                        hashboxestype.Add(dtbox.Rows[i]["cl_boxtype"].ToString().Trim(), 1);
+                        boxTypeCounts.Add(dtbox.Rows[i]["cl_boxtype"].ToString().Trim(), 1);
                     }
                     else
                     {
-                        int countbox = hashboxestype[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()];
+                        int countbox = boxTypeCounts[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()];
                         countbox ++;
-                        hashboxestype[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()] = countbox;
+                        boxTypeCounts[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()] = countbox;
                     }
                 }
                 // Each type is written as countXtype followed by a space. For example, rows of
                 // types 20GP, 20GP and 40HQ give "2X20GP 1X40HQ ".
-                foreach(KeyValuePair<string, int> kvp in hashboxestype)
+                foreach(KeyValuePair<string, int> kvp in boxTypeCounts)
                 {
-                    boxestype += kvp.Value + "X" + kvp.Key + " ";
+                    boxSummary += kvp.Value + "X" + kvp.Key + " ";
 					a_boxdetail.Text += kvp.Value + "X" + kvp.Key + " ";
                 }
                 // With more than one container the plural form is used, with two spaces before the
@@ -601,13 +601,13 @@ namespace cn.tordelix.sky
                 // CONTAINERS ONLY". A single container gives "... ) CONTAINER ONLY".
                 if(count > 1)
                 {
-                    boxestype = Util.Ennumber(count) + "(" + boxestype + ")  CONTAINERS ONLY";
+                    boxSummary = Util.Ennumber(count) + "(" + boxSummary + ")  CONTAINERS ONLY";
                 }
                 else
                 {
-                    boxestype = Util.Ennumber(count) + "(" + boxestype + ") CONTAINER ONLY";
+                    boxSummary = Util.Ennumber(count) + "(" + boxSummary + ") CONTAINER ONLY";
                 }
-                a_total.Text = boxestype;
+                a_total.Text = boxSummary;
             }
         }
         /// <summary>

@@ -138,9 +138,9 @@ namespace cn.tordelix.sky
                 // in the same transaction after the inserts and updates.
                 if (strorder.Length > 0)
                 {
-                    string[] id1 = strorder.Split(',');
-                    trd_askorder trd1 = new trd_askorder();
-                    trd1.Delete(conn, tran, id1, FormMain.user);
+                    string[] removedIds = strorder.Split(',');
+                    trd_askorder askorder = new trd_askorder();
+                    askorder.Delete(conn, tran, removedIds, FormMain.user);
                 }
             }
 
