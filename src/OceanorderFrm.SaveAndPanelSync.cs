@@ -176,7 +176,7 @@ namespace cn.tordelix.sky
             // so that it appears first.
             if (null != dtorder&&!dtorder.Columns.Contains("IsSelected"))
             {
-                DataColumn dc = dtorder.Columns.Add("IsSelected", System.Type.GetType("System.Boolean"));
+                DataColumn dc = dtorder.Columns.Add("IsSelected", typeof(bool));
                 dc.SetOrdinal(0);
             }
 

@@ -346,8 +346,8 @@ namespace cn.tordelix.sky
         private void dgvBase2_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             int bagcount = 0;
-            decimal roughweight = Generic.ToDecimal(0);
-            decimal volume = Generic.ToDecimal(0);
+            decimal roughweight = 0m;
+            decimal volume = 0m;
             for (int i = 0; i < this.dgvBase2.Rows.Count; i++)
             {
                 // Totals are summed over all rows on every edit; rows of 10 pieces, 120.5 kg, 1.2

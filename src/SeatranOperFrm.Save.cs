@@ -997,7 +997,7 @@ namespace cn.tordelix.sky
                                         trdcustoms.c_inspectionno = "";
                                         trdcustoms.c_businessunit = "";
                                         trdcustoms.c_declare_currency = "";
-                                        trdcustoms.c_declare_account = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                        trdcustoms.c_declare_account = 0m;
                                         trdcustoms.c_license_number = "";
                                         trdcustoms.c_hand_number = "";
                                         trdcustoms.c_type = "";
@@ -1086,7 +1086,7 @@ namespace cn.tordelix.sky
                                                         oc.op_tax = dtc.Rows[j]["tax"].ToString();
                                                         oc.op_taxsum = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["taxaccount"].ToString());
                                                         oc.op_localtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["currencytax"].ToString());
-                                                        oc.op_writeoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                        oc.op_writeoff = 0m;
                                                         oc.op_payaccount = "";
                                                         oc.op_description = dtc.Rows[j]["detail"].ToString();
                                                         oc.op_auditstate = "0";
@@ -1094,7 +1094,7 @@ namespace cn.tordelix.sky
                                                         oc.op_packtype = "";
                                                         oc.op_boxtype = dtc.Rows[j]["boxtype"].ToString();
                                                         oc.op_exchangecurrency = "";
-                                                        oc.op_exchangetax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                        oc.op_exchangetax = 0m;
                                                         oc.op_print = "";
                                                         oc.op_printtime = "";
                                                         oc.op_belongfirm = "";
@@ -1110,10 +1110,10 @@ namespace cn.tordelix.sky
                                                         oc.op_sealno = "";
                                                         oc.op_nooff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["receiveaccount"].ToString());
                                                         oc.op_thisoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["taxaccount"].ToString());
-                                                        oc.op_offtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                        oc.op_offtax = 0m;
                                                         oc.op_offcurrency = "";
-                                                        oc.op_offtaxmoney = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
-                                                        oc.op_noofftaxmoney = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                        oc.op_offtaxmoney = 0m;
+                                                        oc.op_noofftaxmoney = 0m;
                                                         oc.op_odrno = "";
                                                         oc.op_boxno = "";
                                                         oc.op_isback = "否";
@@ -1141,7 +1141,7 @@ namespace cn.tordelix.sky
                                                         op.ap_tax = dtc.Rows[j]["tax"].ToString();
                                                         op.ap_taxsum = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["taxaccount"].ToString());
                                                         op.ap_localtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["currencytax"].ToString());
-                                                        op.ap_writeoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                        op.ap_writeoff = 0m;
                                                         op.ap_payaccount = "";
                                                         op.ap_applypay = "";
                                                         op.ap_applypaydate = "";
@@ -1151,7 +1151,7 @@ namespace cn.tordelix.sky
                                                         op.ap_packtype = "";
                                                         op.ap_boxtype = dtc.Rows[j]["boxtype"].ToString();
                                                         op.ap_exchangecurrency = "";
-                                                        op.ap_exchangetax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                        op.ap_exchangetax = 0m;
                                                         op.ap_print = "";
                                                         op.ap_printtime = "";
                                                         op.ap_belongfirm = "";
@@ -1170,8 +1170,8 @@ namespace cn.tordelix.sky
                                                         op.ap_thisoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["receiveaccount"].ToString());
                                                         op.ap_offtax = "";
                                                         op.ap_offcurrency = "";
-                                                        op.ap_offtaxmoney = new decimal(0);
-                                                        op.ap_noofftaxmoney = new decimal(0);
+                                                        op.ap_offtaxmoney = 0m;
+                                                        op.ap_noofftaxmoney = 0m;
                                                         op.ap_odrno = "";
                                                         op.ap_boxno = "";
                                                         op.ap_isback = "否";
@@ -1505,7 +1505,7 @@ namespace cn.tordelix.sky
                                                     oc.op_tax = dtc.Rows[j]["tax"].ToString();
                                                     oc.op_taxsum = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["taxaccount"].ToString());
                                                     oc.op_localtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["currencytax"].ToString());
-                                                    oc.op_writeoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                    oc.op_writeoff = 0m;
                                                     oc.op_payaccount = "";
                                                     oc.op_description = dtc.Rows[j]["detail"].ToString();
                                                     oc.op_auditstate = "0";
@@ -1513,7 +1513,7 @@ namespace cn.tordelix.sky
                                                     oc.op_packtype = "";
                                                     oc.op_boxtype = dtc.Rows[j]["boxtype"].ToString();
                                                     oc.op_exchangecurrency = "";
-                                                    oc.op_exchangetax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                    oc.op_exchangetax = 0m;
                                                     oc.op_print = "";
                                                     oc.op_printtime = "";
                                                     oc.op_belongfirm = "";
@@ -1529,10 +1529,10 @@ namespace cn.tordelix.sky
                                                     oc.op_sealno = "";
                                                     oc.op_nooff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["receiveaccount"].ToString());
                                                     oc.op_thisoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["taxaccount"].ToString());
-                                                    oc.op_offtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                    oc.op_offtax = 0m;
                                                     oc.op_offcurrency = "";
-                                                    oc.op_offtaxmoney = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
-                                                    oc.op_noofftaxmoney = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                    oc.op_offtaxmoney = 0m;
+                                                    oc.op_noofftaxmoney = 0m;
                                                     oc.op_odrno = "";
                                                     oc.op_boxno = "";
                                                     oc.op_isback = "否";
@@ -1559,7 +1559,7 @@ namespace cn.tordelix.sky
                                                     op.ap_tax = dtc.Rows[j]["tax"].ToString();
                                                     op.ap_taxsum = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["taxaccount"].ToString());
                                                     op.ap_localtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["currencytax"].ToString());
-                                                    op.ap_writeoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                    op.ap_writeoff = 0m;
                                                     op.ap_payaccount = "";
                                                     op.ap_applypay = "";
                                                     op.ap_applypaydate = "";
@@ -1569,7 +1569,7 @@ namespace cn.tordelix.sky
                                                     op.ap_packtype = "";
                                                     op.ap_boxtype = dtc.Rows[j]["boxtype"].ToString();
                                                     op.ap_exchangecurrency = "";
-                                                    op.ap_exchangetax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                                    op.ap_exchangetax = 0m;
                                                     op.ap_print = "";
                                                     op.ap_printtime = "";
                                                     op.ap_belongfirm = "";
@@ -1588,8 +1588,8 @@ namespace cn.tordelix.sky
                                                     op.ap_thisoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtc.Rows[j]["receiveaccount"].ToString());
                                                     op.ap_offtax = "";
                                                     op.ap_offcurrency = "";
-                                                    op.ap_offtaxmoney = new decimal(0);
-                                                    op.ap_noofftaxmoney = new decimal(0);
+                                                    op.ap_offtaxmoney = 0m;
+                                                    op.ap_noofftaxmoney = 0m;
                                                     op.ap_odrno = "";
                                                     op.ap_boxno = "";
                                                     op.ap_isback = "否";
@@ -1630,7 +1630,7 @@ namespace cn.tordelix.sky
                                             oc.op_tax = dtpay.Rows[j]["op_tax"].ToString();
                                             oc.op_taxsum = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpay.Rows[j]["op_taxsum"].ToString());
                                             oc.op_localtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpay.Rows[j]["op_localtax"].ToString());
-                                            oc.op_writeoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                            oc.op_writeoff = 0m;
                                             oc.op_payaccount = "";
                                             oc.op_description = dtpay.Rows[j]["op_description"].ToString();
                                             oc.op_auditstate = "0";
@@ -1654,10 +1654,10 @@ namespace cn.tordelix.sky
                                             oc.op_sealno = "";
                                             oc.op_nooff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpay.Rows[j]["op_taxsum"].ToString());
                                             oc.op_thisoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpay.Rows[j]["op_taxsum"].ToString());
-                                            oc.op_offtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                            oc.op_offtax = 0m;
                                             oc.op_offcurrency = "";
-                                            oc.op_offtaxmoney = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
-                                            oc.op_noofftaxmoney = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                            oc.op_offtaxmoney = 0m;
+                                            oc.op_noofftaxmoney = 0m;
                                             oc.op_odrno = "";
                                             oc.op_boxno = "";
                                             oc.op_isback = "否";
@@ -1692,7 +1692,7 @@ namespace cn.tordelix.sky
                                             op.ap_tax = dtpayable.Rows[j]["ap_tax"].ToString();
                                             op.ap_taxsum = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpayable.Rows[j]["ap_taxsum"].ToString());
                                             op.ap_localtax = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpayable.Rows[j]["ap_localtax"].ToString());
-                                            op.ap_writeoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(0);
+                                            op.ap_writeoff = 0m;
                                             op.ap_payaccount = "";
                                             op.ap_applypay = "";
                                             op.ap_applypaydate = "";
@@ -1721,8 +1721,8 @@ namespace cn.tordelix.sky
                                             op.ap_thisoff = cn.tordelix.data.ERPSystem.Generic.ToDecimal(dtpayable.Rows[j]["ap_taxsum"].ToString());
                                             op.ap_offtax = "";
                                             op.ap_offcurrency = "";
-                                            op.ap_offtaxmoney = new decimal(0);
-                                            op.ap_noofftaxmoney = new decimal(0);
+                                            op.ap_offtaxmoney = 0m;
+                                            op.ap_noofftaxmoney = 0m;
                                             op.ap_odrno = "";
                                             op.ap_boxno = "";
                                             op.ap_isback = "否";

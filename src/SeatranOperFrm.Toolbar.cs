@@ -425,9 +425,7 @@ namespace cn.tordelix.sky
 
         private void bagtype_Leave(object sender, System.EventArgs e)
         {
-            ComboBox cmb = bagtype as ComboBox;
-
-            MyItem item = cmb.SelectedItem as MyItem;
+            MyItem item = bagtype.SelectedItem as MyItem;
 
             // When focus leaves, the text is replaced by the selected MyItem's textenname. With no
             // MyItem selected, the typed text stays.

@@ -53,7 +53,7 @@ namespace cn.tordelix.sky
                 else
                 {
                     // A fee already in the base currency converts at exactly 1.
-                    dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                    dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = 1m;
                 }
             }
         }
@@ -222,7 +222,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                        dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = 1m;
                     }
                 }
                 // Each paytypeid from 0 to 5 limits the parties to customers with one particular
@@ -360,7 +360,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                    dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = 1m;
                 }
             }
         }
@@ -527,7 +527,7 @@ namespace cn.tordelix.sky
                // The caption and its color show the audit state at a glance: red for audited, dark
                // blue otherwise.
                cbaudit.TextColor =Color.Red;
-               audittime.Text =System.DateTime.Now.ToString("yyyy-MM-dd").ToString();
+               audittime.Text =System.DateTime.Now.ToString("yyyy-MM-dd");
                setReadonly(true);
             }
             else

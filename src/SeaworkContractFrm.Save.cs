@@ -363,7 +363,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 								
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								// Value.ToString() throws on a cell whose Value is null; the catch
 								// then rolls back and shows the exception text.
 								src.payname = this.dgvBase3["payname",i].Value.ToString();
@@ -385,7 +385,7 @@ namespace cn.tordelix.sky
 								
 								// types 0 marks the rows of dgvBase3 as receivable, and types 1
 								// below marks the rows of dgvBase2 as payable.
-								src.types = new int?(0);
+								src.types = 0;
 								// A payid above zero marks a charge row that already exists, which
 								// is updated; zero, or whatever Generic.ToInt32 returns for an
 								// empty cell, inserts a new row under this order.
@@ -414,7 +414,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								src.payname = this.dgvBase2["payname",i].Value.ToString();
 								src.payfullname = this.dgvBase2["payfullname",i].Value.ToString();
 								src.settleunit = this.dgvBase2["settleunit",i].Value.ToString();
@@ -432,7 +432,7 @@ namespace cn.tordelix.sky
 								src.detail = this.dgvBase2["detail",i].Value.ToString();
 								src.payenname = this.dgvBase2["payenname",i].Value.ToString();
 								
-								src.types = new int?(1);
+								src.types = 1;
 								if(Generic.ToInt32(this.dgvBase2["payid",i].Value.ToString())>0){
 									src.payid = Generic.ToInt32(this.dgvBase2["payid",i].Value.ToString());
 									if(!Util.IsAudit(FormMain.user.audit,"E_F6_3")){
@@ -476,7 +476,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 								
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								src.payname = this.dgvBase3["payname",i].Value.ToString();
 								src.payfullname = this.dgvBase3["payfullname",i].Value.ToString();
 								src.settleunit = this.dgvBase3["settleunit",i].Value.ToString();
@@ -494,7 +494,7 @@ namespace cn.tordelix.sky
 								src.detail = this.dgvBase3["detail",i].Value.ToString();
 								src.payenname = this.dgvBase3["payenname",i].Value.ToString();
 								
-								src.types = new int?(0);
+								src.types = 0;
 								if(src.Add(conn,st,FormMain.user)==0){
 									throw new Exception("应收费用添加失败。");
 								}
@@ -506,7 +506,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								src.payname = this.dgvBase2["payname",i].Value.ToString();
 								src.payfullname = this.dgvBase2["payfullname",i].Value.ToString();
 								src.settleunit = this.dgvBase2["settleunit",i].Value.ToString();
@@ -524,7 +524,7 @@ namespace cn.tordelix.sky
 								src.detail = this.dgvBase2["detail",i].Value.ToString();
 								src.payenname = this.dgvBase2["payenname",i].Value.ToString();
 								
-								src.types = new int?(1);
+								src.types = 1;
 								if(src.Add(conn,st,FormMain.user)==0){
 									throw new Exception("应付费用添加失败。");
 								}

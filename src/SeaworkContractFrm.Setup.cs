@@ -396,7 +396,7 @@ namespace cn.tordelix.sky
             // With no current cell there is no row to fill, so the selection is ignored.
             if (dgvBase3.CurrentCell != null)
             {
-                dgvBase3.CurrentCell.Value = paylist.Text.ToString();
+                dgvBase3.CurrentCell.Value = paylist.Text;
                 // SelectedIndex is used directly as a row index into dtpn. This holds because
                 // paylist is bound to dtpn unsorted, so list position and row position match.
                 int i = paylist.SelectedIndex;
@@ -439,7 +439,7 @@ namespace cn.tordelix.sky
                     {
                         // When the charge currency equals lcur, no lookup is needed and the rate
                         // is exactly 1.
-                        dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                        dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = 1m;
                     }
                 }
             }
@@ -451,7 +451,7 @@ namespace cn.tordelix.sky
         private void setlist_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (dgvBase3.CurrentCell == null) return;
-            dgvBase3.CurrentCell.Value = setlist.Text.ToString();
+            dgvBase3.CurrentCell.Value = setlist.Text;
         }
 
         /// <summary>
@@ -460,7 +460,7 @@ namespace cn.tordelix.sky
         private void mdlist_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (dgvBase3.CurrentCell == null) return;
-            dgvBase3.CurrentCell.Value = mdlist.Text.ToString();
+            dgvBase3.CurrentCell.Value = mdlist.Text;
         }
 
         private void boxlist_SelectedIndexChanged(object sender, EventArgs e)
@@ -468,7 +468,7 @@ namespace cn.tordelix.sky
             if (dgvBase3.CurrentCell == null) return;
             // The chosen container type is written into the cell before the price lookup runs, so
             // it stays set even if no quote row is found.
-            dgvBase3.CurrentCell.Value = boxlist.Text.ToString();
+            dgvBase3.CurrentCell.Value = boxlist.Text;
             //选择金额
             string str_boxtype = "";
             // Maps the container label shown in boxlist to its price column name in
