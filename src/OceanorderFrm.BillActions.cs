@@ -584,9 +584,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        int countbox = boxTypeCounts[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()];
-                        countbox ++;
-                        boxTypeCounts[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()] = countbox;
+                        boxTypeCounts[dtbox.Rows[i]["cl_boxtype"].ToString().Trim()]++;
                     }
                 }
                 // Each type is written as countXtype followed by a space. For example, rows of

@@ -576,7 +576,7 @@ namespace cn.tordelix.sky
                                     // The row just added is taken to be the grid's last row. This
                                     // holds only while the grid shows rows in table order and has
                                     // no new-row placeholder, which findbox turns off.
-                                    int lastRow = dgvBase2.Rows[dgvBase2.Rows.Count - 1].Index;
+                                    int lastRow = dgvBase2.Rows.Count - 1;
                                     dgvBase2["cl_id", lastRow].Value = pid;
                                     dgvBase2["cl_boxtype", lastRow].Value = dtoceanwork.Rows[0]["boxtype"].ToString();
                                     // New boxes start with zero weight, volume and piece count.

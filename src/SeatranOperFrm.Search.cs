@@ -264,7 +264,6 @@ namespace cn.tordelix.sky
         {
             if (e.KeyCode == Keys.Return)
             {
-                string str;
                 if (!"".Equals(this.cbdate.Text) && !"".Equals(this.cbfb.Text) && !"".Equals(this.txtdate.Text))
                 {
                     int num = Generic.ToInt32(this.txtdate.Text);
@@ -278,50 +277,41 @@ namespace cn.tordelix.sky
                     string str2 = " 1=1 ";
                     if (this.cbdate.SelectedIndex == 0)
                     {
-                        str = str2;
                         // The date literal has no time, so the bound is midnight of the shifted
                         // day.
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_startboatdate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_startboatdate) ";
                     }
                     else if (this.cbdate.SelectedIndex == 1)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_arriveportdate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_arriveportdate) ";
                     }
                     else if (this.cbdate.SelectedIndex == 2)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=e_operdate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=e_operdate) ";
                     }
                     else if (this.cbdate.SelectedIndex == 3)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_date) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_date) ";
                     }
                     else if (this.cbdate.SelectedIndex == 4)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_cutofftime) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_cutofftime) ";
                     }
                     else if (this.cbdate.SelectedIndex == 5)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=t_loaddate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=t_loaddate) ";
                     }
                     else if (this.cbdate.SelectedIndex == 6)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=outwaredate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=outwaredate) ";
                     }
                     else if (this.cbdate.SelectedIndex == 7)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=entrywaredate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=entrywaredate) ";
                     }
                     else if (this.cbdate.SelectedIndex == 8)
                     {
-                        str = str2;
-                        str2 = str + " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=entrust_customsdate) ";
+                        str2 += " and (DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "') <=entrust_customsdate) ";
                     }
                     // Leaving the box afterwards raises txtdate_Leave, which replaces this range
                     // filter with its own filter.
@@ -334,7 +324,6 @@ namespace cn.tordelix.sky
 
         private void txtdate_Leave(object sender, EventArgs e)
         {
-            string str;
             if (!"".Equals(this.cbdate.Text) && !"".Equals(this.cbfb.Text))
             {
                 int num = Generic.ToInt32(this.txtdate.Text);
@@ -348,50 +337,41 @@ namespace cn.tordelix.sky
                 {
                     if (this.cbdate.SelectedIndex == 0)
                     {
-                        str = str2;
                         // Here the column must equal the shifted day exactly, unlike the range
                         // used on Return.
-                        str2 = str + " and b_startboatdate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
+                        str2 += " and b_startboatdate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                     else if (this.cbdate.SelectedIndex == 1)
                     {
-                        str = str2;
-                        str2 = str + " and b_arriveportdate=(DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "' )) ";
+                        str2 += " and b_arriveportdate=(DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "' )) ";
                     }
                     else if (this.cbdate.SelectedIndex == 2)
                     {
-                        str = str2;
-                        str2 = str + " and e_operdate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
+                        str2 += " and e_operdate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                     else if (this.cbdate.SelectedIndex == 3)
                     {
-                        str = str2;
-                        str2 = str + " and b_date=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "'))";
+                        str2 += " and b_date=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "'))";
                     }
                     else if (this.cbdate.SelectedIndex == 4)
                     {
-                        str = str2;
-                        str2 = str + " and b_cutofftime=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "'))";
+                        str2 += " and b_cutofftime=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "'))";
                     }
                     else if (this.cbdate.SelectedIndex == 5)
                     {
-                        str = str2;
-                        str2 = str + " and t_loaddate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
+                        str2 += " and t_loaddate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                     else if (this.cbdate.SelectedIndex == 6)
                     {
-                        str = str2;
-                        str2 = str + " and outwaredate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
+                        str2 += " and outwaredate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                     else if (this.cbdate.SelectedIndex == 7)
                     {
-                        str = str2;
-                        str2 = str + " and entrywaredate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
+                        str2 += " and entrywaredate=(DATEADD(d, " + num + ", '" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                     else if (this.cbdate.SelectedIndex == 8)
                     {
-                        str = str2;
-                        str2 = str + " and entrust_customsdate=(DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
+                        str2 += " and entrust_customsdate=(DATEADD(d, " + num + ",'" + DateTime.Now.ToString("yyyy-MM-dd") + "')) ";
                     }
                 }
                 this.strWhere = str2 + this.straudit + this.isshowetr;

@@ -268,7 +268,7 @@ namespace cn.tordelix.sky
                 setlist2.SelectedIndexChanged += new EventHandler(setlist2_SelectedIndexChanged);
                 dgvBase2.Controls.Add(setlist2);
             }
-            catch (Exception ep) { }
+            catch { }
             finally { conn.Close(); }
           }
         }
