@@ -108,7 +108,7 @@ namespace cn.tordelix.sky
                     this.dateget.Height = rectangle.Height;
                     this.dateget.Visible = true;
                 }
-                else if (this.dgvBase2.CurrentCell.ColumnIndex == 0x10)
+                else if (this.dgvBase2.CurrentCell.ColumnIndex == 16)
                 {
                     this.dgvBase2.CurrentCell.ReadOnly = true;
                     this.dgvBase2.Controls.Add(this.dateget);
@@ -134,7 +134,7 @@ namespace cn.tordelix.sky
                     this.dateget.Height = rectangle.Height;
                     this.dateget.Visible = true;
                 }
-                else if (this.dgvBase2.CurrentCell.ColumnIndex == 0x19)
+                else if (this.dgvBase2.CurrentCell.ColumnIndex == 25)
                 {
                     Rectangle rectangle = this.dgvBase2.GetCellDisplayRectangle(this.dgvBase2.CurrentCell.ColumnIndex, this.dgvBase2.CurrentCell.RowIndex, false);
                     string str = this.dgvBase2.CurrentCell.Value.ToString();
