@@ -173,7 +173,7 @@ namespace cn.tordelix.sky
                 s_warestate.Text = "";
                 s_wareno.Clear();
                 s_wareindate.Text = "";
-                s_wareoutdate.Text = ""; ;
+                s_wareoutdate.Text = "";
                 s_wareaddress.Clear();
                 s_waredetail.Clear();
 
@@ -231,7 +231,7 @@ namespace cn.tordelix.sky
                 boolgoodsend = false;
                 int rowindex = dgvBase9.CurrentRow.Index;
                 s_entrust.Text = dgvBase9["s_entrust", rowindex].Value.ToString();
-                s_contact.Text = dgvBase9["s_contact", rowindex].Value.ToString(); ;
+                s_contact.Text = dgvBase9["s_contact", rowindex].Value.ToString();
                 s_tel.Text = dgvBase9["s_tel", rowindex].Value.ToString();
                 s_fax.Text = dgvBase9["s_fax", rowindex].Value.ToString();
                 s_consignor.Text = dgvBase9["s_consignor", rowindex].Value.ToString();

@@ -99,7 +99,7 @@ namespace cn.tordelix.sky
                     drnew["cl_boxtype"] = "LCL";
                     drnew["cl_packtype"] = this.bagtype.Text;
                     drnew["cl_numbers"] = cn.tordelix.data.ERPSystem.Generic.ToInt32(this.bagcount.Text.Trim());
-                    drnew["cl_roughweight"] = cn.tordelix.data.ERPSystem.Generic.ToDecimal(this.roughweight.Text.Trim()); ;
+                    drnew["cl_roughweight"] = cn.tordelix.data.ERPSystem.Generic.ToDecimal(this.roughweight.Text.Trim());
                     // Volume is stored in cl_invoice; the totals in dgvBase2_CellEndEdit read it
                     // back from that column.
                     drnew["cl_invoice"] = Generic.ToDecimal(this.volume.Text.Trim());
@@ -112,7 +112,7 @@ namespace cn.tordelix.sky
                     // values as the DataRow.
                     this.dgvBase2["cl_packtype", 0].Value = this.bagtype.Text;
                     this.dgvBase2["cl_numbers", 0].Value = cn.tordelix.data.ERPSystem.Generic.ToInt32(this.bagcount.Text.Trim());
-                    this.dgvBase2["cl_roughweight", 0].Value =cn.tordelix.data.ERPSystem.Generic.ToDecimal( this.roughweight.Text.Trim()); ;
+                    this.dgvBase2["cl_roughweight", 0].Value =cn.tordelix.data.ERPSystem.Generic.ToDecimal( this.roughweight.Text.Trim());
                     this.dgvBase2["cl_invoice", 0].Value = Generic.ToDecimal(this.volume.Text.Trim());
                     this.dgvBase2["cl_id", 0].Value = pid;
 
