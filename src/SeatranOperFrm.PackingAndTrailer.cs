@@ -99,7 +99,7 @@ namespace cn.tordelix.sky
                     drnew["cl_boxtype"] = "LCL";
                     drnew["cl_packtype"] = this.bagtype.Text;
                     drnew["cl_numbers"] = cn.tordelix.data.ERPSystem.Generic.ToInt32(this.bagcount.Text.Trim());
-                    drnew["cl_roughweight"] = cn.tordelix.data.ERPSystem.Generic.ToDecimal(this.roughweight.Text.Trim()); ;
+                    drnew["cl_roughweight"] = cn.tordelix.data.ERPSystem.Generic.ToDecimal(this.roughweight.Text.Trim());
                     // Volume is stored in cl_invoice; the totals in dgvBase2_CellEndEdit read it
                     // back from that column.
                     drnew["cl_invoice"] = Generic.ToDecimal(this.volume.Text.Trim());
@@ -112,7 +112,7 @@ namespace cn.tordelix.sky
                     // values as the DataRow.
                     this.dgvBase2["cl_packtype", 0].Value = this.bagtype.Text;
                     this.dgvBase2["cl_numbers", 0].Value = cn.tordelix.data.ERPSystem.Generic.ToInt32(this.bagcount.Text.Trim());
-                    this.dgvBase2["cl_roughweight", 0].Value =cn.tordelix.data.ERPSystem.Generic.ToDecimal( this.roughweight.Text.Trim()); ;
+                    this.dgvBase2["cl_roughweight", 0].Value =cn.tordelix.data.ERPSystem.Generic.ToDecimal( this.roughweight.Text.Trim());
                     this.dgvBase2["cl_invoice", 0].Value = Generic.ToDecimal(this.volume.Text.Trim());
                     this.dgvBase2["cl_id", 0].Value = pid;
 
@@ -346,8 +346,8 @@ namespace cn.tordelix.sky
         private void dgvBase2_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             int bagcount = 0;
-            decimal roughweight = Generic.ToDecimal(0);
-            decimal volume = Generic.ToDecimal(0);
+            decimal roughweight = 0m;
+            decimal volume = 0m;
             for (int i = 0; i < this.dgvBase2.Rows.Count; i++)
             {
                 // Totals are summed over all rows on every edit; rows of 10 pieces, 120.5 kg, 1.2
@@ -431,8 +431,8 @@ namespace cn.tordelix.sky
                 data.tl_contract = this.dgvBase4["tl_contract", currentindex].Value.ToString();
                 data.tl_tel = this.dgvBase4["tl_tel", currentindex].Value.ToString();
                 data.tl_loadaddr1 = this.dgvBase4["tl_loadaddr1", currentindex].Value.ToString();
-                CarDataEditFrm dialgCarDataEditFrm = new CarDataEditFrm(serialnumber, Generic.ToInt32(dgvLine_id), data);
-                dialgCarDataEditFrm.ShowDialog();
+                CarDataEditFrm dialogCarDataEditFrm = new CarDataEditFrm(serialnumber, Generic.ToInt32(dgvLine_id), data);
+                dialogCarDataEditFrm.ShowDialog();
 
 
                 // Every trailer row except the one just passed to CarDataEditFrm is written in one

@@ -363,7 +363,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 								
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								// Value.ToString() throws on a cell whose Value is null; the catch
 								// then rolls back and shows the exception text.
 								src.payname = this.dgvBase3["payname",i].Value.ToString();
@@ -385,7 +385,7 @@ namespace cn.tordelix.sky
 								
 								// types 0 marks the rows of dgvBase3 as receivable, and types 1
 								// below marks the rows of dgvBase2 as payable.
-								src.types = new int?(0);
+								src.types = 0;
 								// A payid above zero marks a charge row that already exists, which
 								// is updated; zero, or whatever Generic.ToInt32 returns for an
 								// empty cell, inserts a new row under this order.
@@ -414,7 +414,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								src.payname = this.dgvBase2["payname",i].Value.ToString();
 								src.payfullname = this.dgvBase2["payfullname",i].Value.ToString();
 								src.settleunit = this.dgvBase2["settleunit",i].Value.ToString();
@@ -432,7 +432,7 @@ namespace cn.tordelix.sky
 								src.detail = this.dgvBase2["detail",i].Value.ToString();
 								src.payenname = this.dgvBase2["payenname",i].Value.ToString();
 								
-								src.types = new int?(1);
+								src.types = 1;
 								if(Generic.ToInt32(this.dgvBase2["payid",i].Value.ToString())>0){
 									src.payid = Generic.ToInt32(this.dgvBase2["payid",i].Value.ToString());
 									if(!Util.IsAudit(FormMain.user.audit,"E_F6_3")){
@@ -451,12 +451,12 @@ namespace cn.tordelix.sky
 						// receiveid holds comma-separated charge ids, and Split turns, say,
 						// "12,15" into two entries.
 						if(this.receiveid.Length>0){
-							string[] id = this.receiveid.Split(',');
+							string[] ids = this.receiveid.Split(',');
 							
 							trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 							// Delete gets only the id array and the user, not conn or st, unlike
 							// every other write in this method.
-							src.Delete(id,FormMain.user);
+							src.Delete(ids,FormMain.user);
 							// Cleared so that the next save does not send the same ids again.
 							this.receiveid = "";
 						}
@@ -466,17 +466,17 @@ namespace cn.tordelix.sky
 					}
 				}else{
 					// Add returns the new key; only a value above zero writes any charges.
-					int oceanworkid = model.Add(conn,st,FormMain.user);
-					if(oceanworkid > 0){
+					int newId = model.Add(conn,st,FormMain.user);
+					if(newId > 0){
 						// The new id is stored before the charges are written, so each charge row
 						// points at this order and a later save takes the update path.
-						this.oceanworkid = oceanworkid;
+						this.oceanworkid = newId;
 						if(this.dgvBase3.Rows.Count>0){
 							for(int i=0;i<this.dgvBase3.Rows.Count;i++)
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 								
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								src.payname = this.dgvBase3["payname",i].Value.ToString();
 								src.payfullname = this.dgvBase3["payfullname",i].Value.ToString();
 								src.settleunit = this.dgvBase3["settleunit",i].Value.ToString();
@@ -494,7 +494,7 @@ namespace cn.tordelix.sky
 								src.detail = this.dgvBase3["detail",i].Value.ToString();
 								src.payenname = this.dgvBase3["payenname",i].Value.ToString();
 								
-								src.types = new int?(0);
+								src.types = 0;
 								if(src.Add(conn,st,FormMain.user)==0){
 									throw new Exception("应收费用添加失败。");
 								}
@@ -506,7 +506,7 @@ namespace cn.tordelix.sky
 							{
 								trd_oceanwork_receivepay src = new trd_oceanwork_receivepay();
 
-								src.oceanworkid = new int?(this.oceanworkid);
+								src.oceanworkid = this.oceanworkid;
 								src.payname = this.dgvBase2["payname",i].Value.ToString();
 								src.payfullname = this.dgvBase2["payfullname",i].Value.ToString();
 								src.settleunit = this.dgvBase2["settleunit",i].Value.ToString();
@@ -524,7 +524,7 @@ namespace cn.tordelix.sky
 								src.detail = this.dgvBase2["detail",i].Value.ToString();
 								src.payenname = this.dgvBase2["payenname",i].Value.ToString();
 								
-								src.types = new int?(1);
+								src.types = 1;
 								if(src.Add(conn,st,FormMain.user)==0){
 									throw new Exception("应付费用添加失败。");
 								}
@@ -551,7 +551,7 @@ namespace cn.tordelix.sky
 			// Reached after both success and failure, so the list and the profit total are
 			// reloaded even when the save was rolled back.
 			this.load();
-			this.toalprofit();
+			this.totalprofit();
 		}
 		
 		/// <summary>
