@@ -155,7 +155,7 @@ namespace cn.tordelix.sky
                 // This still holds an empty last element from the trailing comma, and Update1
                 // receives it.
                 string[] ids0 = ids.Split(',');
-                bool isO = true;
+                bool canCreate = true;
                 // The trailing comma is trimmed before each id becomes its own SQL parameter.
                 string ids1 = ids.Substring(0, ids.Length - 1);
 
@@ -179,18 +179,18 @@ namespace cn.tordelix.sky
                         if ("0".Equals(audit) || "2".Equals(audit))
                         {
                             MessageBox.Show("未审核或拒绝不能生成对账单!");
-                            isO = false;
+                            canCreate = false;
                             break;
                         }
                         else if (accountno != null && !"".Equals(accountno))
                         {
                             MessageBox.Show("已生成对账单,不能重复!");
-                            isO = false;
+                            canCreate = false;
                             break;
                         }
                     }
                 }
-                if (isO)
+                if (canCreate)
                 {
                     string pmt = ProductionBill();
                     // An empty number means the dialog produced none, so no rows are updated.
@@ -368,35 +368,35 @@ namespace cn.tordelix.sky
                 {
                     dgvBase5["IsSelected", e.RowIndex].Value = false;
                 }
-                decimal withTax = new decimal(0);
-                decimal noTax = new decimal(0);
+                decimal netTotal = new decimal(0);
+                decimal taxTotal = new decimal(0);
                 int rows = dgvBase5.RowCount;
                 for (int i = 0; i < rows; i++)
                 {
-                    decimal t = Generic.ToDecimal(1);
+                    decimal sign = Generic.ToDecimal(1);
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["op_offtax", i].Value.ToString()) >= new decimal(0))
                     {
                         if (dgvBase5["op_offcurrency", i].Value.ToString().Equals(op_offcurrency.Text))
                         {
                             if (dgvBase5["types", i].Value.ToString().Equals("0"))
                             {
-                                t = Generic.ToDecimal(1);
+                                sign = Generic.ToDecimal(1);
                             }
                             else
                             {
-                                t = Generic.ToDecimal(-1);
+                                sign = Generic.ToDecimal(-1);
                             }
-                            decimal wi = t * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
-                            withTax += wi;
-                            decimal n = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
-                            decimal nt = t * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * n, 4);
-                            noTax += nt;
+                            decimal wi = sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
+                            netTotal += wi;
+                            decimal taxRate = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
+                            decimal nt = sign * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
+                            taxTotal += nt;
                         }
                     }
                 }
-                wf = (Math.Round(withTax, 2) + noTax);
-                op_nooff.Text = Math.Abs(Math.Round(withTax, 2)) + "";
-                taxes.Text = Math.Abs(noTax) + "";
+                wf = (Math.Round(netTotal, 2) + taxTotal);
+                op_nooff.Text = Math.Abs(Math.Round(netTotal, 2)) + "";
+                taxes.Text = Math.Abs(taxTotal) + "";
             }
         }
         /// <summary>
@@ -404,16 +404,16 @@ namespace cn.tordelix.sky
         /// whose write-off currency matches the currency in the op_offcurrency box, so rows priced
         /// in another currency are left out. Rows whose "types" is "0" add to the total and all
         /// other rows subtract. Example: selected rows with 100.00 and 50.00 net at 6%, the second
-        /// of a non-zero type, give withTax 50.00 and noTax 6.0000 - 3.0000 = 3.0000.
+        /// of a non-zero type, give netTotal 50.00 and taxTotal 6.0000 - 3.0000 = 3.0000.
         /// </summary>
         private void selectWriteOff()
         {
-            decimal withTax = new decimal(0);
-            decimal noTax = new decimal(0);
+            decimal netTotal = new decimal(0);
+            decimal taxTotal = new decimal(0);
             int rows = dgvBase5.RowCount;
             for (int i = 0; i < rows; i++)
             {
-                decimal t = Generic.ToDecimal(1);
+                decimal sign = Generic.ToDecimal(1);
                 // A blank or negative write-off rate drops the row from the totals even when it is
                 // ticked.
                 if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["op_offtax", i].Value.ToString()) >= new decimal(0))
@@ -422,29 +422,29 @@ namespace cn.tordelix.sky
                     {
                         if (dgvBase5["types", i].Value.ToString().Equals("0"))
                         {
-                            t = Generic.ToDecimal(1);
+                            sign = Generic.ToDecimal(1);
                         }
                         else
                         {
-                            t = Generic.ToDecimal(-1);
+                            sign = Generic.ToDecimal(-1);
                         }
-                        decimal wi = t * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
-                        withTax += wi;
-                        decimal n = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
+                        decimal wi = sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
+                        netTotal += wi;
+                        decimal taxRate = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
                         // Tax is rounded to 4 places per row before it is summed, but the net sum
                         // is rounded to 2 places only after summing. Moving the rounding changes
                         // totals by fractions of a cent.
-                        decimal nt = t * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * n, 4);
-                        noTax += nt;
+                        decimal nt = sign * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
+                        taxTotal += nt;
                     }
                 }
             }
             // wf keeps the signed total, so a net credit stays negative here while the two text
             // boxes below show absolute values only. Changing which one downstream code reads
             // changes the sign of the posted amount.
-            wf = (Math.Round(withTax, 2) + noTax);
-            op_nooff.Text = Math.Abs(Math.Round(withTax, 2)) + "";
-            taxes.Text = Math.Abs(noTax) + "";
+            wf = (Math.Round(netTotal, 2) + taxTotal);
+            op_nooff.Text = Math.Abs(Math.Round(netTotal, 2)) + "";
+            taxes.Text = Math.Abs(taxTotal) + "";
         }
 
         
@@ -457,22 +457,22 @@ namespace cn.tordelix.sky
         {
             if (bchange && dgvBase5.Columns[e.ColumnIndex].Name.Equals("IsSelected"))
             {
-                decimal withTax = new decimal(0);
-                decimal noTax = new decimal(0);
+                decimal netTotal = new decimal(0);
+                decimal taxTotal = new decimal(0);
                 int rows = dgvBase5.RowCount;
                 for (int i = 0; i < rows; i++)
                 {
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
                         decimal wi = Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
-                        withTax += wi;
-                        decimal n = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
-                        decimal nt = Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * n, 4);
-                        noTax += nt;
+                        netTotal += wi;
+                        decimal taxRate = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
+                        decimal nt = Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
+                        taxTotal += nt;
                     }
                 }
-                op_nooff.Text = withTax + "";
-                taxes.Text = noTax + "";
+                op_nooff.Text = netTotal + "";
+                taxes.Text = taxTotal + "";
             }
         }
 

@@ -32,14 +32,14 @@ namespace cn.tordelix.sky
 
             // Counts the ticked rows. More than one stops the method, so the transaction below
             // only ever covers a single write-off.
-            int isFlag = 0;
+            int selectedCount = 0;
             for (int i = 0; i < dgvBase3.RowCount; i++)
             {
                 if (Generic.ToBoolean(dgvBase3["IsSelected", i].Value.ToString()))
                 {
-                    isFlag = isFlag + 1;
+                    selectedCount = selectedCount + 1;
 
-                    if (isFlag > 1)
+                    if (selectedCount > 1)
                     {
                         MessageBox.Show("一次只能选择一条数据!");
                         return;
@@ -56,7 +56,7 @@ namespace cn.tordelix.sky
             }
 
             // Stops here when no row is ticked, so no transaction is opened for nothing.
-            if (isFlag == 0)
+            if (selectedCount == 0)
             {
                 MessageBox.Show("请选择数据!");
                 return;
@@ -64,7 +64,7 @@ namespace cn.tordelix.sky
 
             bool isOK = false;
             string strid = "";
-            int Count = dgvBase3.RowCount;
+            int rowCount = dgvBase3.RowCount;
 
             // Every read and write below passes this connection and transaction, so the detail
             // lookups see the same state that the updates change.
@@ -73,7 +73,7 @@ namespace cn.tordelix.sky
             try
             {
                 DataTable DT = null;
-                for (int i = 0; i < Count; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
                     if (Generic.ToBoolean(dgvBase3["IsSelected", i].Value.ToString()))
                     {
@@ -163,16 +163,16 @@ namespace cn.tordelix.sky
                 if (!"".Equals(strid))
                 {
                     string[] list = strid.Split(',');
-                    trd_haswriteoff p = new trd_haswriteoff();
-                    if (p.Delete(conn, tran, list, FormMain.user))
+                    trd_haswriteoff writeOff = new trd_haswriteoff();
+                    if (writeOff.Delete(conn, tran, list, FormMain.user))
                     {
-                        trd_haswriteoff_list p1 = new trd_haswriteoff_list();
-                        if (!p1.Delete(conn, tran, list, FormMain.user))
+                        trd_haswriteoff_list writeOffList = new trd_haswriteoff_list();
+                        if (!writeOffList.Delete(conn, tran, list, FormMain.user))
                         {
                             throw new Exception("删除已销账详细信息失败!");
                         }
-                        trd_prepayment p2 = new trd_prepayment();
-                        if (!p2.Delete(conn, tran, list, FormMain.user))
+                        trd_prepayment prepayment = new trd_prepayment();
+                        if (!prepayment.Delete(conn, tran, list, FormMain.user))
                         {
                             throw new Exception("删除对应银行资金信息失败!");
                         }
