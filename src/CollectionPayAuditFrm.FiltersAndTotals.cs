@@ -30,53 +30,53 @@ namespace cn.tordelix.sky
             {
                 // The count is days, and choosing "前" (before) turns it negative so DATEADD moves
                 // back from today. For example, 7 with "前" gives DATEADD(d, -7, today).
-                int rr = cn.tordelix.data.ERPSystem.Generic.ToInt32(txtdate.Text); if (cbfb.Text.Equals("前")) { rr = -1 * rr; }
-                string ids = " 1=1 ";
+                int dayOffset = cn.tordelix.data.ERPSystem.Generic.ToInt32(txtdate.Text); if (cbfb.Text.Equals("前")) { dayOffset = -1 * dayOffset; }
+                string dateFilter = " 1=1 ";
                 // Each SelectedIndex picks a different date column in the views. The first two
                 // look through the ocean view for sailing and arrival dates, and the rest look at
                 // the air view directly.
                 if (cbdate.SelectedIndex == 0)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_oceanoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_startboatdate))) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_oceanoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_startboatdate))) ";
                 }
                 else if (cbdate.SelectedIndex == 1)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_oceanoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_arriveportdate))) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_oceanoper where serialnumber in (select serialnumber from view_oceanoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=b_arriveportdate))) ";
                 }
                 else if (cbdate.SelectedIndex == 2)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=a_operdate)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=a_operdate)) ";
                 }
                 else if  (cbdate.SelectedIndex == 3)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=ab_date)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=ab_date)) ";
                 }
                 else if(cbdate.SelectedIndex == 4)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=ab_writeoffdate)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=ab_writeoffdate)) ";
                 }
                 else if  (cbdate.SelectedIndex == 5)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=ac_loadtime)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=ac_loadtime)) ";
                 }
                 else if  (cbdate.SelectedIndex == 6)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=etcoutdate)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=etcoutdate)) ";
                 }
                 else if (cbdate.SelectedIndex == 7)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=etcentrydate)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=etcentrydate)) ";
                 }
                 else if  (cbdate.SelectedIndex == 8)
                 {
-                    ids += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + rr + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=c_date)) ";
+                    dateFilter += " and ap_serialnumber in (select serialnumber from view_airoper where (DATEADD(d, " + dayOffset + ",'" + System.DateTime.Now.ToString("yyyy-MM-dd") + "') <=c_date)) ";
                 }
                 // The settlement party filter is applied only when a party row is current. If none
                 // is, strWhere keeps its previous value, but the pager is still reset and rebound.
                 if (this.dgvBase1.CurrentRow != null)
                 {
                     // Assigning strWhere replaces any previous filter rather than adding to it.
-                    strWhere = ids + " and ap_settle='" + EscapeSql(dgvBase1["ap_settle", dgvBase1.CurrentRow.Index].Value.ToString()) + "' ";
+                    strWhere = dateFilter + " and ap_settle='" + EscapeSql(dgvBase1["ap_settle", dgvBase1.CurrentRow.Index].Value.ToString()) + "' ";
                 }
                 pager1.PageCurrent = 1;
                 pager1.Bind();
@@ -459,11 +459,11 @@ namespace cn.tordelix.sky
                 // This loop recalculates from every row after each toggle rather than adjusting by
                 // the clicked row, so the totals always match the current ticks.
                 decimal sum = 0; decimal taxs = 0;
-                int ii = dgvBase5.RowCount;
-                for (int i = 0; i < ii; i++)
+                int rowCount = dgvBase5.RowCount;
+                for (int i = 0; i < rowCount; i++)
                 {
                     // The default of 1 is always overwritten below whenever the row is counted.
-                    decimal ntypes = Generic.ToDecimal(1);
+                    decimal sign = Generic.ToDecimal(1);
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
                         // Rows with a negative ap_offtax are left out of the totals even when
@@ -472,24 +472,24 @@ namespace cn.tordelix.sky
                         {
                             if (dgvBase5["types", i].Value.ToString().Equals("1"))
                             {
-                                ntypes = 1;
+                                sign = 1;
                             }
                             else
                             {
-                                ntypes = -1;
+                                sign = -1;
                             }
                             // A row whose types value is "1" adds to the totals. Any other types
                             // value subtracts, so mixed selections net out.
-                            decimal msum_temp = ntypes * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
+                            decimal msum_temp = sign * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                             sum += msum_temp;
                             // ap_tax is stored as text and may carry a percent sign, so "13%" and
                             // "13" both become 0.13.
-                            decimal mtax_temp = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
+                            decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
                             // Tax is rounded to 4 places per row and only then summed, so the
                             // total tax can differ from taxing the summed base. For example,
                             // 100.00 at "13%" gives 13.0000, and -50.00 with a types value other
                             // than "1" gives -6.5000.
-                            decimal mtaxs_temp = ntypes * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * mtax_temp, 4);
+                            decimal mtaxs_temp = sign * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                             taxs += mtaxs_temp;
                         }
                     }
@@ -509,26 +509,26 @@ namespace cn.tordelix.sky
         private void selectedhx()
         {
             decimal sum = 0; decimal taxs = 0;
-            int ii = dgvBase5.RowCount;
-            for (int i = 0; i < ii; i++)
+            int rowCount = dgvBase5.RowCount;
+            for (int i = 0; i < rowCount; i++)
             {
-                decimal ntypes = Generic.ToDecimal(1);
+                decimal sign = Generic.ToDecimal(1);
                 if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                 {
                     if (Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString()) >= 0)
                     {
                         if (dgvBase5["types", i].Value.ToString().Equals("1"))
                         {
-                            ntypes = 1;
+                            sign = 1;
                         }
                         else
                         {
-                            ntypes = -1;
+                            sign = -1;
                         }
-                        decimal msum_temp = ntypes * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
+                        decimal msum_temp = sign * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                         sum += msum_temp;
-                        decimal mtax_temp = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
-                        decimal mtaxs_temp = ntypes * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * mtax_temp, 4);
+                        decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
+                        decimal mtaxs_temp = sign * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                         taxs += mtaxs_temp;
                     }
                 }
@@ -546,17 +546,17 @@ namespace cn.tordelix.sky
                 // Unlike the click handler, this sum ignores types and ap_offtax, so every ticked
                 // row adds and no absolute value is taken.
                 decimal sum = 0; decimal taxs = 0;
-                int ii = dgvBase5.RowCount;
-                for (int i = 0; i < ii; i++)
+                int rowCount = dgvBase5.RowCount;
+                for (int i = 0; i < rowCount; i++)
                 {
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
                         decimal msum_temp = Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                         sum += msum_temp;
-                        decimal mtax_temp = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
+                        decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
                         // Per-row tax is rounded to 4 places here as well, so this total matches
                         // the click handler whenever all rows are positive.
-                        decimal mtaxs_temp = Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * mtax_temp, 4);
+                        decimal mtaxs_temp = Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                         taxs += mtaxs_temp;
                     }
                 }

@@ -23,9 +23,9 @@ namespace cn.tordelix.sky
                 MessageBox.Show("权限不足!");
                 return;
             }
-            int rr = dgvBase2.RowCount;
+            int rowCount = dgvBase2.RowCount;
             String sqlids = "";
-            for (int i = 0; i < rr; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 if (Generic.ToBoolean(dgvBase2["IsSelected", i].Value.ToString()))
                 {
@@ -112,9 +112,9 @@ namespace cn.tordelix.sky
             }
             else
             {
-                int rr = dgvBase2.RowCount;
+                int rowCount = dgvBase2.RowCount;
                 String sqlids = "";
-                for (int i = 0; i < rr; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
                     if (Generic.ToBoolean(dgvBase2["IsSelected", i].Value.ToString()))
                     {
@@ -200,8 +200,8 @@ namespace cn.tordelix.sky
         {
             if (dgvBase5.Rows.Count > 0)
             {
-                string cloumnsname = dgvBase5.Columns[e.ColumnIndex].Name;
-                if (cloumnsname.Equals("ap_offtax"))//手动输入的税率
+                string columnName = dgvBase5.Columns[e.ColumnIndex].Name;
+                if (columnName.Equals("ap_offtax"))//手动输入的税率
                 {
                     // When the rate is edited, the write-off is reset to the whole open amount.
                     // The converted amount is the open amount times the rate, and the
@@ -214,11 +214,11 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    if (cloumnsname.Equals("ap_offtaxmoney"))
+                    if (columnName.Equals("ap_offtaxmoney"))
                     {
                         dgvBase5["ap_noofftaxmoney", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_offtaxmoney", e.RowIndex].Value.ToString()) / (1 + Generic.ToDecimal(dgvBase5["ap_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100), 2);
                     }
-                    else if (cloumnsname.Equals("ap_noofftaxmoney"))
+                    else if (columnName.Equals("ap_noofftaxmoney"))
                     {
                         // The two amounts stay consistent in both directions, so editing either
                         // one recomputes the other from the row's tax percentage.
@@ -257,10 +257,10 @@ namespace cn.tordelix.sky
                 MessageBox.Show("权限不足!");
                 return;
             }
-            trd_haswriteoff tcs = null;
-            trd_haswriteoff_list tcol = null;
-            trd_prepayment itn = null;
-            bool bl = false;
+            trd_haswriteoff writeOff = null;
+            trd_haswriteoff_list writeOffLine = null;
+            trd_prepayment bankEntry = null;
+            bool anyApplied = false;
             string op_paycnname = "";
             string op_bankid = "";
             string CollectionNo = "";
@@ -282,16 +282,16 @@ namespace cn.tordelix.sky
                     }
                 }
                 //更新收款单
-                int rr = dgvBase5.RowCount;
-                for (int i = 0; i < rr; i++)
+                int rowCount = dgvBase5.RowCount;
+                for (int i = 0; i < rowCount; i++)
                 {
                     // Only selected rows with a non-negative rate are applied. types "1" is a
                     // payable row (trd_oceanpayable) and types "0" is a receivable row
-                    // (trd_oceanpay). Both kinds set bl, so any selected row creates the voucher
-                    // header.
+                    // (trd_oceanpay). Both kinds set anyApplied, so any selected row creates the
+                    // voucher header.
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString()) >= 0 && dgvBase5["types", i].Value.ToString().Equals("1"))
                     {
-                        bl = true;
+                        anyApplied = true;
                         op_paycnname = dgvBase5["ap_settle", i].Value.ToString();
                         op_bankid = this.op_offcurrency.Text;
                         CollectionNo += dgvBase5["ap_serialnumber", i].Value.ToString() + "/";
@@ -305,11 +305,11 @@ namespace cn.tordelix.sky
                         tp.ap_nooff = Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) - Generic.ToDecimal(dgvBase5["ap_thisoff", i].Value.ToString());//未核销金额
                         tp.ap_thisoff = tp.ap_nooff;
                         tp.ap_offtaxmoney = tp.ap_nooff;
-                        decimal wscale = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
+                        decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
                         // The tax-exclusive remainder strips the row's percentage rate. Example:
                         // 113 at "13%" gives 113 / 1.13 = 100.0000. It is rounded to 4 places
                         // here, while the grid edits round to 2.
-                        tp.ap_noofftaxmoney = Math.Round(Convert.ToDecimal(tp.ap_nooff / (1 + wscale)), 4);
+                        tp.ap_noofftaxmoney = Math.Round(Convert.ToDecimal(tp.ap_nooff / (1 + taxRate)), 4);
                         tp.ap_isback = "0";
                         // An update that touches zero rows throws, so the catch rolls back every
                         // update already made in this loop.
@@ -321,7 +321,7 @@ namespace cn.tordelix.sky
                     }
                     else if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString()) >= 0 && dgvBase5["types", i].Value.ToString().Equals("0"))
                     {
-                        bl = true;
+                        anyApplied = true;
                         op_paycnname = dgvBase5["ap_settle", i].Value.ToString();
                         CollectionNo += dgvBase5["ap_serialnumber", i].Value.ToString() + "/";
                         currency = dgvBase5["ap_offcurrency", i].Value.ToString();
@@ -331,8 +331,8 @@ namespace cn.tordelix.sky
                         tv.op_nooff = Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) - Generic.ToDecimal(dgvBase5["ap_thisoff", i].Value.ToString());//未核销金额
                         tv.op_thisoff = tv.op_nooff;
                         tv.op_offtaxmoney = tv.op_nooff;
-                        decimal wscale = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
-                        tv.op_noofftaxmoney = Math.Round(Convert.ToDecimal(tv.op_nooff / (1 + wscale)), 4);
+                        decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
+                        tv.op_noofftaxmoney = Math.Round(Convert.ToDecimal(tv.op_nooff / (1 + taxRate)), 4);
                         tv.op_isback = "0";
                         if (tv.Update2(conn,tran,FormMain.user) == 0)
                         {
@@ -340,7 +340,7 @@ namespace cn.tordelix.sky
                         }
                     }
                 }
-                if (bl)
+                if (anyApplied)
                 {
                     //添加核销单据信息
                     string serialnumber = "";
@@ -419,41 +419,41 @@ namespace cn.tordelix.sky
                         }
                     }
 
-                    tcs = new trd_haswriteoff();
-                    tcs.op_id = 0;
-                    tcs.examine = "0";
-                    tcs.payment_order = serialnumber;
-                    tcs.set_object = op_paycnname;//结算对象
-                    tcs.currency = this.op_offcurrency.Text;//核销币种
-                    tcs.payment_date = this.op_setdate.Text;//核销日期
-                    tcs.amount_money = Generic.ToDecimal(this.op_nooff.Text); //核销金额
-                    tcs.fina_expenses = Generic.ToDecimal(this.fina_expenses.Text); //转帐手续费
-                    tcs.exch_gains = Generic.ToDecimal(this.exch_gains.Text);
-                    tcs.taxes = Generic.ToDecimal(this.taxes.Text);
-                    tcs.tax_total = Generic.ToDecimal(this.total.Text);
-                    tcs.remarks = this.remarks.Text;
-                    tcs.handling = FormMain.user.staffcnname;
+                    writeOff = new trd_haswriteoff();
+                    writeOff.op_id = 0;
+                    writeOff.examine = "0";
+                    writeOff.payment_order = serialnumber;
+                    writeOff.set_object = op_paycnname;//结算对象
+                    writeOff.currency = this.op_offcurrency.Text;//核销币种
+                    writeOff.payment_date = this.op_setdate.Text;//核销日期
+                    writeOff.amount_money = Generic.ToDecimal(this.op_nooff.Text); //核销金额
+                    writeOff.fina_expenses = Generic.ToDecimal(this.fina_expenses.Text); //转帐手续费
+                    writeOff.exch_gains = Generic.ToDecimal(this.exch_gains.Text);
+                    writeOff.taxes = Generic.ToDecimal(this.taxes.Text);
+                    writeOff.tax_total = Generic.ToDecimal(this.total.Text);
+                    writeOff.remarks = this.remarks.Text;
+                    writeOff.handling = FormMain.user.staffcnname;
                     if (wf >= 0)
                     {
-                        tcs.payment_type = "2"; //Collection-Payment the type
+                        writeOff.payment_type = "2"; //Collection-Payment the type
                     }
                     else
                     {
-                        tcs.payment_type = "1"; //Collection-Payment the type
+                        writeOff.payment_type = "1"; //Collection-Payment the type
                     }
-                    // CollectionNo always ends with "/" when bl is true. The slash is trimmed
-                    // here, and this is reached only inside the bl branch, so the string is never
-                    // empty at this point.
-                    tcs.serial_number = CollectionNo.Substring(0, CollectionNo.Length - 1);
-                    tcs.time_modifi = "";//修改时间
-                    tcs.modifier = ""; //修改人
-                    tcs.bank_account = this.op_payaccount.Text;//银行账号
-                    tcs.audit = ""; //审核人
-                    tcs.review_time = "";//审核时间
-                    tcs.trans_code = this.trans_code.Text;//交易代码
+                    // CollectionNo always ends with "/" when anyApplied is true. The slash is
+                    // trimmed here, and this is reached only inside the anyApplied branch, so the
+                    // string is never empty at this point.
+                    writeOff.serial_number = CollectionNo.Substring(0, CollectionNo.Length - 1);
+                    writeOff.time_modifi = "";//修改时间
+                    writeOff.modifier = ""; //修改人
+                    writeOff.bank_account = this.op_payaccount.Text;//银行账号
+                    writeOff.audit = ""; //审核人
+                    writeOff.review_time = "";//审核时间
+                    writeOff.trans_code = this.trans_code.Text;//交易代码
                     // The new header id links the bank-funds entry and every detail line below, so
                     // the header must be added first.
-                    resID = tcs.Add(conn, tran, FormMain.user);
+                    resID = writeOff.Add(conn, tran, FormMain.user);
                     if (resID <= 0)
                     {
                         throw new Exception("添加已核销单据信息失败!");
@@ -463,42 +463,42 @@ namespace cn.tordelix.sky
                     if (this.op_payaccount.Text != null && !"".Equals(this.op_payaccount.Text))
                     {
                         decimal offwf = Generic.ToDecimal(this.offtax.Text.Trim());
-                        itn = new trd_prepayment();
-                        itn.ha_id = resID;
-                        itn.tradedate = this.op_setdate.Text; //交易日期
-                        itn.tradecode = this.trans_code.Text;//交易代码
+                        bankEntry = new trd_prepayment();
+                        bankEntry.ha_id = resID;
+                        bankEntry.tradedate = this.op_setdate.Text; //交易日期
+                        bankEntry.tradecode = this.trans_code.Text;//交易代码
                         if (wf >= 0)
                         {
-                            itn.inout = "2"; //Income-Payment 标志
+                            bankEntry.inout = "2"; //Income-Payment 标志
                         }
                         else
                         {
-                            itn.inout = "1"; //Collection-Payment 标志
+                            bankEntry.inout = "1"; //Collection-Payment 标志
                         }
-                        itn.depoamount = 0;//存入
-                        itn.amountspend = Generic.ToDecimal(this.total.Text); //支出
-                        itn.currency = currency; //币种
-                        itn.origcurrbalance = 0;//账面原币余额
+                        bankEntry.depoamount = 0;//存入
+                        bankEntry.amountspend = Generic.ToDecimal(this.total.Text); //支出
+                        bankEntry.currency = currency; //币种
+                        bankEntry.origcurrbalance = 0;//账面原币余额
 
 
-                        itn.currencytax = Generic.ToDecimal(this.offtax.Text);
-                        itn.currencyaccount = Generic.ToDecimal(this.total.Text) * itn.currencytax;
-                        itn.currbalance = 0;
+                        bankEntry.currencytax = Generic.ToDecimal(this.offtax.Text);
+                        bankEntry.currencyaccount = Generic.ToDecimal(this.total.Text) * bankEntry.currencytax;
+                        bankEntry.currbalance = 0;
 
-                        itn.detail = this.remarks.Text; // 备注
-                        itn.description = ""; //摘要
-                        itn.banknote = ""; //水单号
-                        itn.reforderno = ""; //核销单号
-                        itn.release = ""; //发布
-                        itn.banknumber = this.op_payaccount.Text; //银行账号
-                        itn.branch = ""; //支 行
-                        itn.recenthuman = "";//	最近录入人
-                        itn.timemodifi = "";//修改日期
-                        itn.inputtime = "";//录入时间
-                        itn.inputpeople = "";//录入人
-                        itn.markcolor = "";//高亮显示
+                        bankEntry.detail = this.remarks.Text; // 备注
+                        bankEntry.description = ""; //摘要
+                        bankEntry.banknote = ""; //水单号
+                        bankEntry.reforderno = ""; //核销单号
+                        bankEntry.release = ""; //发布
+                        bankEntry.banknumber = this.op_payaccount.Text; //银行账号
+                        bankEntry.branch = ""; //支 行
+                        bankEntry.recenthuman = "";//	最近录入人
+                        bankEntry.timemodifi = "";//修改日期
+                        bankEntry.inputtime = "";//录入时间
+                        bankEntry.inputpeople = "";//录入人
+                        bankEntry.markcolor = "";//高亮显示
 
-                        if (itn.Add2(conn,tran,FormMain.user) == 0)
+                        if (bankEntry.Add2(conn,tran,FormMain.user) == 0)
                         {
                             throw new Exception("添加银行资金管理信息失败.");
                         }
@@ -513,35 +513,35 @@ namespace cn.tordelix.sky
                     return;
                 }
                 //添加核销单据明细。
-                for (int i = 0; i < rr; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
-                        tcol = new trd_haswriteoff_list();
-                        tcol.ha_id = resID;
-                        tcol.op_id = Generic.ToInt32(dgvBase5["ap_id", i].Value.ToString());
-                        tcol.serial_number = dgvBase5["ap_serialnumber", i].Value.ToString();
-                        tcol.payname = dgvBase5["ap_paycnname", i].Value.ToString();
-                        tcol.paymethod = this.op_settlemethod.Text;
-                        tcol.currency = dgvBase5["ap_currency", i].Value.ToString();
-                        tcol.payaccount = Generic.ToDecimal(dgvBase5["ap_taxsum", i].Value.ToString());//总额
-                        tcol.op_nooff = Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString());
-                        tcol.ap_thisoff = Generic.ToDecimal(dgvBase5["ap_thisoff", i].Value.ToString());//已经核销
-                        tcol.ap_offtax = Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString());
-                        tcol.ap_offcurrency = dgvBase5["ap_offcurrency", i].Value.ToString();//核销币种
-                        tcol.ap_offtaxmoney = Generic.ToDecimal(dgvBase5["ap_offtaxmoney", i].Value.ToString());
-                        tcol.ap_noofftaxmoney = Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
+                        writeOffLine = new trd_haswriteoff_list();
+                        writeOffLine.ha_id = resID;
+                        writeOffLine.op_id = Generic.ToInt32(dgvBase5["ap_id", i].Value.ToString());
+                        writeOffLine.serial_number = dgvBase5["ap_serialnumber", i].Value.ToString();
+                        writeOffLine.payname = dgvBase5["ap_paycnname", i].Value.ToString();
+                        writeOffLine.paymethod = this.op_settlemethod.Text;
+                        writeOffLine.currency = dgvBase5["ap_currency", i].Value.ToString();
+                        writeOffLine.payaccount = Generic.ToDecimal(dgvBase5["ap_taxsum", i].Value.ToString());//总额
+                        writeOffLine.op_nooff = Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString());
+                        writeOffLine.ap_thisoff = Generic.ToDecimal(dgvBase5["ap_thisoff", i].Value.ToString());//已经核销
+                        writeOffLine.ap_offtax = Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString());
+                        writeOffLine.ap_offcurrency = dgvBase5["ap_offcurrency", i].Value.ToString();//核销币种
+                        writeOffLine.ap_offtaxmoney = Generic.ToDecimal(dgvBase5["ap_offtaxmoney", i].Value.ToString());
+                        writeOffLine.ap_noofftaxmoney = Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                         if(dgvBase5["types", i].Value.ToString().Equals("1"))
                         {
-                            tcol.payment_type = "2";//应付
+                            writeOffLine.payment_type = "2";//应付
                         }
                         else
                         {
-                            tcol.payment_type = "1";//应收
+                            writeOffLine.payment_type = "1";//应收
                         }
-                        tcol.write_type = "";
+                        writeOffLine.write_type = "";
 
-                        if (tcol.Add(conn,tran,FormMain.user) == 0)
+                        if (writeOffLine.Add(conn,tran,FormMain.user) == 0)
                         {
                             throw new Exception("添加核销单据明细失败.");
                         }
@@ -586,10 +586,10 @@ namespace cn.tordelix.sky
         {
            
             //选择应收款
-            int rr = dgvBase5.RowCount;
+            int rowCount = dgvBase5.RowCount;
             string ids = "";
             string sqlOp_settle = "";
-            for (int i = 0; i < rr; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                 {

@@ -39,11 +39,11 @@ namespace cn.tordelix.sky
 
                             // ap_tax is stored as text such as "6%", so the percent sign is
                             // stripped before dividing. "6%" gives 0.06.
-                            decimal tax = (Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100);
+                            decimal taxRate = (Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100);
 
                             // The amount without tax is taken back out of the amount with tax:
                             // 106.00 / 1.06 = 100.00.
-                            dgvBase5["ap_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) / (1 + tax), 2);
+                            dgvBase5["ap_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) / (1 + taxRate), 2);
                         }
                         else
                         {
@@ -55,10 +55,10 @@ namespace cn.tordelix.sky
                             if (dt != null && dt.Rows.Count > 0)
                             {
                                 // tax / basecount is the rate from oldcurrency into sucurrency per
-                                // unit; tax_2 is its inverse. Example: tax 650, basecount 100
-                                // gives tax_1 6.5 and tax_2 about 0.1538.
-                                decimal tax_1 = Generic.ToDecimal(dt.Rows[0]["tax"].ToString()) / Generic.ToDecimal(dt.Rows[0]["basecount"].ToString());
-                                decimal tax_2 = Generic.ToDecimal(dt.Rows[0]["basecount"].ToString()) / Generic.ToDecimal(dt.Rows[0]["tax"].ToString());
+                                // unit; inverseRate is its inverse. Example: tax 650, basecount 100
+                                // gives rate 6.5 and inverseRate about 0.1538.
+                                decimal rate = Generic.ToDecimal(dt.Rows[0]["tax"].ToString()) / Generic.ToDecimal(dt.Rows[0]["basecount"].ToString());
+                                decimal inverseRate = Generic.ToDecimal(dt.Rows[0]["basecount"].ToString()) / Generic.ToDecimal(dt.Rows[0]["tax"].ToString());
 
                                 // The rate row may be stored in either direction, so the row's
                                 // oldcurrency decides which of the two ratios converts the
@@ -68,20 +68,20 @@ namespace cn.tordelix.sky
                                     // In this branch the settled amount with tax and the amount
                                     // without tax both get the same converted value; the tax rate
                                     // is not taken out as it is in the same-currency branch.
-                                    dgvBase5["ap_offtaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * tax_2, 2);
-                                    dgvBase5["ap_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * tax_2, 2);
+                                    dgvBase5["ap_offtaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * inverseRate, 2);
+                                    dgvBase5["ap_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * inverseRate, 2);
                                     dgvBase5["ap_thisoff", i].Value = Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString());
                                     // The rate is shown to 4 places, but the amounts above use the
                                     // unrounded ratio, so rate times amount may differ from the
                                     // shown money by a cent.
-                                    dgvBase5["ap_offtax", i].Value = Math.Round(tax_2, 4);
+                                    dgvBase5["ap_offtax", i].Value = Math.Round(inverseRate, 4);
                                 }
                                 else
                                 {
-                                    dgvBase5["ap_offtaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * tax_1, 2);
-                                    dgvBase5["ap_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * tax_1, 2);
+                                    dgvBase5["ap_offtaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * rate, 2);
+                                    dgvBase5["ap_noofftaxmoney", i].Value = Math.Round(Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString()) * rate, 2);
                                     dgvBase5["ap_thisoff", i].Value = Generic.ToDecimal(dgvBase5["ap_nooff", i].Value.ToString());
-                                    dgvBase5["ap_offtax", i].Value = Math.Round(tax_1, 4);
+                                    dgvBase5["ap_offtax", i].Value = Math.Round(rate, 4);
                                 }
                             }
                             else
@@ -94,15 +94,15 @@ namespace cn.tordelix.sky
                         }
                     }
 
-                    // tax_num stays 0 when trd_firmdata has no row, 1 when the settlement currency
+                    // firmRate stays 0 when trd_firmdata has no row, 1 when the settlement currency
                     // is the firm currency, and -1 when no rate row links the two.
-                    decimal tax_num = 0;
+                    decimal firmRate = 0;
                     DataTable dt1 = SqlHelper.DB_Select(connection, "select firmcurrency from trd_firmdata", new SqlParameter[0]);
                     if (dt1 != null && dt1.Rows.Count > 0)
                     {
                         if(op_offcurrency.Text.Trim().Equals(dt1.Rows[0]["firmcurrency"].ToString()))
                         {
-                            tax_num = Generic.ToDecimal(1);
+                            firmRate = Generic.ToDecimal(1);
                         }
                         else
                         {
@@ -118,21 +118,21 @@ namespace cn.tordelix.sky
                                     // The stored direction decides whether the ratio or its
                                     // inverse gives the firm-currency rate. The result is rounded
                                     // to 4 places.
-                                    tax_num = Math.Round(Generic.ToDecimal(dt2.Rows[0]["tax"]) / Generic.ToDecimal(dt2.Rows[0]["basecount"]), 4);
+                                    firmRate = Math.Round(Generic.ToDecimal(dt2.Rows[0]["tax"]) / Generic.ToDecimal(dt2.Rows[0]["basecount"]), 4);
                                 }
                                 else
                                 {
-                                    tax_num = Math.Round(Generic.ToDecimal(dt2.Rows[0]["basecount"]) / Generic.ToDecimal(dt2.Rows[0]["tax"]), 4);
+                                    firmRate = Math.Round(Generic.ToDecimal(dt2.Rows[0]["basecount"]) / Generic.ToDecimal(dt2.Rows[0]["tax"]), 4);
                                 }
                             }
                             else
                             {
-                                tax_num = Generic.ToDecimal(-1);
+                                firmRate = Generic.ToDecimal(-1);
                             }
                         }
                     }
 
-                    offtax.Text = tax_num.ToString();
+                    offtax.Text = firmRate.ToString();
                     // This runs only after every row has been recalculated, so the selection
                     // summary sees the new converted amounts.
                     selectedhx();
@@ -189,17 +189,17 @@ namespace cn.tordelix.sky
             // Only users who do not fail the H_J4_7 check may reverse a write-off.
             if (!Util.IsAudit(FormMain.user.audit, "H_J4_7"))
             {
-                int count_1 = 0;
+                int selectedCount = 0;
                 int i = 0;
                 for (i = 0; i < dgvBase3.RowCount; i++)
                 {
                     if (Generic.ToBoolean(dgvBase3["IsSelected", i].Value.ToString()))
                     {
-                        count_1++;
+                        selectedCount++;
 
                         // The reversal works on one record at a time. A second ticked row stops
                         // the action before anything is written.
-                        if (count_1 > 1)
+                        if (selectedCount > 1)
                         {
                             MessageBox.Show("一次只能选择一条数据!");
                             return;
@@ -213,7 +213,7 @@ namespace cn.tordelix.sky
                         }
                     }
                 }
-                if (count_1 == 0)
+                if (selectedCount == 0)
                 {
                     MessageBox.Show("请选择数据!");
                 }
@@ -221,7 +221,7 @@ namespace cn.tordelix.sky
                 {
                     bool isResult = false; //总结果是否成功
                     string ha_id = "";
-                    int count_2 = dgvBase3.RowCount;
+                    int rowCount = dgvBase3.RowCount;
 
                     // Every query and update below shares this one connection and transaction, so
                     // a failure at any step rolls back all the amount changes and deletes.
@@ -229,7 +229,7 @@ namespace cn.tordelix.sky
                     SqlTransaction transaction = connection.BeginTransaction();
                     try
                     {
-                        for (i = 0; i < count_2; i++)
+                        for (i = 0; i < rowCount; i++)
                         {
                             if (Generic.ToBoolean(dgvBase3["IsSelected", i].Value.ToString()))
                             {
