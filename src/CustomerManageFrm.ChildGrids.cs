@@ -22,22 +22,20 @@ namespace cn.tordelix.sky
         private void itemdel_Click(object sender, EventArgs e)
         {
             int count = dgvBase2.RowCount;
-            // This local id holds the selected row ids and hides the customer id field inside this
-            // method.
-            string id = "";
+            string selectedIds = "";
             for (int i = 0; i < count; i++)
             {
                 if (Generic.ToBoolean(dgvBase2["IsSelected", i].Value.ToString()))
                 {
-                    id = id + dgvBase2["id", i].Value + ",";
+                    selectedIds = selectedIds + dgvBase2["id", i].Value + ",";
                 }
 
             }
-            if (!"".Equals(id))
+            if (!"".Equals(selectedIds))
             {
                 // Every selected id is followed by a comma, so ids 3 and 7 give "3,7," and the
                 // split array is {"3","7",""}, ending with an empty entry.
-                string[] dels = id.Split(',');
+                string[] dels = selectedIds.Split(',');
                 trd_customer_contract model = new trd_customer_contract();
                 if (model.Delete(dels, FormMain.user))
                 {
@@ -59,10 +57,10 @@ namespace cn.tordelix.sky
         {
 
             int index = dgvBase2.CurrentRow.Index;//选中的行
-            int id = Generic.ToInt32(dgvBase2["id", index].Value.ToString());
+            int contactId = Generic.ToInt32(dgvBase2["id", index].Value.ToString());
             // The first argument is the contact id to edit, while itemadd passes 0 to create one.
-            // this.id is the customer id, because the local id hides the field.
-            AddContactFrm form = new AddContactFrm(Generic.ToInt32(id), this.id);
+            // this.id is the customer id.
+            AddContactFrm form = new AddContactFrm(Generic.ToInt32(contactId), this.id);
             if (form.ShowDialog() == DialogResult.OK)
             {
                 Generic.Show(this, "修改成功！");
@@ -237,18 +235,18 @@ namespace cn.tordelix.sky
             if (dgvBaseunit.RowCount > 0)
             {
                 int index = dgvBaseunit.CurrentRow.Index;
-                string accid = dgvBaseunit["unitid", index].Value.ToString();
+                string unitId = dgvBaseunit["unitid", index].Value.ToString();
                 // Same queueing as accounts: non-zero unit ids are collected comma-separated in
                 // strunit and the row is only removed from the grid.
-                if (!"0".Equals(accid))
+                if (!"0".Equals(unitId))
                 {
                     if (strunit.Equals(""))
                     {
-                        strunit = accid;
+                        strunit = unitId;
                     }
                     else
                     {
-                        strunit = strunit + "," + accid;
+                        strunit = strunit + "," + unitId;
                     }
                 }
                
@@ -273,18 +271,18 @@ namespace cn.tordelix.sky
             if (dgvBasepay.RowCount > 0)
             {
                 int index = dgvBasepay.CurrentRow.Index;
-                string accid = dgvBasepay["p_id", index].Value.ToString();
+                string payId = dgvBasepay["p_id", index].Value.ToString();
                 // Non-zero payment ids are collected in strpay the same way; the database is not
                 // touched here.
-                if (!"0".Equals(accid))
+                if (!"0".Equals(payId))
                 {
                     if (strpay.Equals(""))
                     {
-                        strpay = accid;
+                        strpay = payId;
                     }
                     else
                     {
-                        strpay = strpay + "," + accid;
+                        strpay = strpay + "," + payId;
                     }
                 }
                 dgvBasepay.Rows.RemoveAt(index);
@@ -308,18 +306,18 @@ namespace cn.tordelix.sky
             if (dgvBaseload.RowCount > 0)
             {
                 int index = dgvBaseload.CurrentRow.Index;
-                string accid = dgvBaseload["load_id", index].Value.ToString();
+                string loadId = dgvBaseload["load_id", index].Value.ToString();
                 // Non-zero loading-address ids are collected in strload the same way; the database
                 // is not touched here.
-                if (!"0".Equals(accid))
+                if (!"0".Equals(loadId))
                 {
                     if (strload.Equals(""))
                     {
-                        strload = accid;
+                        strload = loadId;
                     }
                     else
                     {
-                        strload = strload + "," + accid;
+                        strload = strload + "," + loadId;
                     }
                 }
                 dgvBaseload.Rows.RemoveAt(index);
@@ -353,8 +351,8 @@ namespace cn.tordelix.sky
         private void dgvBasepay_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int index = dgvBasepay.CurrentRow.Index;//选中的行
-            int id = Generic.ToInt32(dgvBasepay["p_id", index].Value.ToString());
-            AddpayFrm form = new AddpayFrm(Generic.ToInt32(id), this.id);
+            int payId = Generic.ToInt32(dgvBasepay["p_id", index].Value.ToString());
+            AddpayFrm form = new AddpayFrm(Generic.ToInt32(payId), this.id);
             form.ShowDialog();
             pagerpay.PageCurrent = 1;
             pagerpay.Bind();
@@ -363,8 +361,8 @@ namespace cn.tordelix.sky
         private void dgvBaseload_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int index = dgvBaseload.CurrentRow.Index;//选中的行
-            int id = Generic.ToInt32(dgvBaseload["load_id", index].Value.ToString());
-            AddloadFrm form = new AddloadFrm(Generic.ToInt32(id), this.id);
+            int loadId = Generic.ToInt32(dgvBaseload["load_id", index].Value.ToString());
+            AddloadFrm form = new AddloadFrm(Generic.ToInt32(loadId), this.id);
             form.ShowDialog();
             pagerload.PageCurrent = 1;
             pagerload.Bind();
