@@ -102,20 +102,20 @@ namespace cn.tordelix.sky
                 {
                     // The dialog supplies the bank string, settlement unit, order number and the
                     // boolall choice. Only receivable rows are used in this mode.
-                    SelectBanknoFrm sb = new SelectBanknoFrm(serialnumber,0);
-                    if (sb.ShowDialog() == DialogResult.OK)
+                    SelectBanknoFrm bankDialog = new SelectBanknoFrm(serialnumber,0);
+                    if (bankDialog.ShowDialog() == DialogResult.OK)
                     {
-                        if (sb.boolall)
+                        if (bankDialog.boolall)
                         {
                             int k = 0;
                             for (int i = 0; i < dgvBasepay.Rows.Count; i++)
                             {
 
                                 // When boolall is set, only selected receivable rows whose
-                                // settlement unit equals sb.strunit exactly are taken, with case
-                                // and spaces counted. A null settlement cell makes ToString throw,
-                                // and the catch below handles it.
-                                if (Generic.ToBoolean(dgvBasepay["IsSelected", i].Value) && dgvBasepay["op_settle",i].Value.ToString().Equals(sb.strunit))
+                                // settlement unit equals bankDialog.strunit exactly are taken, with
+                                // case and spaces counted. A null settlement cell makes ToString
+                                // throw, and the catch below handles it.
+                                if (Generic.ToBoolean(dgvBasepay["IsSelected", i].Value) && dgvBasepay["op_settle",i].Value.ToString().Equals(bankDialog.strunit))
                                 {
                                     k++;
                                     DataGridViewRow r = dgvBasepay.Rows[i];
@@ -186,10 +186,10 @@ namespace cn.tordelix.sky
 
                         // Bank details are applied only when the dialog returned a non-empty bank
                         // string. Only then is odrnostr set from the order number.
-                        if (!"".Equals(sb.strbank))
+                        if (!"".Equals(bankDialog.strbank))
                         {
-                            odrnostr = sb.odrno.Trim();
-                            string[] bank = sb.strbank.Split('/');
+                            odrnostr = bankDialog.odrno.Trim();
+                            string[] bank = bankDialog.strbank.Split('/');
                             // Bank fields go into numbered column sets on row 0. For example,
                             // "111,Name A,Bank A/222,Name B,Bank B" fills 帐号1/户名1/开户行全称1 and
                             // 帐号2/户名2/开户行全称2. Each entry needs at least three comma-separated
@@ -203,10 +203,10 @@ namespace cn.tordelix.sky
                                 {
                                     if (!"".Equals(bank[i]))
                                     {
-                                        string[] ary = bank[i].Split(',');
-                                        dt.Rows[0]["帐号" + (i + 1)] = ary[0];
-                                        dt.Rows[0]["户名" + (i + 1)] = ary[1];
-                                        dt.Rows[0]["开户行全称" + (i + 1)] = ary[2];
+                                        string[] bankFields = bank[i].Split(',');
+                                        dt.Rows[0]["帐号" + (i + 1)] = bankFields[0];
+                                        dt.Rows[0]["户名" + (i + 1)] = bankFields[1];
+                                        dt.Rows[0]["开户行全称" + (i + 1)] = bankFields[2];
                                     }
                                 }
                             }
@@ -234,9 +234,9 @@ namespace cn.tordelix.sky
                         }
                         // The bill-of-lading lookup uses the trimmed order number as a_number.
                         // Only its first matching row is copied.
-                        if (!"".Equals(sb.odrno.Trim()))
+                        if (!"".Equals(bankDialog.odrno.Trim()))
                         {
-                            DataTable dtAsk = SqlHelper.DB_Select(conn, "select * from trd_askorder where a_number=@a_number", new SqlParameter("@a_number", sb.odrno.Trim()));
+                            DataTable dtAsk = SqlHelper.DB_Select(conn, "select * from trd_askorder where a_number=@a_number", new SqlParameter("@a_number", bankDialog.odrno.Trim()));
                             if (dtAsk != null && dtAsk.Rows.Count > 0)
                             {
                                 dt.Rows[0]["提单号"] = dtAsk.Rows[0]["a_number"].ToString();

@@ -56,19 +56,19 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                          bool sbo=false;             
+                          bool isWrittenOff=false;             
                           // Any non-zero op_writeoff counts as settled, including negative
                           // amounts. The cell is read through ToString, so its value must not be
                           // null.
                           if (Generic.ToDecimal(dgvBasepay["op_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0))
                           {
-                              sbo = true;
+                              isWrittenOff = true;
                           }
 
                           // Audited ("已审") or settled rows are locked, and every overlay dropdown
                           // is disabled. The overlays are still positioned below, so they show the
                           // value but cannot change it.
-                          if (dgvBasepay["op_auditstate", e.RowIndex].Value.ToString().Equals("已审") || sbo == true)
+                          if (dgvBasepay["op_auditstate", e.RowIndex].Value.ToString().Equals("已审") || isWrittenOff == true)
                           {
                               dgvBasepay.Rows[e.RowIndex].ReadOnly = true;
                               paylist.Enabled = false;
@@ -118,9 +118,10 @@ namespace cn.tordelix.sky
                           dgvBasepay.Columns["op_taxsum"].ReadOnly = true;
                           dgvBasepay.Columns["op_writeoff"].ReadOnly = true;
 
-                          // i holds the same index as CurrentCell.ColumnIndex and is used in some
-                          // of the checks below. Both must refer to the column actually clicked.
-                          int i = dgvBasepay.CurrentCell.ColumnIndex;
+                          // columnIndex holds the same index as CurrentCell.ColumnIndex and is used
+                          // in some of the checks below. Both must refer to the column actually
+                          // clicked.
+                          int columnIndex = dgvBasepay.CurrentCell.ColumnIndex;
                           dgvBasepay.EditMode =  DataGridViewEditMode.EditOnEnter;
 
 
@@ -157,7 +158,7 @@ namespace cn.tordelix.sky
                               {
                                   paylist.Visible = false;
                               }
-                              if (i == 5)
+                              if (columnIndex == 5)
                               {
                                   dgvBasepay.CurrentCell.ReadOnly = true;
                                   Rectangle re = dgvBasepay.GetCellDisplayRectangle(dgvBasepay.CurrentCell.ColumnIndex, dgvBasepay.CurrentCell.RowIndex, false);
@@ -174,7 +175,7 @@ namespace cn.tordelix.sky
                                   setlist.Visible = false;
                               }
 
-                              if (i == 6)
+                              if (columnIndex == 6)
                               {
                                   dgvBasepay.CurrentCell.ReadOnly = true;
                                   Rectangle re = dgvBasepay.GetCellDisplayRectangle(dgvBasepay.CurrentCell.ColumnIndex, dgvBasepay.CurrentCell.RowIndex, false);
@@ -346,7 +347,7 @@ namespace cn.tordelix.sky
                 MessageBox.Show("权限不足!");
                 return;
             }
-            bool b = false;//用于判断是否有选中核销费用
+            bool hasLockedRow = false;//用于判断是否有选中核销费用
 
             string strpayable2 = "";
            
@@ -370,9 +371,9 @@ namespace cn.tordelix.sky
                     }
                     else
                     {                        
-                        // A selected row that cannot be deleted sets b, so the message can say why
-                        // nothing was removed.
-                        b = true;
+                        // A selected row that cannot be deleted sets hasLockedRow, so the message
+                        // can say why nothing was removed.
+                        hasLockedRow = true;
                         dgvBase6["IsSelected", i].Value = false;
                     }
                 }
@@ -385,7 +386,7 @@ namespace cn.tordelix.sky
                 strpayable = strpayable2;
             } else
             {
-                if (b)
+                if (hasLockedRow)
                 {
                     MessageBox.Show("已产生实付费用不可删除!");
                 }
@@ -414,15 +415,15 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    bool sbo = false;
+                    bool isWrittenOff = false;
                     if (Generic.ToDecimal(dgvBase6["ap_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0))
                     {
-                        sbo = true;
+                        isWrittenOff = true;
                     }
                     // Audited or settled rows are locked and all of this grid's dropdowns are
                     // disabled. Unlike the first grid, there is no special case for the currency
                     // column.
-                    if (dgvBase6["ap_auditstate", e.RowIndex].Value.ToString().Equals("已审") || sbo == true)
+                    if (dgvBase6["ap_auditstate", e.RowIndex].Value.ToString().Equals("已审") || isWrittenOff == true)
                     {
                         dgvBase6.Rows[e.RowIndex].ReadOnly = true;
 
@@ -467,7 +468,7 @@ namespace cn.tordelix.sky
                     // without an overlay covering it.
                     if (dgvBase6.CurrentCell.ColumnIndex != 0)
                     {
-                        int i = dgvBase6.CurrentCell.ColumnIndex;
+                        int columnIndex = dgvBase6.CurrentCell.ColumnIndex;
                         dgvBase6.EditMode = DataGridViewEditMode.EditOnEnter;
                             try
                             {
@@ -491,7 +492,7 @@ namespace cn.tordelix.sky
                                 {
                                     pnlist.Visible = false;
                                 }
-                                if (i == 5)
+                                if (columnIndex == 5)
                                 {
                                     
                                     Rectangle re = dgvBase6.GetCellDisplayRectangle(dgvBase6.CurrentCell.ColumnIndex, dgvBase6.CurrentCell.RowIndex, false);
@@ -508,7 +509,7 @@ namespace cn.tordelix.sky
                                     aslist.Visible = false;
                                 }
                                 
-                                if (i == 6)
+                                if (columnIndex == 6)
                                 {
                                     Rectangle re = dgvBase6.GetCellDisplayRectangle(dgvBase6.CurrentCell.ColumnIndex, dgvBase6.CurrentCell.RowIndex, false);
                                     string value = dgvBase6.CurrentCell.Value.ToString();
@@ -574,7 +575,7 @@ namespace cn.tordelix.sky
                                     boxlist2.Visible = false;
                                 }
 
-                                if (i == 7 || i == 23)
+                                if (columnIndex == 7 || columnIndex == 23)
                                 {
                                     dgvBase6.CurrentCell.ReadOnly = true;
                                     Rectangle re = dgvBase6.GetCellDisplayRectangle(dgvBase6.CurrentCell.ColumnIndex, dgvBase6.CurrentCell.RowIndex, false);

@@ -68,36 +68,36 @@ namespace cn.tordelix.sky
                 dgvBase6.CurrentCell.Value = pnlist.Text;
                 // This index addresses dtpn2 directly, so the list items must be in the same order
                 // as dtpn2 rows. A SelectedIndex of -1 has no matching row.
-                int intcount = pnlist.SelectedIndex;
-                dgvBase6["ap_paycnname", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[intcount]["payfullname"].ToString();
-                dgvBase6["ap_payenname", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[intcount]["payenglishname"].ToString();
-                dgvBase6["ap_currency", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[intcount]["defaultcurrency"].ToString();
-                dgvBase6["ap_iscommission", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[intcount]["commision"].ToString();
+                int payIndex = pnlist.SelectedIndex;
+                dgvBase6["ap_paycnname", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[payIndex]["payfullname"].ToString();
+                dgvBase6["ap_payenname", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[payIndex]["payenglishname"].ToString();
+                dgvBase6["ap_currency", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[payIndex]["defaultcurrency"].ToString();
+                dgvBase6["ap_iscommission", dgvBase6.CurrentCell.RowIndex].Value = dtpn2.Rows[payIndex]["commision"].ToString();
                 // paytypeid selects a settlement party from apsettle. 0, 1 and 2 map to the same
                 // index, 4 maps to apsettle[3], and 3, 5 and 6 leave ap_settle as it was.
-                if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("0"))
+                if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("0"))
                 {
                     dgvBase6["ap_settle", dgvBase6.CurrentRow.Index].Value = apsettle[0];
                 }
-                else if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("1"))
+                else if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("1"))
                 {
                     dgvBase6["ap_settle", dgvBase6.CurrentRow.Index].Value = apsettle[1];
                 }
-                else if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("2"))
+                else if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("2"))
                 {
                     dgvBase6["ap_settle", dgvBase6.CurrentRow.Index].Value = apsettle[2];
                 }
-                else if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("3"))
+                else if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("3"))
                 {
                 }
-                else if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("4"))
+                else if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("4"))
                 {
                     dgvBase6["ap_settle", dgvBase6.CurrentRow.Index].Value = apsettle[3];
                 }
-                else if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("5"))
+                else if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("5"))
                 {
                 }
-                else if (dtpn2.Rows[intcount]["paytypeid"].ToString().Equals("6"))
+                else if (dtpn2.Rows[payIndex]["paytypeid"].ToString().Equals("6"))
                 {
                 }
                 // Unlike the payable currency list, this lookup runs even when operdate is empty.
@@ -128,18 +128,18 @@ namespace cn.tordelix.sky
         {
             if (dtas != null && !"".Equals(aslist.Text.Trim()))
             {
-                bool boolas = false;
+                bool found = false;
                 // The loop does not stop at the first match. ap_settle is rewritten for every
                 // customer with this name, always with the same text.
                 for (int i = 0; i < dtas.Rows.Count; i++)
                 {
                     if (dtas.Rows[i]["custname"].ToString().Equals(aslist.Text.Trim()))
                     {
-                        boolas = true;
+                        found = true;
                         dgvBase6["ap_settle", dgvBase6.CurrentRow.Index].Value = aslist.Text.Trim();
                     }
                 }
-                if (!boolas)
+                if (!found)
                 {
                     MessageBox.Show("没有名为\"" + aslist.Text.Trim() + "\"的客户!");
                 }
@@ -168,12 +168,12 @@ namespace cn.tordelix.sky
                     // The typed name is written before validation, so an unknown name still stays
                     // in ap_payname.
                     dgvBase6["ap_payname", i].Value = this.pnlist.Text.Trim();
-                    bool bl1 = false;
+                    bool found = false;
                     for (int j = 0; j < dtpn2.Rows.Count; j++)
                     {
                         if (this.pnlist.Text.Trim().Equals(dtpn2.Rows[j]["payname"].ToString()))
                         {
-                            bl1 = true;
+                            found = true;
                             dgvBase6["ap_paycnname", i].Value = dtpn2.Rows[j]["payfullname"].ToString();
                             dgvBase6["ap_payenname", i].Value = dtpn2.Rows[j]["payenglishname"].ToString();
                             // When several rows share the name, the last match wins.
@@ -200,7 +200,7 @@ namespace cn.tordelix.sky
                     }
                     // The rate is already written before the name check, so an unknown charge
                     // still leaves a rate in the row.
-                    if (!bl1)
+                    if (!found)
                     {
                         MessageBox.Show("没有名为" + this.pnlist.Text + "的费用！");
                     }
@@ -239,10 +239,10 @@ namespace cn.tordelix.sky
         {
             if (dgvBase6.CurrentCell == null) return;
             dgvBase6.CurrentCell.Value = packlist2.Text;
-            int intc = packlist2.SelectedIndex;
+            int packIndex = packlist2.SelectedIndex;
             // This relies on packlist2 items being in the same order as dtpt2 rows. ap_packtype
             // receives the English name from that row.
-            dgvBase6["ap_packtype", dgvBase6.CurrentCell.RowIndex].Value = dtpt2.Rows[intc]["englishname"].ToString();
+            dgvBase6["ap_packtype", dgvBase6.CurrentCell.RowIndex].Value = dtpt2.Rows[packIndex]["englishname"].ToString();
         }
 
         private void curlist2_SelectedIndexChanged(object sender, EventArgs e)
