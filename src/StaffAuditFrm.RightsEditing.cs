@@ -30,7 +30,7 @@ namespace cn.tordelix.sky
             InitializeComponent();
         }
 
-        string aid = "0";
+        string adminStaffId = "0";
         /// <summary>
         /// Builds a two-level tree: departments at the top, their staff beneath. A department's Tag
         /// is "A" plus its id and a staff member's Tag is the bare staffid. The rest of the form
@@ -59,7 +59,7 @@ namespace cn.tordelix.sky
                     // there is none.
                     if ("admin".Equals(dt2.Rows[i]["staffname"].ToString()))
                     {
-                        aid = dt2.Rows[i]["staffid"].ToString();
+                        adminStaffId = dt2.Rows[i]["staffid"].ToString();
                     }
                     TreeNode tn1 = new TreeNode(dt2.Rows[i]["staffname"].ToString()+" "+ dt2.Rows[i]["staffcnname"].ToString());
                     tn1.Tag = dt2.Rows[i]["staffid"].ToString();
@@ -100,26 +100,26 @@ namespace cn.tordelix.sky
             }
 
             treeView1.SelectedNode.BackColor = Color.LightSteelBlue;
-            string deptid = treeView1.SelectedNode.Tag.ToString();
-            string deptaudit="";
+            string nodeTag = treeView1.SelectedNode.Tag.ToString();
+            string rights="";
             // "A" in the Tag marks a department node. Its id is the Tag with the "A" removed, e.g.
             // "A12" becomes "12".
-            if (deptid.Contains("A"))
+            if (nodeTag.Contains("A"))
             {
-                DataTable dt = SqlHelper.DB_Select("select deptaudit from trd_dept where deptid=@deptid", new SqlParameter("@deptid", deptid.Replace("A", "")));
-                // If no row matches, deptaudit stays empty and every checkbox below ends up
+                DataTable dt = SqlHelper.DB_Select("select deptaudit from trd_dept where deptid=@deptid", new SqlParameter("@deptid", nodeTag.Replace("A", "")));
+                // If no row matches, rights stays empty and every checkbox below ends up
                 // cleared.
                 if (dt.Rows.Count > 0)
                 {
-                    deptaudit = dt.Rows[0]["deptaudit"].ToString();
+                    rights = dt.Rows[0]["deptaudit"].ToString();
                 }
             }
             else
             {
-                DataTable dt = SqlHelper.DB_Select("select audit from trd_staffinfo where staffid=@id", new SqlParameter("@id", deptid));
+                DataTable dt = SqlHelper.DB_Select("select audit from trd_staffinfo where staffid=@id", new SqlParameter("@id", nodeTag));
                 if (dt.Rows.Count > 0)
                 {
-                    deptaudit = dt.Rows[0]["audit"].ToString();
+                    rights = dt.Rows[0]["audit"].ToString();
                 }
             }
             // Each checkbox's Tag is a right code. A box is ticked when its code equals one of the
@@ -130,7 +130,7 @@ namespace cn.tordelix.sky
             {
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null) {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -145,7 +145,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -160,7 +160,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -175,7 +175,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -190,7 +190,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -205,7 +205,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -220,7 +220,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -235,7 +235,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
