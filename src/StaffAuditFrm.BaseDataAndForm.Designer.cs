@@ -150,7 +150,7 @@ namespace cn.tordelix.sky {
 			AB.TabIndex = 0;
 			AB.Tag = "AB";
 			AB.Text = "档案管理";
-			AB.CheckedChanged += new System.EventHandler(checkBox1_CheckedChanged);
+			AB.CheckedChanged += new System.EventHandler(AB_CheckedChanged);
 			checkBoxX275.AutoSize = true;
 			checkBoxX275.BackgroundStyle.CornerType = eCornerType.Square;
 			checkBoxX275.Location = new System.Drawing.Point(483, 4);

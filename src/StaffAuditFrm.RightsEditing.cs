@@ -253,7 +253,7 @@ namespace cn.tordelix.sky
         /// Group toggle for pnlbasedata: every CheckBoxX in that panel is set to match AB. The
         /// handlers below follow the same pattern, each for its own panel and group box.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void AB_CheckedChanged(object sender, EventArgs e)
         {
             // Ignored while the form loads or a node's rights are being applied, so that only a
             // user's click cascades.
