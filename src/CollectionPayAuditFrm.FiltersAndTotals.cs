@@ -463,7 +463,7 @@ namespace cn.tordelix.sky
                 for (int i = 0; i < rowCount; i++)
                 {
                     // The default of 1 is always overwritten below whenever the row is counted.
-                    decimal sign = Generic.ToDecimal(1);
+                    decimal sign = 1m;
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
                         // Rows with a negative ap_offtax are left out of the totals even when
@@ -512,7 +512,7 @@ namespace cn.tordelix.sky
             int rowCount = dgvBase5.RowCount;
             for (int i = 0; i < rowCount; i++)
             {
-                decimal sign = Generic.ToDecimal(1);
+                decimal sign = 1m;
                 if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                 {
                     if (Generic.ToDecimal(dgvBase5["ap_offtax", i].Value.ToString()) >= 0)

@@ -102,7 +102,7 @@ namespace cn.tordelix.sky
                     {
                         if(op_offcurrency.Text.Trim().Equals(dt1.Rows[0]["firmcurrency"].ToString()))
                         {
-                            firmRate = Generic.ToDecimal(1);
+                            firmRate = 1m;
                         }
                         else
                         {
@@ -127,7 +127,7 @@ namespace cn.tordelix.sky
                             }
                             else
                             {
-                                firmRate = Generic.ToDecimal(-1);
+                                firmRate = -1m;
                             }
                         }
                     }

@@ -308,17 +308,17 @@ namespace cn.tordelix.sky
                     dgvBase5["op_thisoff", row].Value = Generic.ToDecimal(dgvBase5["op_nooff", row].Value);
 
                     dgvBase5["op_offtaxmoney", row].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_thisoff", row].Value.ToString()) * Generic.ToDecimal(dgvBase5["op_offtax", row].Value), 2);
-                    dgvBase5["op_noofftaxmoney", row].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_offtaxmoney", row].Value.ToString()) / (Generic.ToDecimal(1) + Generic.ToDecimal(dgvBase5["op_tax", row].Value.ToString().Replace("%", "")) / 100), 2);
+                    dgvBase5["op_noofftaxmoney", row].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_offtaxmoney", row].Value.ToString()) / (1m + Generic.ToDecimal(dgvBase5["op_tax", row].Value.ToString().Replace("%", "")) / 100), 2);
                 }
                 else if (celledit.Equals("op_offtaxmoney") || celledit.Equals("op_noofftaxmoney"))
                 {
                     if (celledit.Equals("op_offtaxmoney"))
                     {
-                        dgvBase5["op_noofftaxmoney", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_offtaxmoney", e.RowIndex].Value.ToString()) / (Generic.ToDecimal(1) + Generic.ToDecimal(dgvBase5["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100), 2);
+                        dgvBase5["op_noofftaxmoney", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_offtaxmoney", e.RowIndex].Value.ToString()) / (1m + Generic.ToDecimal(dgvBase5["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100), 2);
                     }
                     else if (celledit.Equals("op_noofftaxmoney"))
                     {
-                        dgvBase5["op_offtaxmoney", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + Generic.ToDecimal(dgvBase5["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100), 2);
+                        dgvBase5["op_offtaxmoney", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", e.RowIndex].Value.ToString()) * (1m + Generic.ToDecimal(dgvBase5["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100), 2);
                     }
                     dgvBase5["op_offcurrency", e.RowIndex].Value = op_offcurrency.Text;
 
@@ -330,7 +330,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        if (new decimal(0) != Generic.ToDecimal(dgvBase5["op_offtax", e.RowIndex].Value.ToString()))
+                        if (0m != Generic.ToDecimal(dgvBase5["op_offtax", e.RowIndex].Value.ToString()))
                         {
                             dgvBase5["op_thisoff", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase5["op_offtaxmoney", e.RowIndex].Value.ToString()) / Generic.ToDecimal(dgvBase5["op_offtax", e.RowIndex].Value.ToString()), 2);
                             
@@ -368,23 +368,23 @@ namespace cn.tordelix.sky
                 {
                     dgvBase5["IsSelected", e.RowIndex].Value = false;
                 }
-                decimal netTotal = new decimal(0);
-                decimal taxTotal = new decimal(0);
+                decimal netTotal = 0m;
+                decimal taxTotal = 0m;
                 int rows = dgvBase5.RowCount;
                 for (int i = 0; i < rows; i++)
                 {
-                    decimal sign = Generic.ToDecimal(1);
-                    if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["op_offtax", i].Value.ToString()) >= new decimal(0))
+                    decimal sign = 1m;
+                    if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["op_offtax", i].Value.ToString()) >= 0m)
                     {
                         if (dgvBase5["op_offcurrency", i].Value.ToString().Equals(op_offcurrency.Text))
                         {
                             if (dgvBase5["types", i].Value.ToString().Equals("0"))
                             {
-                                sign = Generic.ToDecimal(1);
+                                sign = 1m;
                             }
                             else
                             {
-                                sign = Generic.ToDecimal(-1);
+                                sign = -1m;
                             }
                             decimal wi = sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
                             netTotal += wi;
@@ -408,25 +408,25 @@ namespace cn.tordelix.sky
         /// </summary>
         private void selectWriteOff()
         {
-            decimal netTotal = new decimal(0);
-            decimal taxTotal = new decimal(0);
+            decimal netTotal = 0m;
+            decimal taxTotal = 0m;
             int rows = dgvBase5.RowCount;
             for (int i = 0; i < rows; i++)
             {
-                decimal sign = Generic.ToDecimal(1);
+                decimal sign = 1m;
                 // A blank or negative write-off rate drops the row from the totals even when it is
                 // ticked.
-                if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["op_offtax", i].Value.ToString()) >= new decimal(0))
+                if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["op_offtax", i].Value.ToString()) >= 0m)
                 {
                     if (dgvBase5["op_offcurrency", i].Value.ToString().Equals(op_offcurrency.Text))
                     {
                         if (dgvBase5["types", i].Value.ToString().Equals("0"))
                         {
-                            sign = Generic.ToDecimal(1);
+                            sign = 1m;
                         }
                         else
                         {
-                            sign = Generic.ToDecimal(-1);
+                            sign = -1m;
                         }
                         decimal wi = sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
                         netTotal += wi;
@@ -457,8 +457,8 @@ namespace cn.tordelix.sky
         {
             if (bchange && dgvBase5.Columns[e.ColumnIndex].Name.Equals("IsSelected"))
             {
-                decimal netTotal = new decimal(0);
-                decimal taxTotal = new decimal(0);
+                decimal netTotal = 0m;
+                decimal taxTotal = 0m;
                 int rows = dgvBase5.RowCount;
                 for (int i = 0; i < rows; i++)
                 {

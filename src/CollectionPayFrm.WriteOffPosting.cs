@@ -454,7 +454,7 @@ namespace cn.tordelix.sky
                     {
                         if (this.op_offcurrency.Text.Trim().Equals(firmTable.Rows[0]["firmcurrency"].ToString()))
                         {
-                            firmRate = Generic.ToDecimal(1);
+                            firmRate = 1M;
                         }
                         else
                         {
@@ -478,7 +478,7 @@ namespace cn.tordelix.sky
                             }
                             else
                             {
-                                firmRate = Generic.ToDecimal(-1);
+                                firmRate = -1M;
                             }
                         }
                     }

@@ -60,7 +60,7 @@ namespace cn.tordelix.sky
                           // Any non-zero op_writeoff counts as settled, including negative
                           // amounts. The cell is read through ToString, so its value must not be
                           // null.
-                          if (Generic.ToDecimal(dgvBasepay["op_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0))
+                          if (Generic.ToDecimal(dgvBasepay["op_writeoff", e.RowIndex].Value.ToString()) != 0m)
                           {
                               isWrittenOff = true;
                           }
@@ -360,7 +360,7 @@ namespace cn.tordelix.sky
                 {
                     // Only lines with no writeoff that are not audited are removed. Their ap_id
                     // values are gathered as a comma-terminated list, for example "12,15,".
-                    if (Generic.ToDecimal(dgvBase6["ap_writeoff", i].Value.ToString()) == Generic.ToDecimal(0)  && !"已审".Equals(dgvBase6["ap_auditstate", i].Value.ToString()))//判断是否核销
+                    if (Generic.ToDecimal(dgvBase6["ap_writeoff", i].Value.ToString()) == 0m  && !"已审".Equals(dgvBase6["ap_auditstate", i].Value.ToString()))//判断是否核销
                     {
                         //只删掉核销金额等于0未核销的明细
                         strpayable2 = strpayable2 + dgvBase6["ap_id", i].Value.ToString() + ",";
@@ -416,7 +416,7 @@ namespace cn.tordelix.sky
                 else
                 {
                     bool isWrittenOff = false;
-                    if (Generic.ToDecimal(dgvBase6["ap_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0))
+                    if (Generic.ToDecimal(dgvBase6["ap_writeoff", e.RowIndex].Value.ToString()) != 0m)
                     {
                         isWrittenOff = true;
                     }

@@ -475,7 +475,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                    this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = 1m;
                 }
             }
         }
@@ -561,7 +561,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                        this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = 1m;
                     }
                     if (!ok)
                     {

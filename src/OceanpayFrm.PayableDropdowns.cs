@@ -47,9 +47,9 @@ namespace cn.tordelix.sky
                     else
                     {
                         if (dgvBasepay.CurrentCell.ColumnIndex == 7)
-                            dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1.0);
+                            dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = 1m;
                         else if (dgvBasepay.CurrentCell.ColumnIndex == 21)
-                            dgvBasepay["op_exchangetax", dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1.0);
+                            dgvBasepay["op_exchangetax", dgvBasepay.CurrentRow.Index].Value = 1m;
                     }
                 } 
             }
@@ -114,7 +114,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    dgvBase6["ap_localtax", dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1.0);
+                    dgvBase6["ap_localtax", dgvBase6.CurrentRow.Index].Value = 1m;
                 }
             }
         }
@@ -196,7 +196,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        dgvBase6["ap_localtax", dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1.0);
+                        dgvBase6["ap_localtax", dgvBase6.CurrentRow.Index].Value = 1m;
                     }
                     // The rate is already written before the name check, so an unknown charge
                     // still leaves a rate in the row.
@@ -275,9 +275,9 @@ namespace cn.tordelix.sky
                     else
                     {
                         if (dgvBase6.CurrentCell.ColumnIndex == 7)
-                            dgvBase6["ap_localtax", dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1.0);
+                            dgvBase6["ap_localtax", dgvBase6.CurrentRow.Index].Value = 1m;
                         else if (dgvBase6.CurrentCell.ColumnIndex == 23)
-                            dgvBase6["ap_exchangetax", dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1.0);
+                            dgvBase6["ap_exchangetax", dgvBase6.CurrentRow.Index].Value = 1m;
                     }
                 }
             }
@@ -357,7 +357,7 @@ namespace cn.tordelix.sky
                 {
                     // Only rows with a zero write-off that are not audited ("已审") are deleted.
                     // Other selected rows are unticked and counted for the message below.
-                    if (Generic.ToDecimal(dgvBasepay["op_writeoff", i].Value.ToString()) == Generic.ToDecimal(0.0) && !"已审".Equals(dgvBasepay["op_auditstate", i].Value.ToString()))
+                    if (Generic.ToDecimal(dgvBasepay["op_writeoff", i].Value.ToString()) == 0m && !"已审".Equals(dgvBasepay["op_auditstate", i].Value.ToString()))
                     {
                         strdel = strdel + dgvBasepay["op_id", i].Value.ToString() + ",";
                         // After RemoveAt the following row shifts into index i, so i is stepped

@@ -167,7 +167,7 @@ namespace cn.tordelix.sky
                         // become 105.46 and op_noofftaxmoney becomes 100.00.
                         pay.op_nooff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2));
                         pay.op_thisoff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2));
-                        pay.op_offtax = new decimal?(Generic.ToDecimal(0));
+                        pay.op_offtax = new decimal?(0M);
                         pay.op_offcurrency = "";
                         pay.op_offtaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2));
                         pay.op_noofftaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_paysum", index].Value.ToString()), 2));

@@ -324,7 +324,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        dtax = Generic.ToDecimal(1d);
+                        dtax = 1m;
                     }
                 }
 
