@@ -51,19 +51,19 @@ namespace cn.tordelix.sky
                                 offCurrency = this.dgvBase5["op_offcurrency", i].Value.ToString();
                                 trd_oceanpay oceanPay = new trd_oceanpay();
                                 oceanPay.op_id = Generic.ToInt32(this.dgvBase5["op_id", i].Value.ToString());
-                                oceanPay.op_writeoff = new decimal?(Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString()));
+                                oceanPay.op_writeoff = Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString());
                                 // The amount still outstanding after this settlement is the prior
                                 // outstanding amount minus this settlement. That remainder is also
                                 // written to op_thisoff and op_offtaxmoney, so the next settlement
                                 // starts from it.
-                                oceanPay.op_nooff = new decimal?(Generic.ToDecimal(this.dgvBase5["op_nooff", i].Value.ToString()) - Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString()));
+                                oceanPay.op_nooff = Generic.ToDecimal(this.dgvBase5["op_nooff", i].Value.ToString()) - Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString());
                                 oceanPay.op_thisoff = oceanPay.op_nooff;
                                 oceanPay.op_offtaxmoney = oceanPay.op_nooff;
                                 decimal taxRate = Generic.ToDecimal(this.dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100M;
                                 // This strips tax from the amount still outstanding, rounded to 4
                                 // places. Example: op_tax "6%" gives a rate of 0.06, so an
                                 // outstanding 106.00 becomes 106 / 1.06 = 100.0000.
-                                oceanPay.op_noofftaxmoney = new decimal?(Math.Round(oceanPay.op_nooff.Value / (taxRate + 1M), 4));
+                                oceanPay.op_noofftaxmoney = Math.Round(oceanPay.op_nooff.Value / (taxRate + 1M), 4);
                                 oceanPay.op_isback = "0";
                                 if (oceanPay.Update2(cn, tran, FormMain.user) == 0)
                                 {
@@ -85,12 +85,12 @@ namespace cn.tordelix.sky
                                 offCurrency = this.dgvBase5["op_offcurrency", i].Value.ToString();
                                 oceanPayable = new trd_oceanpayable();
                                 oceanPayable.ap_id = Generic.ToInt32(this.dgvBase5["op_id", i].Value.ToString());
-                                oceanPayable.ap_writeoff = new decimal?(Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString()));
-                                oceanPayable.ap_nooff = new decimal?(Generic.ToDecimal(this.dgvBase5["op_nooff", i].Value.ToString()) - Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString()));
+                                oceanPayable.ap_writeoff = Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString());
+                                oceanPayable.ap_nooff = Generic.ToDecimal(this.dgvBase5["op_nooff", i].Value.ToString()) - Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value.ToString());
                                 oceanPayable.ap_thisoff = oceanPayable.ap_nooff;
                                 oceanPayable.ap_offtaxmoney = oceanPayable.ap_nooff;
                                 decimal taxRate = Generic.ToDecimal(this.dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100M;
-                                oceanPayable.ap_noofftaxmoney = new decimal?(Math.Round(oceanPayable.ap_nooff.Value / (taxRate + 1M), 4));
+                                oceanPayable.ap_noofftaxmoney = Math.Round(oceanPayable.ap_nooff.Value / (taxRate + 1M), 4);
                                 oceanPayable.ap_isback = "0";
                                 if (oceanPayable.Update2(cn, tran, FormMain.user) == 0)
                                 {
@@ -180,11 +180,11 @@ namespace cn.tordelix.sky
                         writeOff.set_object = setObject;
                         writeOff.currency = currency;
                         writeOff.payment_date = this.op_setdate.Text;
-                        writeOff.amount_money = new decimal?(Generic.ToDecimal(this.op_nooff.Text));
-                        writeOff.fina_expenses = new decimal?(Generic.ToDecimal(this.fina_expenses.Text));
-                        writeOff.exch_gains = new decimal?(Generic.ToDecimal(this.exch_gains.Text));
-                        writeOff.taxes = new decimal?(Generic.ToDecimal(this.taxes.Text));
-                        writeOff.tax_total = new decimal?(Generic.ToDecimal(this.total.Text));
+                        writeOff.amount_money = Generic.ToDecimal(this.op_nooff.Text);
+                        writeOff.fina_expenses = Generic.ToDecimal(this.fina_expenses.Text);
+                        writeOff.exch_gains = Generic.ToDecimal(this.exch_gains.Text);
+                        writeOff.taxes = Generic.ToDecimal(this.taxes.Text);
+                        writeOff.tax_total = Generic.ToDecimal(this.total.Text);
                         writeOff.remarks = this.remarks.Text;
                         writeOff.handling = FormMain.user.staffcnname;
                         // The sign of wf picks receivable ("1", with "AR" numbering) or payable
@@ -220,7 +220,7 @@ namespace cn.tordelix.sky
                         {
                             decimal exchangeRate = Generic.ToDecimal(this.offtax.Text.Trim());
                             prepayment = new trd_prepayment();
-                            prepayment.ha_id = new int?(writeOffId);
+                            prepayment.ha_id = writeOffId;
                             prepayment.tradedate = this.op_setdate.Text;
                             prepayment.tradecode = this.trans_code.Text;
                             if (this.wf >= decimal.Zero)
@@ -231,15 +231,15 @@ namespace cn.tordelix.sky
                             {
                                 prepayment.inout = "2";
                             }
-                            prepayment.depoamount = new decimal?(Generic.ToDecimal(this.total.Text));
-                            prepayment.amountspend = new decimal?(decimal.Zero);
+                            prepayment.depoamount = Generic.ToDecimal(this.total.Text);
+                            prepayment.amountspend = decimal.Zero;
                             prepayment.currency = offCurrency;
-                            prepayment.origcurrbalance = new decimal?(decimal.Zero);
-                            prepayment.currencytax = new decimal?(exchangeRate);
+                            prepayment.origcurrbalance = decimal.Zero;
+                            prepayment.currencytax = exchangeRate;
                             // The amount in firm currency is the deposit times the firm rate shown
                             // in offtax. Example: a total of 200 at a rate of 7.1 gives 1420.
                             prepayment.currencyaccount = exchangeRate * prepayment.depoamount;
-                            prepayment.currbalance = new decimal?(decimal.Zero);
+                            prepayment.currbalance = decimal.Zero;
                             prepayment.detail = this.remarks.Text;
                             prepayment.description = "";
                             prepayment.banknote = "";
@@ -271,19 +271,19 @@ namespace cn.tordelix.sky
                         if (Generic.ToBoolean(this.dgvBase5["IsSelected", j].Value.ToString()))
                         {
                             writeOffItem = new trd_haswriteoff_list();
-                            writeOffItem.ha_id = new int?(writeOffId);
-                            writeOffItem.op_id = new int?(Generic.ToInt32(this.dgvBase5["op_id", j].Value.ToString()));
+                            writeOffItem.ha_id = writeOffId;
+                            writeOffItem.op_id = Generic.ToInt32(this.dgvBase5["op_id", j].Value.ToString());
                             writeOffItem.serial_number = this.dgvBase5["op_serialnumber", j].Value.ToString();
                             writeOffItem.payname = this.dgvBase5["op_paycnname", j].Value.ToString();
                             writeOffItem.paymethod = this.op_settlemethod.Text;
                             writeOffItem.currency = this.dgvBase5["op_currency", j].Value.ToString();
-                            writeOffItem.payaccount = new decimal?(Generic.ToDecimal(this.dgvBase5["op_taxsum", j].Value.ToString()));
-                            writeOffItem.op_nooff = new decimal?(Generic.ToDecimal(this.dgvBase5["op_nooff", j].Value.ToString()));
-                            writeOffItem.ap_thisoff = new decimal?(Generic.ToDecimal(this.dgvBase5["op_thisoff", j].Value.ToString()));
-                            writeOffItem.ap_offtax = new decimal?(Generic.ToDecimal(this.dgvBase5["op_offtax", j].Value.ToString()));
+                            writeOffItem.payaccount = Generic.ToDecimal(this.dgvBase5["op_taxsum", j].Value.ToString());
+                            writeOffItem.op_nooff = Generic.ToDecimal(this.dgvBase5["op_nooff", j].Value.ToString());
+                            writeOffItem.ap_thisoff = Generic.ToDecimal(this.dgvBase5["op_thisoff", j].Value.ToString());
+                            writeOffItem.ap_offtax = Generic.ToDecimal(this.dgvBase5["op_offtax", j].Value.ToString());
                             writeOffItem.ap_offcurrency = this.dgvBase5["op_offcurrency", j].Value.ToString();
-                            writeOffItem.ap_offtaxmoney = new decimal?(Generic.ToDecimal(this.dgvBase5["op_offtaxmoney", j].Value.ToString()));
-                            writeOffItem.ap_noofftaxmoney = new decimal?(Generic.ToDecimal(this.dgvBase5["op_noofftaxmoney", j].Value.ToString()));
+                            writeOffItem.ap_offtaxmoney = Generic.ToDecimal(this.dgvBase5["op_offtaxmoney", j].Value.ToString());
+                            writeOffItem.ap_noofftaxmoney = Generic.ToDecimal(this.dgvBase5["op_noofftaxmoney", j].Value.ToString());
                             if (this.dgvBase5["types", j].Value.ToString().Equals("0"))
                             {
                                 writeOffItem.payment_type = "1";

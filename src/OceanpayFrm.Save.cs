@@ -85,13 +85,13 @@ namespace cn.tordelix.sky
                     pay.op_settle = this.dgvBasepay["op_settle", index].Value.ToString();
                     pay.op_settlemethod = this.dgvBasepay["op_settlemethod", index].Value.ToString();
                     pay.op_currency = this.dgvBasepay["op_currency", index].Value.ToString();
-                    pay.op_numbers = new int?(Generic.ToInt32(this.dgvBasepay["op_numbers", index].Value.ToString()));
-                    pay.op_price = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_price", index].Value.ToString()));
-                    pay.op_paysum = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_paysum", index].Value.ToString()));
+                    pay.op_numbers = Generic.ToInt32(this.dgvBasepay["op_numbers", index].Value.ToString());
+                    pay.op_price = Generic.ToDecimal(this.dgvBasepay["op_price", index].Value.ToString());
+                    pay.op_paysum = Generic.ToDecimal(this.dgvBasepay["op_paysum", index].Value.ToString());
                     pay.op_tax = this.dgvBasepay["op_tax", index].Value.ToString();
-                    pay.op_taxsum = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()));
-                    pay.op_localtax = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_localtax", index].Value.ToString()));
-                    pay.op_writeoff = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_writeoff", index].Value.ToString()));
+                    pay.op_taxsum = Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString());
+                    pay.op_localtax = Generic.ToDecimal(this.dgvBasepay["op_localtax", index].Value.ToString());
+                    pay.op_writeoff = Generic.ToDecimal(this.dgvBasepay["op_writeoff", index].Value.ToString());
                     pay.op_payaccount = this.dgvBasepay["op_payaccount", index].Value.ToString();
                     pay.op_description = this.dgvBasepay["op_description", index].Value.ToString();
                     // The grid shows audit state as text; it is stored as "1" only for exactly
@@ -108,7 +108,7 @@ namespace cn.tordelix.sky
                     pay.op_packtype = this.dgvBasepay["op_packtype", index].Value.ToString();
                     pay.op_boxtype = this.dgvBasepay["op_boxtype", index].Value.ToString();
                     pay.op_exchangecurrency = this.dgvBasepay["op_exchangecurrency", index].Value.ToString();
-                    pay.op_exchangetax = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_exchangetax", index].Value.ToString()));
+                    pay.op_exchangetax = Generic.ToDecimal(this.dgvBasepay["op_exchangetax", index].Value.ToString());
                     pay.op_print = this.dgvBasepay["op_print", index].Value.ToString();
                     pay.op_printtime = this.dgvBasepay["op_printtime", index].Value.ToString();
                     pay.op_belongfirm = this.dgvBasepay["op_belongfirm", index].Value.ToString();
@@ -136,18 +136,18 @@ namespace cn.tordelix.sky
                     {
                         // Amounts already written off are rounded to 2 decimals before saving;
                         // op_offtax and the quantity and price fields are not rounded.
-                        pay.op_nooff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_nooff", index].Value.ToString()), 2));
-                        pay.op_thisoff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_thisoff", index].Value.ToString()), 2));
-                        pay.op_offtax = new decimal?(Generic.ToDecimal(this.dgvBasepay["op_offtax", index].Value.ToString()));
+                        pay.op_nooff = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_nooff", index].Value.ToString()), 2);
+                        pay.op_thisoff = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_thisoff", index].Value.ToString()), 2);
+                        pay.op_offtax = Generic.ToDecimal(this.dgvBasepay["op_offtax", index].Value.ToString());
                         pay.op_offcurrency = this.dgvBasepay["op_offcurrency", index].Value.ToString();
-                        pay.op_offtaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_offtaxmoney", index].Value.ToString()), 2));
-                        pay.op_noofftaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_noofftaxmoney", index].Value.ToString()), 2));
+                        pay.op_offtaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_offtaxmoney", index].Value.ToString()), 2);
+                        pay.op_noofftaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_noofftaxmoney", index].Value.ToString()), 2);
                         pay.op_id = Generic.ToInt32(this.dgvBasepay["op_id", index].Value.ToString());
                         // In copy mode an existing row is inserted again under the new stateid
                         // instead of being updated, so the source order's line stays unchanged.
                         if (copy)
                         {
-                            pay.op_stateid = new int?(stateid);
+                            pay.op_stateid = stateid;
                             if (pay.Add(conn, tran, FormMain.user) <= 0)
                             {
                                 return 0;
@@ -165,13 +165,13 @@ namespace cn.tordelix.sky
                         // only meaningful for rows that already exist. For example, with op_taxsum
                         // 105.456 and op_paysum 100, op_nooff, op_thisoff and op_offtaxmoney
                         // become 105.46 and op_noofftaxmoney becomes 100.00.
-                        pay.op_nooff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2));
-                        pay.op_thisoff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2));
-                        pay.op_offtax = new decimal?(0M);
+                        pay.op_nooff = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2);
+                        pay.op_thisoff = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2);
+                        pay.op_offtax = 0M;
                         pay.op_offcurrency = "";
-                        pay.op_offtaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2));
-                        pay.op_noofftaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_paysum", index].Value.ToString()), 2));
-                        pay.op_stateid = new int?(stateid);
+                        pay.op_offtaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_taxsum", index].Value.ToString()), 2);
+                        pay.op_noofftaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBasepay["op_paysum", index].Value.ToString()), 2);
+                        pay.op_stateid = stateid;
                         if (pay.Add(conn, tran, FormMain.user) <= 0)
                         {
                             return 0;
@@ -192,13 +192,13 @@ namespace cn.tordelix.sky
                     payable.ap_settle = this.dgvBase6["ap_settle", index].Value.ToString();
                     payable.ap_settlemethod = this.dgvBase6["ap_settlemethod", index].Value.ToString();
                     payable.ap_currency = this.dgvBase6["ap_currency", index].Value.ToString();
-                    payable.ap_numbers = new int?(Generic.ToInt32(this.dgvBase6["ap_numbers", index].Value.ToString()));
-                    payable.ap_price = new decimal?(Generic.ToDecimal(this.dgvBase6["ap_price", index].Value.ToString()));
-                    payable.ap_paysum = new decimal?(Generic.ToDecimal(this.dgvBase6["ap_paysum", index].Value.ToString()));
+                    payable.ap_numbers = Generic.ToInt32(this.dgvBase6["ap_numbers", index].Value.ToString());
+                    payable.ap_price = Generic.ToDecimal(this.dgvBase6["ap_price", index].Value.ToString());
+                    payable.ap_paysum = Generic.ToDecimal(this.dgvBase6["ap_paysum", index].Value.ToString());
                     payable.ap_tax = this.dgvBase6["ap_tax", index].Value.ToString();
-                    payable.ap_taxsum = new decimal?(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()));
-                    payable.ap_localtax = new decimal?(Generic.ToDecimal(this.dgvBase6["ap_localtax", index].Value.ToString()));
-                    payable.ap_writeoff = new decimal?(Generic.ToDecimal(this.dgvBase6["ap_writeoff", index].Value.ToString()));
+                    payable.ap_taxsum = Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString());
+                    payable.ap_localtax = Generic.ToDecimal(this.dgvBase6["ap_localtax", index].Value.ToString());
+                    payable.ap_writeoff = Generic.ToDecimal(this.dgvBase6["ap_writeoff", index].Value.ToString());
                     payable.ap_payaccount = this.dgvBase6["ap_payaccount", index].Value.ToString();
                     payable.ap_applypay = this.dgvBase6["ap_applypay", index].Value.ToString();
                     payable.ap_applypaydate = this.dgvBase6["ap_applypaydate", index].Value.ToString();
@@ -215,7 +215,7 @@ namespace cn.tordelix.sky
                     payable.ap_packtype = this.dgvBase6["ap_packtype", index].Value.ToString();
                     payable.ap_boxtype = this.dgvBase6["ap_boxtype", index].Value.ToString();
                     payable.ap_exchangecurrency = this.dgvBase6["ap_exchangecurrency", index].Value.ToString();
-                    payable.ap_exchangetax = new decimal?(Generic.ToDecimal(this.dgvBase6["ap_exchangetax", index].Value.ToString()));
+                    payable.ap_exchangetax = Generic.ToDecimal(this.dgvBase6["ap_exchangetax", index].Value.ToString());
                     payable.ap_print = this.dgvBase6["ap_print", index].Value.ToString();
                     payable.ap_printtime = this.dgvBase6["ap_printtime", index].Value.ToString();
                     payable.ap_belongfirm = this.dgvBase6["ap_belongfirm", index].Value.ToString();
@@ -243,16 +243,16 @@ namespace cn.tordelix.sky
                     payable.ap_finish = this.dgvBase6["ap_finish", index].Value.ToString();
                     if (Generic.ToInt32(this.dgvBase6["ap_id", index].Value.ToString()) > 0)
                     {
-                        payable.ap_nooff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_nooff", index].Value.ToString()), 2));
-                        payable.ap_thisoff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_thisoff", index].Value.ToString()), 2));
-                        payable.ap_offtaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_offtaxmoney", index].Value.ToString()), 2));
-                        payable.ap_noofftaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_noofftaxmoney", index].Value.ToString()), 2));
+                        payable.ap_nooff = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_nooff", index].Value.ToString()), 2);
+                        payable.ap_thisoff = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_thisoff", index].Value.ToString()), 2);
+                        payable.ap_offtaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_offtaxmoney", index].Value.ToString()), 2);
+                        payable.ap_noofftaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_noofftaxmoney", index].Value.ToString()), 2);
                         payable.ap_offtax = this.dgvBase6["ap_offtax", index].Value.ToString();
                         payable.ap_offcurrency = this.dgvBase6["ap_offcurrency", index].Value.ToString();
                         payable.ap_id = Generic.ToInt32(this.dgvBase6["ap_id", index].Value.ToString());
                         if (copy)
                         {
-                            payable.ap_stateid = new int?(stateid);
+                            payable.ap_stateid = stateid;
                             if (payable.Add(conn, tran, FormMain.user) <= 0)
                             {
                                 return 0;
@@ -269,13 +269,13 @@ namespace cn.tordelix.sky
                         // give 105.46 for the three write-off amounts and 100.00 for
                         // ap_noofftaxmoney. Unlike the receivable side, ap_offtax here is the
                         // string "0.00".
-                        payable.ap_nooff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()), 2));
-                        payable.ap_thisoff = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()), 2));
-                        payable.ap_offtaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()), 2));
-                        payable.ap_noofftaxmoney = new decimal?(decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_paysum", index].Value.ToString()), 2));
+                        payable.ap_nooff = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()), 2);
+                        payable.ap_thisoff = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()), 2);
+                        payable.ap_offtaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_taxsum", index].Value.ToString()), 2);
+                        payable.ap_noofftaxmoney = decimal.Round(Generic.ToDecimal(this.dgvBase6["ap_paysum", index].Value.ToString()), 2);
                         payable.ap_offtax = "0.00";
                         payable.ap_offcurrency = "";
-                        payable.ap_stateid = new int?(stateid);
+                        payable.ap_stateid = stateid;
                         // The result is compared with <= 0 here, as in the receivable add and
                         // the copy path, so a negative result from this Add also stops
                         // the save.
@@ -328,7 +328,7 @@ namespace cn.tordelix.sky
             {
                 trd.e_paystate = "已完成";
             }
-            trd.e_statelistid = new int?(stateid);
+            trd.e_statelistid = stateid;
             // The receivable and payable states are saved for the order found by stateid. A result
             // of zero fails the save, even after all lines have been written.
             if (trd.UpdateRPState(conn, tran, FormMain.user) == 0)
