@@ -60,7 +60,7 @@ namespace cn.tordelix.sky
             int contactId = Generic.ToInt32(dgvBase2["id", index].Value.ToString());
             // The first argument is the contact id to edit, while itemadd passes 0 to create one.
             // this.id is the customer id.
-            AddContactFrm form = new AddContactFrm(Generic.ToInt32(contactId), this.id);
+            AddContactFrm form = new AddContactFrm(contactId, this.id);
             if (form.ShowDialog() == DialogResult.OK)
             {
                 Generic.Show(this, "修改成功！");
@@ -328,7 +328,7 @@ namespace cn.tordelix.sky
         {
             int index = dgvAccount.CurrentRow.Index;//选中的行
             int accid = Generic.ToInt32(dgvAccount["acc_id", index].Value.ToString());
-            AddaccountFrm form = new AddaccountFrm(Generic.ToInt32(accid), id);
+            AddaccountFrm form = new AddaccountFrm(accid, id);
             form.ShowDialog();
             dt_account = SqlHelper.DB_Select(" select * from trd_customer_account where acc_custid=@custid", new SqlParameter("@custid", id));
             dgvAccount.DataSource = dt_account;
@@ -341,7 +341,7 @@ namespace cn.tordelix.sky
         {
             int index = dgvBaseunit.CurrentRow.Index;//选中的行
             int unitid = Generic.ToInt32(dgvBaseunit["unitid", index].Value.ToString());
-            AddunitFrm form = new AddunitFrm(Generic.ToInt32(unitid), id);
+            AddunitFrm form = new AddunitFrm(unitid, id);
             // Rebinds and returns to page 1 even when the dialog is cancelled.
             form.ShowDialog();
             pagerunit.PageCurrent = 1;
@@ -352,7 +352,7 @@ namespace cn.tordelix.sky
         {
             int index = dgvBasepay.CurrentRow.Index;//选中的行
             int payId = Generic.ToInt32(dgvBasepay["p_id", index].Value.ToString());
-            AddpayFrm form = new AddpayFrm(Generic.ToInt32(payId), this.id);
+            AddpayFrm form = new AddpayFrm(payId, this.id);
             form.ShowDialog();
             pagerpay.PageCurrent = 1;
             pagerpay.Bind();
@@ -362,7 +362,7 @@ namespace cn.tordelix.sky
         {
             int index = dgvBaseload.CurrentRow.Index;//选中的行
             int loadId = Generic.ToInt32(dgvBaseload["load_id", index].Value.ToString());
-            AddloadFrm form = new AddloadFrm(Generic.ToInt32(loadId), this.id);
+            AddloadFrm form = new AddloadFrm(loadId, this.id);
             form.ShowDialog();
             pagerload.PageCurrent = 1;
             pagerload.Bind();
