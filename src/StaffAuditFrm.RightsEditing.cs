@@ -626,8 +626,7 @@ namespace cn.tordelix.sky
                 {
                     trd_dept dept = new trd_dept();
                     dept.deptid = cn.tordelix.data.ERPSystem.Generic.ToInt32(id.Replace("A",""));
-                    // Takes the whole builder contents, the same as sb.ToString().
-                    dept.deptaudit = sb.ToString(0, sb.Length);
+                    dept.deptaudit = sb.ToString();
                     // A count above zero is taken as success; zero means no row was updated, for
                     // example because the id no longer exists.
                     if (dept.UpdateAudit(FormMain.user) > 0)
@@ -645,7 +644,7 @@ namespace cn.tordelix.sky
                     staff.staffid = cn.tordelix.data.ERPSystem.Generic.ToInt32(id);
                     // Staff rights go to the audit column, while department rights use deptaudit.
                     // Both are read back the same way on selection.
-                    staff.audit = sb.ToString(0, sb.Length);
+                    staff.audit = sb.ToString();
                     if (staff.UpdateAudit(FormMain.user) > 0)
                     {
                         MessageBox.Show("保存成功!");
