@@ -480,8 +480,7 @@ namespace cn.tordelix.sky
                             }
                             // A row whose types value is "1" adds to the totals. Any other types
                             // value subtracts, so mixed selections net out.
-                            decimal msum_temp = sign * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
-                            sum += msum_temp;
+                            sum += sign * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                             // ap_tax is stored as text and may carry a percent sign, so "13%" and
                             // "13" both become 0.13.
                             decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
@@ -489,8 +488,7 @@ namespace cn.tordelix.sky
                             // total tax can differ from taxing the summed base. For example,
                             // 100.00 at "13%" gives 13.0000, and -50.00 with a types value other
                             // than "1" gives -6.5000.
-                            decimal mtaxs_temp = sign * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
-                            taxs += mtaxs_temp;
+                            taxs += sign * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                         }
                     }
                 }
@@ -525,11 +523,9 @@ namespace cn.tordelix.sky
                         {
                             sign = -1;
                         }
-                        decimal msum_temp = sign * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
-                        sum += msum_temp;
+                        sum += sign * Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                         decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
-                        decimal mtaxs_temp = sign * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
-                        taxs += mtaxs_temp;
+                        taxs += sign * Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                     }
                 }
             }
@@ -551,13 +547,11 @@ namespace cn.tordelix.sky
                 {
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
-                        decimal msum_temp = Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
-                        sum += msum_temp;
+                        sum += Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString());
                         decimal taxRate = Generic.ToDecimal(dgvBase5["ap_tax", i].Value.ToString().Replace("%", "")) / 100;
                         // Per-row tax is rounded to 4 places here as well, so this total matches
                         // the click handler whenever all rows are positive.
-                        decimal mtaxs_temp = Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
-                        taxs += mtaxs_temp;
+                        taxs += Math.Round(Generic.ToDecimal(dgvBase5["ap_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                     }
                 }
                 op_nooff.Text = (sum).ToString();

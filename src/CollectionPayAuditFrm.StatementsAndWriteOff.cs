@@ -262,7 +262,6 @@ namespace cn.tordelix.sky
             trd_prepayment bankEntry = null;
             bool anyApplied = false;
             string op_paycnname = "";
-            string op_bankid = "";
             string CollectionNo = "";
             string currency = "";
             int resID = 0;
@@ -293,7 +292,6 @@ namespace cn.tordelix.sky
                     {
                         anyApplied = true;
                         op_paycnname = dgvBase5["ap_settle", i].Value.ToString();
-                        op_bankid = this.op_offcurrency.Text;
                         CollectionNo += dgvBase5["ap_serialnumber", i].Value.ToString() + "/";
                         currency = dgvBase5["ap_offcurrency", i].Value.ToString();
                         trd_oceanpayable tp = new trd_oceanpayable();
@@ -462,7 +460,6 @@ namespace cn.tordelix.sky
                     //添加银行资金管理信息。
                     if (this.op_payaccount.Text != null && !"".Equals(this.op_payaccount.Text))
                     {
-                        decimal offwf = Generic.ToDecimal(this.offtax.Text.Trim());
                         bankEntry = new trd_prepayment();
                         bankEntry.ha_id = resID;
                         bankEntry.tradedate = this.op_setdate.Text; //交易日期

@@ -386,11 +386,9 @@ namespace cn.tordelix.sky
                             {
                                 sign = -1m;
                             }
-                            decimal wi = sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
-                            netTotal += wi;
+                            netTotal += sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
                             decimal taxRate = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
-                            decimal nt = sign * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
-                            taxTotal += nt;
+                            taxTotal += sign * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                         }
                     }
                 }
@@ -428,14 +426,12 @@ namespace cn.tordelix.sky
                         {
                             sign = -1m;
                         }
-                        decimal wi = sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
-                        netTotal += wi;
+                        netTotal += sign * Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
                         decimal taxRate = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
                         // Tax is rounded to 4 places per row before it is summed, but the net sum
                         // is rounded to 2 places only after summing. Moving the rounding changes
                         // totals by fractions of a cent.
-                        decimal nt = sign * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
-                        taxTotal += nt;
+                        taxTotal += sign * Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                     }
                 }
             }
@@ -464,11 +460,9 @@ namespace cn.tordelix.sky
                 {
                     if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()))
                     {
-                        decimal wi = Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
-                        netTotal += wi;
+                        netTotal += Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString());
                         decimal taxRate = Generic.ToDecimal(dgvBase5["op_tax", i].Value.ToString().Replace("%", "")) / 100;
-                        decimal nt = Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
-                        taxTotal += nt;
+                        taxTotal += Math.Round(Generic.ToDecimal(dgvBase5["op_noofftaxmoney", i].Value.ToString()) * taxRate, 4);
                     }
                 }
                 op_nooff.Text = netTotal + "";

@@ -458,13 +458,12 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            SqlConnection connection = conn;
                             SqlParameter[] rateParameters = new SqlParameter[]
                             {
                                 new SqlParameter("@offcurrency", this.op_offcurrency.Text),
                                 new SqlParameter("@firmcurrency", firmTable.Rows[0]["firmcurrency"].ToString())
                             };
-                            DataTable rateTable = SqlHelper.DB_Select(connection, "select * from trd_tax where ((oldcurrency=@offcurrency and sucurrency=@firmcurrency) or (oldcurrency=@firmcurrency and sucurrency=@offcurrency))", rateParameters);
+                            DataTable rateTable = SqlHelper.DB_Select(conn, "select * from trd_tax where ((oldcurrency=@offcurrency and sucurrency=@firmcurrency) or (oldcurrency=@firmcurrency and sucurrency=@offcurrency))", rateParameters);
                             if ((rateTable != null) && (rateTable.Rows.Count > 0))
                             {
                                 if (this.op_offcurrency.Text.Equals(rateTable.Rows[0]["oldcurrency"].ToString()))
