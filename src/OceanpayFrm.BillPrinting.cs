@@ -219,7 +219,7 @@ namespace cn.tordelix.sky
                             dt.Rows[0]["公司简称"] = dt1.Rows[0]["firmname"].ToString();
 
                             dt.Rows[0]["公司全称"] = dt1.Rows[0]["firmfullname"].ToString();
-                            dt.Rows[0]["公司代码"] = dt1.Rows[0]["firmcode"].ToString(); ;
+                            dt.Rows[0]["公司代码"] = dt1.Rows[0]["firmcode"].ToString();
 
                             dt.Rows[0]["公司英文名称"] = dt1.Rows[0]["firmenname"].ToString();
                             dt.Rows[0]["公司电话"] = dt1.Rows[0]["firmtel"].ToString();
