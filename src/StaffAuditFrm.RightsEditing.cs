@@ -30,7 +30,7 @@ namespace cn.tordelix.sky
             InitializeComponent();
         }
 
-        string aid = "0";
+        string adminStaffId = "0";
         /// <summary>
         /// Builds a two-level tree: departments at the top, their staff beneath. A department's Tag
         /// is "A" plus its id and a staff member's Tag is the bare staffid. The rest of the form
@@ -59,7 +59,7 @@ namespace cn.tordelix.sky
                     // there is none.
                     if ("admin".Equals(dt2.Rows[i]["staffname"].ToString()))
                     {
-                        aid = dt2.Rows[i]["staffid"].ToString();
+                        adminStaffId = dt2.Rows[i]["staffid"].ToString();
                     }
                     TreeNode tn1 = new TreeNode(dt2.Rows[i]["staffname"].ToString()+" "+ dt2.Rows[i]["staffcnname"].ToString());
                     tn1.Tag = dt2.Rows[i]["staffid"].ToString();
@@ -100,26 +100,26 @@ namespace cn.tordelix.sky
             }
 
             treeView1.SelectedNode.BackColor = Color.LightSteelBlue;
-            string deptid = treeView1.SelectedNode.Tag.ToString();
-            string deptaudit="";
+            string nodeTag = treeView1.SelectedNode.Tag.ToString();
+            string rights="";
             // "A" in the Tag marks a department node. Its id is the Tag with the "A" removed, e.g.
             // "A12" becomes "12".
-            if (deptid.Contains("A"))
+            if (nodeTag.Contains("A"))
             {
-                DataTable dt = SqlHelper.DB_Select("select deptaudit from trd_dept where deptid=@deptid", new SqlParameter("@deptid", deptid.Replace("A", "")));
-                // If no row matches, deptaudit stays empty and every checkbox below ends up
+                DataTable dt = SqlHelper.DB_Select("select deptaudit from trd_dept where deptid=@deptid", new SqlParameter("@deptid", nodeTag.Replace("A", "")));
+                // If no row matches, rights stays empty and every checkbox below ends up
                 // cleared.
                 if (dt.Rows.Count > 0)
                 {
-                    deptaudit = dt.Rows[0]["deptaudit"].ToString();
+                    rights = dt.Rows[0]["deptaudit"].ToString();
                 }
             }
             else
             {
-                DataTable dt = SqlHelper.DB_Select("select audit from trd_staffinfo where staffid=@id", new SqlParameter("@id", deptid));
+                DataTable dt = SqlHelper.DB_Select("select audit from trd_staffinfo where staffid=@id", new SqlParameter("@id", nodeTag));
                 if (dt.Rows.Count > 0)
                 {
-                    deptaudit = dt.Rows[0]["audit"].ToString();
+                    rights = dt.Rows[0]["audit"].ToString();
                 }
             }
             // Each checkbox's Tag is a right code. A box is ticked when its code equals one of the
@@ -130,7 +130,7 @@ namespace cn.tordelix.sky
             {
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null) {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -145,7 +145,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -160,7 +160,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -175,7 +175,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -190,7 +190,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -205,7 +205,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -220,7 +220,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -235,7 +235,7 @@ namespace cn.tordelix.sky
                 CheckBoxX checkbox = c as CheckBoxX;
                 if (checkbox != null)
                 {
-                    if (deptaudit.Split(',').Contains(checkbox.Tag.ToString()))
+                    if (rights.Split(',').Contains(checkbox.Tag.ToString()))
                     {
                         checkbox.Checked = true;
                     }
@@ -253,7 +253,7 @@ namespace cn.tordelix.sky
         /// Group toggle for pnlbasedata: every CheckBoxX in that panel is set to match AB. The
         /// handlers below follow the same pattern, each for its own panel and group box.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void AB_CheckedChanged(object sender, EventArgs e)
         {
             // Ignored while the form loads or a node's rights are being applied, so that only a
             // user's click cascades.
@@ -626,8 +626,7 @@ namespace cn.tordelix.sky
                 {
                     trd_dept dept = new trd_dept();
                     dept.deptid = cn.tordelix.data.ERPSystem.Generic.ToInt32(id.Replace("A",""));
-                    // Takes the whole builder contents, the same as sb.ToString().
-                    dept.deptaudit = sb.ToString(0, sb.Length);
+                    dept.deptaudit = sb.ToString();
                     // A count above zero is taken as success; zero means no row was updated, for
                     // example because the id no longer exists.
                     if (dept.UpdateAudit(FormMain.user) > 0)
@@ -645,7 +644,7 @@ namespace cn.tordelix.sky
                     staff.staffid = cn.tordelix.data.ERPSystem.Generic.ToInt32(id);
                     // Staff rights go to the audit column, while department rights use deptaudit.
                     // Both are read back the same way on selection.
-                    staff.audit = sb.ToString(0, sb.Length);
+                    staff.audit = sb.ToString();
                     if (staff.UpdateAudit(FormMain.user) > 0)
                     {
                         MessageBox.Show("保存成功!");
