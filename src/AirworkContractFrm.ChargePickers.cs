@@ -104,19 +104,19 @@ namespace cn.tordelix.sky
                         // skipped and currencytax keeps its old value.
                         if (!dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString().Equals(lcur))
                         {
-                            string asd = dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString();
+                            string rowcurrency = dgvBase2["currency", dgvBase2.CurrentRow.Index].Value.ToString();
                             // Only trd_tax rows whose enddate is on or after the order date count.
                             // A row from lcur to the row currency gives basecount/tax; failing
                             // that, a row from the row currency to lcur gives tax/basecount;
                             // failing both, the result is -1.00. For example, basecount 100 and
                             // tax 650 give 0.1538 in the first direction and 6.50 in the reverse
                             // one.
-                            DataTable dtbz = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", asd), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
-                            if (dtbz != null && dtbz.Rows.Count > 0)
+                            DataTable ratetable = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", rowcurrency), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
+                            if (ratetable != null && ratetable.Rows.Count > 0)
                             {
                                 // The rate is rounded to 2 places, so 0.1538 is stored as 0.15 and
                                 // the no-rate result as -1.00.
-                                dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dtbz.Rows[0]["tax"].ToString()), 2);
+                                dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(ratetable.Rows[0]["tax"].ToString()), 2);
                             }
                         }
                         else
@@ -197,12 +197,12 @@ namespace cn.tordelix.sky
             if (dt != null && dt.Rows.Count > 0)
             {
                 int i = dgvBase2.CurrentRow.Index;
-                string box1 = dt.Rows[0][box].ToString();
-                dgvBase2["price", i].Value = Generic.ToDecimal(box1);//运输费用
+                string boxprice = dt.Rows[0][box].ToString();
+                dgvBase2["price", i].Value = Generic.ToDecimal(boxprice);//运输费用
                 // The total is the quantity times the unit price, rounded to 4 places; a quantity
                 // of 3 at 1250.5 gives 3751.5000. The quantity cell must hold a value, because
                 // ToString on null throws.
-                dgvBase2["receiveaccount", i].Value = Math.Round(Generic.ToDecimal(dgvBase2["numbers", i].Value.ToString()) * Generic.ToDecimal(box1), 4);
+                dgvBase2["receiveaccount", i].Value = Math.Round(Generic.ToDecimal(dgvBase2["numbers", i].Value.ToString()) * Generic.ToDecimal(boxprice), 4);
             }
             #endregion
         }
@@ -221,11 +221,11 @@ namespace cn.tordelix.sky
             {
                 if (!dgvBase2.CurrentCell.Value.ToString().Equals(lcur))
                 {
-                    string asd = dgvBase2.CurrentCell.Value.ToString();
-                    DataTable dtbz = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", asd), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
-                    if (dtbz != null && dtbz.Rows.Count > 0)
+                    string rowcurrency = dgvBase2.CurrentCell.Value.ToString();
+                    DataTable ratetable = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", rowcurrency), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
+                    if (ratetable != null && ratetable.Rows.Count > 0)
                     {
-                        dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dtbz.Rows[0]["tax"].ToString()), 2);
+                        dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(ratetable.Rows[0]["tax"].ToString()), 2);
                     }
                 }
                 else
@@ -396,14 +396,14 @@ namespace cn.tordelix.sky
             {
                 if (!dgvBase3["currency", dgvBase3.CurrentRow.Index].Value.ToString().Equals(lcur))
                 {
-                    string asd = dgvBase3["currency", dgvBase3.CurrentRow.Index].Value.ToString();
+                    string rowcurrency = dgvBase3["currency", dgvBase3.CurrentRow.Index].Value.ToString();
                     // The rate is basecount/tax from lcur, otherwise tax/basecount towards lcur,
                     // otherwise -1.00, counting only rows whose enddate is on or after the order
                     // date.
-                    DataTable dtbz = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", asd), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
-                    if (dtbz != null && dtbz.Rows.Count > 0)
+                    DataTable ratetable = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", rowcurrency), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
+                    if (ratetable != null && ratetable.Rows.Count > 0)
                     {
-                        dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dtbz.Rows[0]["tax"].ToString()), 2);
+                        dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(ratetable.Rows[0]["tax"].ToString()), 2);
                     }
                 }
                 else
@@ -468,10 +468,10 @@ namespace cn.tordelix.sky
             if (dt != null && dt.Rows.Count > 0)
             {
                 int i = dgvBase3.CurrentRow.Index;
-                string box1 = dt.Rows[0][box].ToString();
-                dgvBase3["price", i].Value = Generic.ToDecimal(box1);//运输费用
+                string boxprice = dt.Rows[0][box].ToString();
+                dgvBase3["price", i].Value = Generic.ToDecimal(boxprice);//运输费用
                 // Quantity times unit price, rounded to 4 places, as for dgvBase2.
-                dgvBase3["receiveaccount", i].Value = Math.Round(Generic.ToDecimal(dgvBase3["numbers", i].Value.ToString()) * Generic.ToDecimal(box1), 4);
+                dgvBase3["receiveaccount", i].Value = Math.Round(Generic.ToDecimal(dgvBase3["numbers", i].Value.ToString()) * Generic.ToDecimal(boxprice), 4);
             }
             #endregion
         }
@@ -486,11 +486,11 @@ namespace cn.tordelix.sky
             {
                 if (!dgvBase3.CurrentCell.Value.ToString().Equals(lcur))
                 {
-                    string asd = dgvBase3.CurrentCell.Value.ToString();
-                    DataTable dtbz = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", asd), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
-                    if (dtbz != null && dtbz.Rows.Count > 0)
+                    string rowcurrency = dgvBase3.CurrentCell.Value.ToString();
+                    DataTable ratetable = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @odate<=enddate)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 2),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @odate<=enddate) else -1.00 end as tax ", new SqlParameter("@lcur", lcur), new SqlParameter("@cur", rowcurrency), new SqlParameter("@odate", ordersdate.Text));//获取对应的汇率
+                    if (ratetable != null && ratetable.Rows.Count > 0)
                     {
-                        dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dtbz.Rows[0]["tax"].ToString()), 2);
+                        dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(ratetable.Rows[0]["tax"].ToString()), 2);
                     }
                 }
                 else

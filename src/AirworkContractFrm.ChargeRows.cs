@@ -211,7 +211,7 @@ namespace cn.tordelix.sky
                             "tax,税率", "taxaccount,含税金额", "paydate,费用日期", "currencytax,本位币汇率",
                             "commision,佣金", "boxtype,箱型", "detail,备注");
                         paytotal();
-                        toalprofit();
+                        totalprofit();
                     }
                     else
                     {

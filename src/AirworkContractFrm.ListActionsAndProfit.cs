@@ -125,7 +125,7 @@ namespace cn.tordelix.sky
                 return;
             }
             int i = 0;
-            string idday = "";
+            string selectedid = "";
             for (int m = 0; m < dgvBase1.RowCount; m++)
             {
                 // Only one ticked row is allowed. A second one stops the action before anything is
@@ -144,11 +144,11 @@ namespace cn.tordelix.sky
                 if ("未处理".Equals(dgvBase1["dealstate", m].Value.ToString()))
                 {
                     // The id is taken only from a row in the 未处理 state. A single selected row in
-                    // any other state leaves idday empty and ends at "请选择数据".
-                    idday = dgvBase1["airworkid", m].Value.ToString();
+                    // any other state leaves selectedid empty and ends at "请选择数据".
+                    selectedid = dgvBase1["airworkid", m].Value.ToString();
                 }
             }
-            if ("".Equals(idday))
+            if ("".Equals(selectedid))
             {
                 MessageBox.Show("请选择数据!");
                 return;
@@ -158,7 +158,7 @@ namespace cn.tordelix.sky
             {
                 trd_airwork aw = new trd_airwork();
                 aw.dealstate = "取消";
-                aw.airworkid = Generic.ToInt32(idday);
+                aw.airworkid = Generic.ToInt32(selectedid);
                 // A result of 0 is treated as failure, and the grid is left as it was.
                 int ires = aw.UpDealstate(FormMain.user);
                 if (ires == 0)
@@ -184,7 +184,7 @@ namespace cn.tordelix.sky
                 return;
             }
             int i = 0;
-            string idday = "";
+            string selectedid = "";
             for (int m = 0; m < dgvBase1.RowCount; m++)
             {
                 if (!Generic.ToBoolean(dgvBase1["IsSelected", m].Value)) continue;
@@ -198,10 +198,10 @@ namespace cn.tordelix.sky
                 {
                     // Only a row in the 取消 state can be restored. Any other selection falls
                     // through to "请选择数据".
-                    idday = dgvBase1["airworkid", m].Value.ToString();
+                    selectedid = dgvBase1["airworkid", m].Value.ToString();
                 }
             }
-            if ("".Equals(idday))
+            if ("".Equals(selectedid))
             {
                 MessageBox.Show("请选择数据!");
                 return;
@@ -211,7 +211,7 @@ namespace cn.tordelix.sky
             {
                 trd_airwork aw = new trd_airwork();
                 aw.dealstate = "未处理";
-                aw.airworkid = Generic.ToInt32(idday);
+                aw.airworkid = Generic.ToInt32(selectedid);
                 int ires = aw.UpDealstate(FormMain.user);
                 if (ires == 0)
                 {
@@ -345,7 +345,7 @@ namespace cn.tordelix.sky
         /// shows the profit with and without tax. It returns without touching lblprofit when
         /// IsAudit is true for E_F7_8.
         /// </summary>
-        private void toalprofit()
+        private void totalprofit()
         {
             if (Util.IsAudit(FormMain.user.audit, "E_F7_8")) return;
             SqlConnection conn = SqlHelper.getConnection();

@@ -301,7 +301,7 @@ namespace cn.tordelix.sky
                                         , "boxtype,箱型"
                                         , "detail,备注");
                                     paytotal();
-                                    toalprofit();
+                                    totalprofit();
                                 }
                         }
                         catch { }
@@ -409,7 +409,7 @@ namespace cn.tordelix.sky
                                     , "boxtype,箱型"
                                     , "detail,备注");
                                 paytotal();
-                                toalprofit();
+                                totalprofit();
                             }
                         }
                         catch { }
@@ -450,13 +450,13 @@ namespace cn.tordelix.sky
 
                 // The line amount is numbers × price kept to 4 decimals. For example, 3 × 12.5
                 // gives 37.5.
-                decimal dprice = Math.Round(Generic.ToDecimal(dgvBase2["numbers", index].Value.ToString()) * Generic.ToDecimal(dgvBase2["price", index].Value.ToString()),4);
-                dgvBase2["receiveaccount", index].Value = dprice;
+                decimal amount = Math.Round(Generic.ToDecimal(dgvBase2["numbers", index].Value.ToString()) * Generic.ToDecimal(dgvBase2["price", index].Value.ToString()),4);
+                dgvBase2["receiveaccount", index].Value = amount;
                 // The amount with tax is computed before the tax cell is normalised, so "%" is
                 // stripped here and "6" and "6%" both count as 6. Math.Round with no digit count
                 // rounds to a whole number using banker's rounding. For example, 37.5 at 6 gives
                 // 37.5 + 2.25 = 39.75, stored as 40.
-                dgvBase2["taxaccount", index].Value = Math.Round(dprice + dprice * Generic.ToDecimal(dgvBase2["tax", index].Value.ToString().Replace("%", "")) / 100);
+                dgvBase2["taxaccount", index].Value = Math.Round(amount + amount * Generic.ToDecimal(dgvBase2["tax", index].Value.ToString().Replace("%", "")) / 100);
 
                 // This rewrites the tax text so it ends in "%". "6" becomes "6%", "6%" stays "6%",
                 // and a bare "%" becomes "0.0%".
@@ -559,9 +559,9 @@ namespace cn.tordelix.sky
 
                 // Same rule as the receivable grid: 3 × 12.5 gives 37.5, and the amount with
                 // tax at 6 gives 40.
-                decimal dprice = Math.Round(Generic.ToDecimal(dgvBase3["numbers", index].Value.ToString()) * Generic.ToDecimal(dgvBase3["price", index].Value.ToString()), 4);
-                dgvBase3["receiveaccount", index].Value = dprice;
-                dgvBase3["taxaccount", index].Value = Math.Round(dprice + dprice * Generic.ToDecimal(dgvBase3["tax", index].Value.ToString().Replace("%", "")) / 100);
+                decimal amount = Math.Round(Generic.ToDecimal(dgvBase3["numbers", index].Value.ToString()) * Generic.ToDecimal(dgvBase3["price", index].Value.ToString()), 4);
+                dgvBase3["receiveaccount", index].Value = amount;
+                dgvBase3["taxaccount", index].Value = Math.Round(amount + amount * Generic.ToDecimal(dgvBase3["tax", index].Value.ToString().Replace("%", "")) / 100);
 
                 string tax = dgvBase3["tax", index].Value.ToString();
                 if (tax.Contains("%"))

@@ -29,8 +29,8 @@ namespace cn.tordelix.sky
             }
             // The header, the fee lines and the deletions all share this connection and
             // transaction, so they commit or roll back as one unit.
-            SqlConnection cn = SqlHelper.getConnection();
-            SqlTransaction st = cn.BeginTransaction();
+            SqlConnection conn = SqlHelper.getConnection();
+            SqlTransaction tran = conn.BeginTransaction();
             try
             {
                 // A positive airworkid means an existing order is being edited. Zero or less means
@@ -46,7 +46,7 @@ namespace cn.tordelix.sky
                 else if (airworkid <= 0)
                 {
                     //校验业务单号是否已经被占用
-                    DataTable dtcheck = SqlHelper.DB_Select(cn, st, "select contractno from trd_airwork where contractno=@contractno", new SqlParameter[] { new SqlParameter("@contractno", contractno.Text) });
+                    DataTable dtcheck = SqlHelper.DB_Select(conn, tran, "select contractno from trd_airwork where contractno=@contractno", new SqlParameter[] { new SqlParameter("@contractno", contractno.Text) });
                     // Only new orders are checked for a duplicate number. The query runs inside
                     // the save transaction, so it sees rows written earlier on this connection.
                     if (dtcheck.Rows.Count > 0)
@@ -59,7 +59,7 @@ namespace cn.tordelix.sky
                 // 'true' names one field. The names must match the literals below exactly. A name
                 // with no matching branch is ignored, and renaming a row in the table silently
                 // turns its check off.
-                DataTable dtchk = SqlHelper.DB_Select(cn, st, "select mustname from trd_must where types='2' and ismust='true'", new SqlParameter[0]);
+                DataTable dtchk = SqlHelper.DB_Select(conn, tran, "select mustname from trd_must where types='2' and ismust='true'", new SqlParameter[0]);
                 if (null != dtchk)
                 {
                     for (int j = 0; j < dtchk.Rows.Count; j++)
@@ -320,7 +320,7 @@ namespace cn.tordelix.sky
                 if (airworkid > 0)
                 {
                     air.airworkid = airworkid;
-                    if (air.Update(cn, st, FormMain.user) > 0)
+                    if (air.Update(conn, tran, FormMain.user) > 0)
                     {
                         #region 应收费用
                         // Receivable and payable lines go to the same table and differ only in
@@ -360,7 +360,7 @@ namespace cn.tordelix.sky
                                     rp.airpayid = Generic.ToInt32(dgvBase2["airpayid", i].Value.ToString());
                                     if (!Util.IsAudit(FormMain.user.audit, "E_F7_3"))
                                     {
-                                        if (rp.Update(cn, st, FormMain.user) == 0)
+                                        if (rp.Update(conn, tran, FormMain.user) == 0)
                                         {
                                             throw new Exception("应收费用保存失败。");
                                         }
@@ -368,7 +368,7 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    if (rp.Add(cn, st, FormMain.user) == 0)
+                                    if (rp.Add(conn, tran, FormMain.user) == 0)
                                     {
                                         throw new Exception("应收费用保存失败。");
                                     }
@@ -410,7 +410,7 @@ namespace cn.tordelix.sky
                                         // An update or insert that affects no rows throws. The
                                         // catch then rolls back the header update and all fee
                                         // lines already written in this save.
-                                        if (rp.Update(cn, st, FormMain.user) == 0)
+                                        if (rp.Update(conn, tran, FormMain.user) == 0)
                                         {
                                             throw new Exception("应付费用保存失败。");
                                         }
@@ -418,7 +418,7 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    if (rp.Add(cn, st, FormMain.user) == 0)
+                                    if (rp.Add(conn, tran, FormMain.user) == 0)
                                     {
                                         throw new Exception("应付费用保存失败。");
                                     }
@@ -436,7 +436,7 @@ namespace cn.tordelix.sky
                         {
 
                             trd_airwork_receivepay airpayDel = new trd_airwork_receivepay() { };
-                            if (airpayDel.Delete(cn, st, strdel.Split(','), FormMain.user))
+                            if (airpayDel.Delete(conn, tran, strdel.Split(','), FormMain.user))
                             {
 
                                 strdel = "";
@@ -458,7 +458,7 @@ namespace cn.tordelix.sky
                 {
                     // On insert, the id returned by Add is the key the new fee lines attach to.
                     // Here every grid row is inserted, since no stored line exists yet.
-                    int airid = air.Add(cn, st, FormMain.user);
+                    int airid = air.Add(conn, tran, FormMain.user);
                     if (airid > 0)
                     {
                         #region 应收费用
@@ -488,7 +488,7 @@ namespace cn.tordelix.sky
                                 rp.types = "0";
                                 // Each failed insert throws, so a new order is never committed
                                 // with only part of its fee lines.
-                                if (rp.Add(cn, st, FormMain.user) == 0)
+                                if (rp.Add(conn, tran, FormMain.user) == 0)
                                 {
                                     throw new Exception("应收费用添加失败。");
                                 }
@@ -520,7 +520,7 @@ namespace cn.tordelix.sky
                                 rp.detail = dgvBase3["detail", i].Value.ToString();
                                 rp.payenname = dgvBase3["payenname", i].Value.ToString();
                                 rp.types = "1";
-                                if (rp.Add(cn, st, FormMain.user) == 0)
+                                if (rp.Add(conn, tran, FormMain.user) == 0)
                                 {
                                     throw new Exception("应付费用添加失败。");
                                 }
@@ -533,32 +533,32 @@ namespace cn.tordelix.sky
                 #endregion
                 // The commit is reached only after the header and every fee line and deletion
                 // succeed. Any exception on the way goes to the rollback instead.
-                st.Commit();
+                tran.Commit();
                 MessageBox.Show("保存成功!");
             }
             catch (Exception e2)
             {
-                st.Rollback();
+                tran.Rollback();
                 MessageBox.Show("保存失败!" + e2.Message);
             }
             finally
             {
                 // This runs on every path out of the try, including the validation returns, so the
                 // connection is always closed.
-                cn.Close();
+                conn.Close();
             }
 
             // The list and the profit total reload after both a commit and a rollback. A
             // validation return leaves the method before this point, so the list stays as it was.
-            load();
-            toalprofit();
+            reloadopenorders();
+            totalprofit();
         }
 
         /// <summary>
         /// Resets the list filter to unprocessed orders and goes back to page one. It then
         /// reselects the row whose order number matches the form.
         /// </summary>
-        private void load()
+        private void reloadopenorders()
         {
             strWhere = " dealstate='未处理' " + straudit;
             // The list is reset to page one before binding, so a saved order on a later page is
