@@ -264,7 +264,7 @@ namespace cn.tordelix.sky
 
             if (!dgvBasepay["op_currency", dgvBasepay.CurrentCell.RowIndex].Value.ToString().Equals(this.lcur))
             {
-                string nlcur = dgvBasepay["op_currency", dgvBasepay.CurrentCell.RowIndex].Value.ToString();//输入币种
+                string rowcurrency = dgvBasepay["op_currency", dgvBasepay.CurrentCell.RowIndex].Value.ToString();//输入币种
                 // Returns -1.00 when no rate pair is valid on operdate. That value is rounded and
                 // stored as-is, so the row gets -1.00 instead of staying empty. Example: tax 650
                 // and basecount 100 give 650/100 = 6.50.
@@ -273,7 +273,7 @@ namespace cn.tordelix.sky
                      " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 " +
                      " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) " +
                      " else -1.00 end as tax ";
-                System.Data.DataTable dtemp = SqlHelper.DB_Select(strtax, new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", nlcur), new SqlParameter("@operdate", this.operdate ?? ""));
+                System.Data.DataTable dtemp = SqlHelper.DB_Select(strtax, new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", rowcurrency), new SqlParameter("@operdate", this.operdate ?? ""));
                 if (dtemp != null && dtemp.Rows.Count > 0)
                 {
                     // Rounded to 2 places, so a rate such as 0.1538 is stored as 0.15.
@@ -289,7 +289,7 @@ namespace cn.tordelix.sky
 
         private void paylist_Leave(object sender, EventArgs e)
         {
-            findpay();
+            applyrecchargecode();
         }
 
         private void setlist_Leave(object sender, EventArgs e)
@@ -314,7 +314,7 @@ namespace cn.tordelix.sky
             }
         }
 
-        private void findpay()
+        private void applyrecchargecode()
         {
             if (this.dgvBasepay.RowCount > 0)
             {
@@ -346,13 +346,13 @@ namespace cn.tordelix.sky
                     
                     if (!dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString().Equals(this.lcur))
                     {
-                        string nlcur = dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();//输入币种
+                        string rowcurrency = dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();//输入币种
                         string strtax = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 " +
                              " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)" +
                              " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 " +
                              " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate) " +
                              " else -1.00 end as tax ";
-                        System.Data.DataTable dtemp = SqlHelper.DB_Select(strtax, new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", nlcur), new SqlParameter("@operdate", this.operdate ?? ""));
+                        System.Data.DataTable dtemp = SqlHelper.DB_Select(strtax, new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", rowcurrency), new SqlParameter("@operdate", this.operdate ?? ""));
                         if (dtemp != null && dtemp.Rows.Count > 0)
                         {
                             dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dtemp.Rows[0]["tax"].ToString()), 2);
@@ -410,8 +410,8 @@ namespace cn.tordelix.sky
                 dgvBasepay.CurrentCell.Value = curlist.Text;
                 if (!dgvBasepay.CurrentCell.Value.ToString().Equals(this.lcur))
                 {
-                    string nlcur = dgvBasepay.CurrentCell.Value.ToString();//输入币种
-                    // Unlike the lookups in paylist_SelectedIndexChanged and findpay, this one
+                    string rowcurrency = dgvBasepay.CurrentCell.Value.ToString();//输入币种
+                    // Unlike the lookups in paylist_SelectedIndexChanged and applyrecchargecode, this one
                     // orders by enddate descending. So when several rates are still valid on
                     // operdate, the latest-ending one wins.
                     string strtax = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 " +
@@ -419,7 +419,7 @@ namespace cn.tordelix.sky
                          " when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate)>0 " +
                          " then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate<=enddate order by enddate desc) " +
                          " else -1.00 end as tax ";
-                    System.Data.DataTable dtemp = SqlHelper.DB_Select(strtax, new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", nlcur), new SqlParameter("@operdate", this.operdate ?? ""));
+                    System.Data.DataTable dtemp = SqlHelper.DB_Select(strtax, new SqlParameter("@lcur", lcur ?? ""), new SqlParameter("@cur", rowcurrency), new SqlParameter("@operdate", this.operdate ?? ""));
                     if (dtemp != null && dtemp.Rows.Count > 0)
                     {
                         // The column of the current cell decides which rate is filled. Index 7

@@ -23,18 +23,18 @@ namespace cn.tordelix.sky
                 // The count is taken before any rows are added, so only lines that were in the
                 // grid before this call are matched for an update. Lines appended below are not
                 // matched again within the same call.
-                int grra = dgvBase6.RowCount;
+                int existingrowcount = dgvBase6.RowCount;
                 for (int i = 0; i < dttopay.Rows.Count; i++)
                 {
-                    string paynme = dttopay.Rows[i]["airpay_enname"].ToString();
+                    string chargename = dttopay.Rows[i]["airpay_enname"].ToString();
                     bool found = false;
-                    for (int m = 0; m < grra; m++)
+                    for (int m = 0; m < existingrowcount; m++)
                     {
-                        string pnm = dgvBase6["ap_payname", m].Value.ToString();
+                        string rowchargename = dgvBase6["ap_payname", m].Value.ToString();
                         // A line counts as the same fee only when both the fee name and the
                         // settlement party equal strtran. The same fee for another party gets its
                         // own line.
-                        if (paynme.Equals(pnm) && dgvBase6["ap_settle", m].Value.ToString().Equals(strtran))
+                        if (chargename.Equals(rowchargename) && dgvBase6["ap_settle", m].Value.ToString().Equals(strtran))
                         {
                             dgvBase6["ap_numbers", m].Value = Generic.ToInt32(dttopay.Rows[i]["airpay_counts"].ToString());
                             dgvBase6["ap_price", m].Value = Generic.ToDecimal(dttopay.Rows[i]["airpay_price"].ToString());
@@ -466,10 +466,10 @@ namespace cn.tordelix.sky
                     dgvBasepay["op_paysum", e.RowIndex].Value = dpaysum;
 
                     // op_tax is stored as a percent string. The sign is stripped before parsing.
-                    // Example: quantity 2, price 10.5 gives paysum 21; tax "6%" gives d = 0.06 and
+                    // Example: quantity 2, price 10.5 gives paysum 21; tax "6%" gives taxrate = 0.06 and
                     // payTax = 22.26.
-                    decimal d = Generic.ToDecimal(dgvBasepay["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
-                    decimal payTax = Generic.ToDecimal(dgvBasepay["op_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + d);
+                    decimal taxrate = Generic.ToDecimal(dgvBasepay["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
+                    decimal payTax = Generic.ToDecimal(dgvBasepay["op_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + taxrate);
                     // When the rounded taxed amount is below the net amount, as with a negative
                     // rate, the tax-inclusive sum falls back to the net sum rounded to 2 places.
                     if (Math.Round(payTax, 2) >= dpaysum)

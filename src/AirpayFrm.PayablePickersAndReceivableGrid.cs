@@ -119,7 +119,7 @@ namespace cn.tordelix.sky
         /// </summary>
         private void pnlist_Leave(object sender, EventArgs e)
         {
-            findpay2();
+            applypaychargecode();
         }
 
         /// <summary>
@@ -131,18 +131,18 @@ namespace cn.tordelix.sky
         {
             if (null != dtas)
             {
-                bool isexit = false;
+                bool isexist = false;
                 for (int i = 0; i < dtas.Rows.Count; i++)
                 {
                     if (dtas.Rows[i]["custname"].ToString().Equals(aslist.Text.Trim()))
                     {
-                        isexit = true;
+                        isexist = true;
                         dgvBase6["ap_settle", this.dgvBase6.CurrentRow.Index].Value = aslist.Text.Trim();
                       
 
                     }
                 }
-                if (!isexit)
+                if (!isexist)
                 {
                     MessageBox.Show("没有名为\"" + aslist.Text.Trim() + "\"的客户!");
                 }
@@ -153,7 +153,7 @@ namespace cn.tordelix.sky
         /// Applies typed fee text to the current payable row. Empty text clears only the two name
         /// cells and leaves ap_payname as it was.
         /// </summary>
-        private void findpay2()
+        private void applypaychargecode()
         {
             if (this.dgvBase6.RowCount > 0)
             {
@@ -166,14 +166,14 @@ namespace cn.tordelix.sky
                 else
                 {
                     dgvBase6["ap_payname", index].Value = pnlist.Text.Trim();
-                    bool isexit = false;
+                    bool isexist = false;
                     // Every matching row is applied, so if payname appears more than once in
                     // dtpn2, the last match wins.
                     for (int i = 0; i < dtpn2.Rows.Count; i++)
                     {
                         if (pnlist.Text.Trim().Equals(dtpn2.Rows[i]["payname"].ToString()))
                         {
-                            isexit = true;
+                            isexist = true;
                             dgvBase6["ap_paycnname", index].Value = this.dtpn2.Rows[i]["payfullname"].ToString();
                             dgvBase6["ap_payenname", index].Value = this.dtpn2.Rows[i]["payenglishname"].ToString();
                             dgvBase6["ap_currency", index].Value = this.dtpn2.Rows[i]["defaultcurrency"].ToString();
@@ -200,7 +200,7 @@ namespace cn.tordelix.sky
                     }
                     // The message comes after the row has been updated, so the name cell keeps the
                     // unknown text.
-                    if (!isexit)
+                    if (!isexist)
                     {
                         MessageBox.Show("没有名为" + pnlist.Text + "的费用！");
                     }
@@ -404,14 +404,14 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        bool isreceove = false;
+                        bool iswrittenoff = false;
                         // Any non-zero write-off counts as received and locks the row, just as
                         // audited rows are locked.
                         if (Generic.ToDecimal(dgvBasepay["op_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0.00))
                         {
-                            isreceove = true;
+                            iswrittenoff = true;
                         }
-                        if (this.dgvBasepay["op_auditstate", e.RowIndex].Value.ToString().Equals("已审") || isreceove)
+                        if (this.dgvBasepay["op_auditstate", e.RowIndex].Value.ToString().Equals("已审") || iswrittenoff)
                         {
                             this.dgvBasepay.Rows[e.RowIndex].ReadOnly = true;
                         }

@@ -29,7 +29,7 @@ namespace cn.tordelix.sky
             decimal doth1 = 0;
             decimal doth2 = 0;
             decimal dlocal = 0;
-            decimal daxlocal = 0;
+            decimal taxedlocal = 0;
             for (int u = 0; u < dgvBasepay.Rows.Count; u++)
             {
                 if (dgvBasepay["op_currency", u].Value.ToString().Equals("USD"))
@@ -69,7 +69,7 @@ namespace cn.tordelix.sky
                     doth2 = doth2 + Generic.ToDecimal(dgvBasepay["op_writeoff", u].Value.ToString());
                 }
                 dlocal = dlocal + (Generic.ToDecimal(dgvBasepay["op_paysum", u].Value.ToString()) * Generic.ToDecimal(dgvBasepay["op_localtax", u].Value.ToString()));
-                daxlocal = daxlocal + (Generic.ToDecimal(dgvBasepay["op_taxsum", u].Value.ToString()) * Generic.ToDecimal(dgvBasepay["op_localtax", u].Value.ToString()));
+                taxedlocal = taxedlocal + (Generic.ToDecimal(dgvBasepay["op_taxsum", u].Value.ToString()) * Generic.ToDecimal(dgvBasepay["op_localtax", u].Value.ToString()));
             }
             lblusd1.Text = "USD" + dusd;
             lblusd2.Text = "USD" + dusd1;
@@ -90,8 +90,8 @@ namespace cn.tordelix.sky
             lbloth2.Text = "其它币种" + doth1;
             lbloth3.Text = "其它币种" + doth2;
             lbllocal1.Text = "本位币合计:" + Math.Round(dlocal, 4);
-            lbltaxlocal1.Text = "含税本位币合计:" + Math.Round(daxlocal, 4);
-            lbltax1.Text = "税金:" + Math.Round((daxlocal - dlocal), 4);
+            lbltaxlocal1.Text = "含税本位币合计:" + Math.Round(taxedlocal, 4);
+            lbltax1.Text = "税金:" + Math.Round((taxedlocal - dlocal), 4);
         }
 
         private void dgvBase6_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -108,8 +108,8 @@ namespace cn.tordelix.sky
                         }
                         decimal d1 = Math.Round(Generic.ToDecimal(dgvBase6["ap_numbers", e.RowIndex].Value.ToString()) * Generic.ToDecimal(dgvBase6["ap_price", e.RowIndex].Value.ToString()), 4);//保留4位小数
                         dgvBase6["ap_paysum", e.RowIndex].Value = d1;
-                        decimal dtax = Generic.ToDecimal(dgvBase6["ap_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
-                        decimal tax = Generic.ToDecimal(dgvBase6["ap_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + dtax);
+                        decimal taxrate = Generic.ToDecimal(dgvBase6["ap_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
+                        decimal tax = Generic.ToDecimal(dgvBase6["ap_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + taxrate);
                         if (Math.Round(tax, 2) >= d1)
                         {
                             dgvBase6["ap_taxsum", e.RowIndex].Value = Math.Round(tax, 2);//保留2位小数
@@ -144,7 +144,7 @@ namespace cn.tordelix.sky
             decimal doth1 = 0;
             decimal doth2 = 0;
             decimal dlocal = 0;
-            decimal daxlocal = 0;
+            decimal taxedlocal = 0;
             for (int u = 0; u < dgvBase6.Rows.Count; u++)
             {
                 if (dgvBase6["ap_currency", u].Value.ToString().Equals("USD"))
@@ -184,7 +184,7 @@ namespace cn.tordelix.sky
                     doth2 = doth2 + Generic.ToDecimal(dgvBase6["ap_writeoff", u].Value.ToString());
                 }
                 dlocal = dlocal + (Generic.ToDecimal(dgvBase6["ap_paysum", u].Value.ToString()) * Generic.ToDecimal(dgvBase6["ap_localtax", u].Value.ToString()));
-                daxlocal = daxlocal + (Generic.ToDecimal(dgvBase6["ap_taxsum", u].Value.ToString()) * Generic.ToDecimal(dgvBase6["ap_localtax", u].Value.ToString()));
+                taxedlocal = taxedlocal + (Generic.ToDecimal(dgvBase6["ap_taxsum", u].Value.ToString()) * Generic.ToDecimal(dgvBase6["ap_localtax", u].Value.ToString()));
             }
             lblusd4.Text = "USD" + dusd;
             lblusd5.Text = "USD" + dusd1;
@@ -205,8 +205,8 @@ namespace cn.tordelix.sky
             lbloth5.Text = "其它币种" + doth1;
             lbloth6.Text = "其它币种" + doth2;
             lbllocal2.Text = "本位币合计:" + Math.Round(dlocal, 4);
-            lbltaxlocal2.Text = "含税本位币合计:" + Math.Round(daxlocal, 4);
-            lbltax2.Text = "税金:" + Math.Round((daxlocal - dlocal), 4);
+            lbltaxlocal2.Text = "含税本位币合计:" + Math.Round(taxedlocal, 4);
+            lbltax2.Text = "税金:" + Math.Round((taxedlocal - dlocal), 4);
         }
 
         private void dgvBasepay_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -280,10 +280,10 @@ namespace cn.tordelix.sky
                 MessageBox.Show("请先生成流水号!");
                 return;
             }
-            setfinish1();
+            togglerecfinish();
         }
 
-        private void setfinish1()
+        private void togglerecfinish()
         {
             string op_finish = "";
             if (btnrecfinish.Text.Equals("设置应收完成"))
@@ -351,10 +351,10 @@ namespace cn.tordelix.sky
                 MessageBox.Show("请先生成流水号!");
                 return;
             }
-            setfinish2();
+            togglepayfinish();
         }
 
-        private void setfinish2()
+        private void togglepayfinish()
         {
             string ap_finish = "";
             if (btnpayfinish.Text.Equals("设置应付完成"))
