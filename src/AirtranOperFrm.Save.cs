@@ -507,8 +507,8 @@ namespace cn.tordelix.sky
                         bookfrm.bid = Generic.ToInt32(this.dgvBase1.Rows[this.dgvBase1.CurrentRow.Index].Cells["ab_id"].Value);
                         bookfrm.save(conn, tran, id, serialnumber);
                        
-                        trd_airbooking taoo = new trd_airbooking();
-                        taoo.airoperid = id;
+                        trd_airbooking booking = new trd_airbooking();
+                        booking.airoperid = id;
                         if (null != ordfrm)
                         {
                             // Booking fields left blank are filled from the forwarding order. They
@@ -519,25 +519,25 @@ namespace cn.tordelix.sky
                             {
                                 if ("".Equals(bookfrm.getab_airline))
                                 {
-                                    taoo.ab_airline = ordfrm.getodr_airline;
+                                    booking.ab_airline = ordfrm.getodr_airline;
                                     bookfrm.setab_airline(ordfrm.getodr_airline);
                                 }
                                 else
                                 {
-                                    taoo.ab_airline = bookfrm.getab_airline;
+                                    booking.ab_airline = bookfrm.getab_airline;
                                 }
                                 if ("".Equals(bookfrm.getab_flight))
                                 {
-                                    taoo.ab_flight = ordfrm.getodr_flight;
+                                    booking.ab_flight = ordfrm.getodr_flight;
                                     bookfrm.setab_flight(ordfrm.getodr_flight);
                                 }
                                 else
                                 {
-                                    taoo.ab_flight = bookfrm.getab_flight;
+                                    booking.ab_flight = bookfrm.getab_flight;
                                 }
                                 if ("".Equals(bookfrm.getab_flydate))
                                 {
-                                    taoo.ab_flydate = ordfrm.getodr_flydate;
+                                    booking.ab_flydate = ordfrm.getodr_flydate;
                                     string val = ordfrm.getodr_flydate;
                                     if ("".Equals(val))
                                     {
@@ -550,19 +550,19 @@ namespace cn.tordelix.sky
                                 }
                                 else
                                 {
-                                    taoo.ab_flydate = bookfrm.getab_flydate;
+                                    booking.ab_flydate = bookfrm.getab_flydate;
                                 }
                                 if ("".Equals(bookfrm.getab_transport))
                                 {
-                                    taoo.ab_transport = ordfrm.getodr_transport;
+                                    booking.ab_transport = ordfrm.getodr_transport;
                                     bookfrm.setab_transport(ordfrm.getodr_transport);
                                 }
                                 else
                                 {
-                                    taoo.ab_transport = bookfrm.getab_transport;
+                                    booking.ab_transport = bookfrm.getab_transport;
                                 }
 
-                                if (taoo.UpdateAirline(conn, tran, FormMain.user) == 0)
+                                if (booking.UpdateAirline(conn, tran, FormMain.user) == 0)
                                 {
                                     // An UpdateAirline that affects no rows throws with an empty
                                     // message. The rollback still happens.
@@ -582,42 +582,42 @@ namespace cn.tordelix.sky
                                 {
                                     if ("".Equals(bookfrm.getab_airline))
                                     {
-                                        taoo.ab_airline = dt_airline.Rows[0]["odr_airline"].ToString();
+                                        booking.ab_airline = dt_airline.Rows[0]["odr_airline"].ToString();
                                         bookfrm.setab_airline(dt_airline.Rows[0]["odr_airline"].ToString());
                                     }
                                     else
                                     {
-                                        taoo.ab_airline = bookfrm.getab_airline;
+                                        booking.ab_airline = bookfrm.getab_airline;
                                     }
                                     if ("".Equals(bookfrm.getab_flight))
                                     {
-                                        taoo.ab_flight = dt_airline.Rows[0]["odr_flight"].ToString();
+                                        booking.ab_flight = dt_airline.Rows[0]["odr_flight"].ToString();
                                         bookfrm.setab_flight(dt_airline.Rows[0]["odr_flight"].ToString());
                                     }
                                     else
                                     {
-                                        taoo.ab_flight = bookfrm.getab_flight;
+                                        booking.ab_flight = bookfrm.getab_flight;
                                     }
                                     if ("".Equals(bookfrm.getab_flydate))
                                     {
-                                        taoo.ab_flydate = dt_airline.Rows[0]["odr_flydate"].ToString();
+                                        booking.ab_flydate = dt_airline.Rows[0]["odr_flydate"].ToString();
                                         bookfrm.setab_flydate(dt_airline.Rows[0]["odr_flydate"].ToString());
                                     }
                                     else
                                     {
-                                        taoo.ab_flydate = bookfrm.getab_flydate;
+                                        booking.ab_flydate = bookfrm.getab_flydate;
                                     }
                                     if ("".Equals(bookfrm.getab_transport))
                                     {
-                                        taoo.ab_transport = dt_airline.Rows[0]["odr_transport"].ToString();
+                                        booking.ab_transport = dt_airline.Rows[0]["odr_transport"].ToString();
                                         bookfrm.setab_transport(dt_airline.Rows[0]["odr_transport"].ToString());
                                     }
                                     else
                                     {
-                                        taoo.ab_transport = bookfrm.getab_transport;
+                                        booking.ab_transport = bookfrm.getab_transport;
                                     }
 
-                                    if (taoo.UpdateAirline(conn, tran, FormMain.user) == 0)
+                                    if (booking.UpdateAirline(conn, tran, FormMain.user) == 0)
                                     {
                                         throw new Exception();
                                     }
@@ -645,46 +645,46 @@ namespace cn.tordelix.sky
                                 string flight = dt.Rows[0]["ab_flight"].ToString();
                                 string flydate = dt.Rows[0]["ab_flydate"].ToString();
                                 string transport = dt.Rows[0]["ab_transport"].ToString();
-                                trd_airbooking taoo = new trd_airbooking();
+                                trd_airbooking booking = new trd_airbooking();
                                 
-                                taoo.airoperid = id;
+                                booking.airoperid = id;
                                 if ("".Equals(airline))
                                 {
                                     string val = ordfrm.getodr_airline;
-                                    taoo.ab_airline = val;
+                                    booking.ab_airline = val;
                                 }
                                 else
                                 {
-                                    taoo.ab_airline = airline;
+                                    booking.ab_airline = airline;
                                 }
                                 if ("".Equals(flight))
                                 {
                                     string val = ordfrm.getodr_flight;
-                                    taoo.ab_flight = val;
+                                    booking.ab_flight = val;
                                 }
                                 else
                                 {
-                                    taoo.ab_flight = flight;
+                                    booking.ab_flight = flight;
                                 }
                                 if ("".Equals(flydate))
                                 {
                                     string val = ordfrm.getodr_flydate;
-                                    taoo.ab_flydate = val;
+                                    booking.ab_flydate = val;
                                 }
                                 else
                                 {
-                                    taoo.ab_flydate = flydate;
+                                    booking.ab_flydate = flydate;
                                 }
                                 if ("".Equals(transport))
                                 {
                                     string val = ordfrm.getodr_transport;
-                                    taoo.ab_transport = val;
+                                    booking.ab_transport = val;
                                 }
                                 else
                                 {
-                                    taoo.ab_transport = transport;
+                                    booking.ab_transport = transport;
                                 }
-                                if (taoo.UpdateAirline(conn, tran, FormMain.user) == 0)
+                                if (booking.UpdateAirline(conn, tran, FormMain.user) == 0)
                                 {
                                     throw new Exception();
                                 }
@@ -796,54 +796,54 @@ namespace cn.tordelix.sky
                                 // If the customs form was never opened, a default customs record
                                 // with state 未报关 is created. Work-order customs fields replace the
                                 // blanks.
-                                trd_airtran tco = new trd_airtran();
-                                tco.c_broker = "";
-                                tco.c_contract = "";
-                                tco.c_contracttel = "";
-                                tco.c_state = "未报关";
-                                tco.c_orderno = "";
-                                tco.c_type = "";
-                                tco.c_method = "";
-                                tco.c_date = "";
-                                tco.c_countryorigin = "";
-                                tco.c_writeoff_orderno = "";
-                                tco.c_inspectionno = "";
-                                tco.c_license_number = "";
-                                tco.c_procode = "";
-                                tco.c_contractno = "";
-                                tco.c_pre_entryno = "";
-                                tco.c_handbookno = "";
-                                tco.c_businessunit = "";
-                                tco.c_declare_currency = "";
-                                tco.c_declare_account = "";
-                                tco.c_backpayaddr = "";
-                                tco.c_datasendaddr = "";
-                                tco.c_trancountry = "";
-                                tco.c_comfirmdate = "";
-                                tco.c_tranorder_time = "";
-                                tco.c_storehousedate = "";
-                                tco.c_port = "";
-                                tco.c_detail = "";
-                                tco.c_custbillno = "";
-                                tco.c_factorycustno = "";
-                                tco.c_clearance = "";
-                                tco.c_clearancedate = "";
-                                tco.c_asktime = "";
-                                tco.c_actdeliverdate = "";
-                                tco.c_portdetail = "";
-                                tco.c_notice = "";
-                                tco.c_serialno = serialnumber;
-                                tco.airoperid = stateid;
+                                trd_airtran customs = new trd_airtran();
+                                customs.c_broker = "";
+                                customs.c_contract = "";
+                                customs.c_contracttel = "";
+                                customs.c_state = "未报关";
+                                customs.c_orderno = "";
+                                customs.c_type = "";
+                                customs.c_method = "";
+                                customs.c_date = "";
+                                customs.c_countryorigin = "";
+                                customs.c_writeoff_orderno = "";
+                                customs.c_inspectionno = "";
+                                customs.c_license_number = "";
+                                customs.c_procode = "";
+                                customs.c_contractno = "";
+                                customs.c_pre_entryno = "";
+                                customs.c_handbookno = "";
+                                customs.c_businessunit = "";
+                                customs.c_declare_currency = "";
+                                customs.c_declare_account = "";
+                                customs.c_backpayaddr = "";
+                                customs.c_datasendaddr = "";
+                                customs.c_trancountry = "";
+                                customs.c_comfirmdate = "";
+                                customs.c_tranorder_time = "";
+                                customs.c_storehousedate = "";
+                                customs.c_port = "";
+                                customs.c_detail = "";
+                                customs.c_custbillno = "";
+                                customs.c_factorycustno = "";
+                                customs.c_clearance = "";
+                                customs.c_clearancedate = "";
+                                customs.c_asktime = "";
+                                customs.c_actdeliverdate = "";
+                                customs.c_portdetail = "";
+                                customs.c_notice = "";
+                                customs.c_serialno = serialnumber;
+                                customs.airoperid = stateid;
 
                                 if (null!=dtairwork)
                                 {
-                                    tco.c_broker = dtairwork.Rows[0]["customerbroker"].ToString();
-                                    tco.c_contract = dtairwork.Rows[0]["customercontract"].ToString();
-                                    tco.c_contracttel = dtairwork.Rows[0]["customertel"].ToString();
-                                    tco.c_method = dtairwork.Rows[0]["declare_method"].ToString();
-                                    tco.c_detail = dtairwork.Rows[0]["ctmdetail"].ToString();
+                                    customs.c_broker = dtairwork.Rows[0]["customerbroker"].ToString();
+                                    customs.c_contract = dtairwork.Rows[0]["customercontract"].ToString();
+                                    customs.c_contracttel = dtairwork.Rows[0]["customertel"].ToString();
+                                    customs.c_method = dtairwork.Rows[0]["declare_method"].ToString();
+                                    customs.c_detail = dtairwork.Rows[0]["ctmdetail"].ToString();
                                 }
-                                if(tco.Add(conn,tran,FormMain.user)==0)
+                                if(customs.Add(conn,tran,FormMain.user)==0)
                                 {
                                     throw new Exception("报关信息保存失败!");
                                 }
@@ -855,8 +855,8 @@ namespace cn.tordelix.sky
                             {
                                 bookfrm.bid = Generic.ToInt32(this.dgvBase1.Rows[this.dgvBase1.CurrentRow.Index].Cells["ab_id"].Value);
                                 bookfrm.save(conn, tran, stateid, serialnumber);
-                                trd_airbooking taoo = new trd_airbooking();
-                                taoo.airoperid = stateid;
+                                trd_airbooking booking = new trd_airbooking();
+                                booking.airoperid = stateid;
                                 // Booking fields left blank are taken from the forwarding form and
                                 // shown in the booking form too.
                                 if (null != ordfrm)
@@ -864,44 +864,44 @@ namespace cn.tordelix.sky
                                     if ("".Equals(bookfrm.getab_airline))
                                     {
                                         string val = ordfrm.getodr_airline;
-                                        taoo.ab_airline = val;
+                                        booking.ab_airline = val;
                                         bookfrm.setab_airline(val);
                                     }
                                     else
                                     {
-                                        taoo.ab_airline = bookfrm.getab_airline;
+                                        booking.ab_airline = bookfrm.getab_airline;
                                     }
                                     if ("".Equals(bookfrm.getab_flight))
                                     {
                                         string val = ordfrm.getodr_flight;
-                                        taoo.ab_flight = val;
+                                        booking.ab_flight = val;
                                         bookfrm.setab_flight(val);
                                     }
                                     else
                                     {
-                                        taoo.ab_flight = bookfrm.getab_flight;
+                                        booking.ab_flight = bookfrm.getab_flight;
                                     }
                                     if ("".Equals(bookfrm.getab_flydate))
                                     {
                                         string val = ordfrm.getodr_flydate;
-                                        taoo.ab_flydate = val;
+                                        booking.ab_flydate = val;
                                         bookfrm.setab_flydate(val);
                                     }
                                     else
                                     {
-                                        taoo.ab_flydate = bookfrm.getab_flydate;
+                                        booking.ab_flydate = bookfrm.getab_flydate;
                                     }
                                     if ("".Equals(bookfrm.getab_transport))
                                     {
                                         string val = ordfrm.getodr_transport;
-                                        taoo.ab_transport = val;
+                                        booking.ab_transport = val;
                                         bookfrm.setab_transport(val);
                                     }
                                     else
                                     {
-                                        taoo.ab_transport = bookfrm.getab_transport;
+                                        booking.ab_transport = bookfrm.getab_transport;
                                     }
-                                    if (taoo.UpdateAirline(conn, tran, FormMain.user) == 0)
+                                    if (booking.UpdateAirline(conn, tran, FormMain.user) == 0)
                                     {
                                         throw new Exception();
                                     }
@@ -912,59 +912,59 @@ namespace cn.tordelix.sky
                                 // If the booking form was never opened, a default booking with
                                 // state 未订舱 is inserted. Forwarding-order values are set first, so
                                 // work-order values assigned after them take precedence.
-                                trd_airbooking taoo = new trd_airbooking();
-                                taoo.ab_serialnumber = serialnumber ;
-                                taoo.ab_proxy = "" ;
-                                taoo.ab_proxycontract = "" ;
-                                taoo.ab_proxytel = "" ;
-                                taoo.ab_trancontract = "" ;
-                                taoo.ab_trantel = "" ;
-                                taoo.ab_state = "未订舱" ;
-                                taoo.ab_airline = "";
-                                taoo.ab_flight = "";
-                                taoo.ab_flydate = "" ;
-                                taoo.ab_transport = "" ;
+                                trd_airbooking booking = new trd_airbooking();
+                                booking.ab_serialnumber = serialnumber ;
+                                booking.ab_proxy = "" ;
+                                booking.ab_proxycontract = "" ;
+                                booking.ab_proxytel = "" ;
+                                booking.ab_trancontract = "" ;
+                                booking.ab_trantel = "" ;
+                                booking.ab_state = "未订舱" ;
+                                booking.ab_airline = "";
+                                booking.ab_flight = "";
+                                booking.ab_flydate = "" ;
+                                booking.ab_transport = "" ;
                                 if (null != ordfrm)
                                 {
-                                    taoo.ab_airline = ordfrm.getodr_airline;
-                                    taoo.ab_flight = ordfrm.getodr_flight;
-                                    taoo.ab_flydate = ordfrm.getodr_flydate;
-                                    taoo.ab_transport = ordfrm.getodr_transport;
+                                    booking.ab_airline = ordfrm.getodr_airline;
+                                    booking.ab_flight = ordfrm.getodr_flight;
+                                    booking.ab_flydate = ordfrm.getodr_flydate;
+                                    booking.ab_transport = ordfrm.getodr_transport;
                                 }
-                                taoo.ab_writeoffdate = "" ;
-                                taoo.ab_date = "" ;
-                                taoo.ab_maintranno = "" ;
-                                taoo.ab_branchtranno = "" ;
-                                taoo.ab_arrivedate = "" ;
-                                taoo.ab_detail1 = "" ;
-                                taoo.ab_transport2 = "" ;
-                                taoo.ab_changeairline = "" ;
-                                taoo.ab_changeflight = "" ;
-                                taoo.ab_changestate = "" ;
-                                taoo.ab_flyport = "" ;
-                                taoo.ab_arrivedate2 = "" ;
-                                taoo.ab_changeflydate = "" ;
-                                taoo.ab_change_hawno = "" ;
-                                taoo.ab_detail2 = "" ;
-                                taoo.ab_notice = "";
-                                taoo.airoperid = stateid;
+                                booking.ab_writeoffdate = "" ;
+                                booking.ab_date = "" ;
+                                booking.ab_maintranno = "" ;
+                                booking.ab_branchtranno = "" ;
+                                booking.ab_arrivedate = "" ;
+                                booking.ab_detail1 = "" ;
+                                booking.ab_transport2 = "" ;
+                                booking.ab_changeairline = "" ;
+                                booking.ab_changeflight = "" ;
+                                booking.ab_changestate = "" ;
+                                booking.ab_flyport = "" ;
+                                booking.ab_arrivedate2 = "" ;
+                                booking.ab_changeflydate = "" ;
+                                booking.ab_change_hawno = "" ;
+                                booking.ab_detail2 = "" ;
+                                booking.ab_notice = "";
+                                booking.airoperid = stateid;
                                 if (null != dtairwork)
                                 {
-                                    taoo.ab_proxy = dtairwork.Rows[0]["bookproxy"].ToString();
-                                    taoo.ab_proxycontract = dtairwork.Rows[0]["bookcontract"].ToString();
-                                    taoo.ab_proxytel = dtairwork.Rows[0]["booktel"].ToString();
-                                    taoo.ab_airline = dtairwork.Rows[0]["airvoyage"].ToString();
-                                    taoo.ab_flight = dtairwork.Rows[0]["flight"].ToString();
-                                    taoo.ab_transport = dtairwork.Rows[0]["transport"].ToString();
-                                    taoo.ab_trancontract = dtairwork.Rows[0]["trancontract"].ToString();
-                                    taoo.ab_trantel = dtairwork.Rows[0]["trantel"].ToString();
-                                    taoo.ab_flydate = dtairwork.Rows[0]["leaveportdate"].ToString();
-                                    taoo.ab_arrivedate = dtairwork.Rows[0]["arriveportdate"].ToString();
-                                    taoo.ab_writeoffdate = dtairwork.Rows[0]["offcontacttime"].ToString();
-                                    taoo.ab_detail1 = dtairwork.Rows[0]["bookdetail"].ToString();
+                                    booking.ab_proxy = dtairwork.Rows[0]["bookproxy"].ToString();
+                                    booking.ab_proxycontract = dtairwork.Rows[0]["bookcontract"].ToString();
+                                    booking.ab_proxytel = dtairwork.Rows[0]["booktel"].ToString();
+                                    booking.ab_airline = dtairwork.Rows[0]["airvoyage"].ToString();
+                                    booking.ab_flight = dtairwork.Rows[0]["flight"].ToString();
+                                    booking.ab_transport = dtairwork.Rows[0]["transport"].ToString();
+                                    booking.ab_trancontract = dtairwork.Rows[0]["trancontract"].ToString();
+                                    booking.ab_trantel = dtairwork.Rows[0]["trantel"].ToString();
+                                    booking.ab_flydate = dtairwork.Rows[0]["leaveportdate"].ToString();
+                                    booking.ab_arrivedate = dtairwork.Rows[0]["arriveportdate"].ToString();
+                                    booking.ab_writeoffdate = dtairwork.Rows[0]["offcontacttime"].ToString();
+                                    booking.ab_detail1 = dtairwork.Rows[0]["bookdetail"].ToString();
                                 }
                                 
-                                if(taoo.Add(conn,tran,FormMain.user)==0)
+                                if(booking.Add(conn,tran,FormMain.user)==0)
                                 {
                                     throw new Exception("订舱信息保存失败!");
                                 }
@@ -986,21 +986,21 @@ namespace cn.tordelix.sky
                             {
                                 // If the warehouse form was never opened, a default warehouse
                                 // record with state 未进仓 is inserted.
-                                trd_airetc tfo = new trd_airetc();
-                                tfo.etcfirm = "";
-                                tfo.etccontract = "";
-                                tfo.etctel = "";
-                                tfo.etcentrydate = "";
-                                tfo.etcoutdate = "";
-                                tfo.etcnumber = "";
-                                tfo.etcstate = "未进仓";
-                                tfo.etcleaveaddr = "";
-                                tfo.etchawb = "";
-                                tfo.etcmawb = "";
-                                tfo.etcdetail = "";
-                                tfo.etcserialnumber = serialnumber;
-                                tfo.airoperid = stateid;
-                                if (tfo.Add(conn, tran, FormMain.user) == 0)
+                                trd_airetc warehouse = new trd_airetc();
+                                warehouse.etcfirm = "";
+                                warehouse.etccontract = "";
+                                warehouse.etctel = "";
+                                warehouse.etcentrydate = "";
+                                warehouse.etcoutdate = "";
+                                warehouse.etcnumber = "";
+                                warehouse.etcstate = "未进仓";
+                                warehouse.etcleaveaddr = "";
+                                warehouse.etchawb = "";
+                                warehouse.etcmawb = "";
+                                warehouse.etcdetail = "";
+                                warehouse.etcserialnumber = serialnumber;
+                                warehouse.airoperid = stateid;
+                                if (warehouse.Add(conn, tran, FormMain.user) == 0)
                                 {
                                     throw new Exception("仓储信息保存失败!");
                                 }
@@ -1248,57 +1248,57 @@ namespace cn.tordelix.sky
                             DataTable dt_ctm = SqlHelper.DB_Select(conn, tran, "select * from trd_airtran where c_serialno=@serialno", new SqlParameter[] { new SqlParameter("@serialno", copyserialno) });
                             if (dt_ctm.Rows.Count > 0)
                             {
-                                trd_airtran tco = new trd_airtran();
-                                tco.c_broker = dt_ctm.Rows[0]["c_broker"].ToString();
-                                tco.c_contract = dt_ctm.Rows[0]["c_contract"].ToString();
-                                tco.c_contracttel = dt_ctm.Rows[0]["c_contracttel"].ToString();
-                                tco.c_state = dt_ctm.Rows[0]["c_state"].ToString();
-                                tco.c_orderno = dt_ctm.Rows[0]["c_orderno"].ToString();
-                                tco.c_type = dt_ctm.Rows[0]["c_type"].ToString();
-                                tco.c_method = dt_ctm.Rows[0]["c_method"].ToString();
-                                tco.c_date = dt_ctm.Rows[0]["c_date"].ToString();
-                                tco.c_countryorigin = dt_ctm.Rows[0]["c_countryorigin"].ToString();
-                                tco.c_writeoff_orderno = dt_ctm.Rows[0]["c_writeoff_orderno"].ToString();
-                                tco.c_inspectionno = dt_ctm.Rows[0]["c_inspectionno"].ToString();
-                                tco.c_license_number = dt_ctm.Rows[0]["c_license_number"].ToString();
-                                tco.c_procode = dt_ctm.Rows[0]["c_procode"].ToString();
-                                tco.c_contractno = dt_ctm.Rows[0]["c_contractno"].ToString();
-                                tco.c_pre_entryno = dt_ctm.Rows[0]["c_pre_entryno"].ToString();
-                                tco.c_handbookno = dt_ctm.Rows[0]["c_handbookno"].ToString();
-                                tco.c_businessunit = dt_ctm.Rows[0]["c_businessunit"].ToString();
-                                tco.c_declare_currency = dt_ctm.Rows[0]["c_declare_currency"].ToString();
-                                tco.c_declare_account = dt_ctm.Rows[0]["c_declare_account"].ToString();
-                                tco.c_backpayaddr = dt_ctm.Rows[0]["c_backpayaddr"].ToString();
-                                tco.c_datasendaddr = dt_ctm.Rows[0]["c_datasendaddr"].ToString();
-                                tco.c_trancountry = dt_ctm.Rows[0]["c_trancountry"].ToString();
-                                tco.c_comfirmdate = dt_ctm.Rows[0]["c_comfirmdate"].ToString();
-                                tco.c_tranorder_time = dt_ctm.Rows[0]["c_tranorder_time"].ToString();
-                                tco.c_storehousedate = dt_ctm.Rows[0]["c_storehousedate"].ToString();
-                                tco.c_port = dt_ctm.Rows[0]["c_port"].ToString();
-                                tco.c_detail = dt_ctm.Rows[0]["c_detail"].ToString();
-                                tco.c_custbillno = dt_ctm.Rows[0]["c_custbillno"].ToString();
-                                tco.c_factorycustno = dt_ctm.Rows[0]["c_factorycustno"].ToString();
-                                tco.c_clearance = dt_ctm.Rows[0]["c_clearance"].ToString();
-                                tco.c_clearancedate = dt_ctm.Rows[0]["c_clearancedate"].ToString();
-                                tco.c_asktime = dt_ctm.Rows[0]["c_asktime"].ToString();
-                                tco.c_actdeliverdate = dt_ctm.Rows[0]["c_actdeliverdate"].ToString();
-                                tco.c_portdetail = dt_ctm.Rows[0]["c_portdetail"].ToString();
-                                tco.c_notice = dt_ctm.Rows[0]["c_notice"].ToString();
-                                tco.c_serialno = serialnumber;
-                                tco.airoperid = stateid;
+                                trd_airtran customs = new trd_airtran();
+                                customs.c_broker = dt_ctm.Rows[0]["c_broker"].ToString();
+                                customs.c_contract = dt_ctm.Rows[0]["c_contract"].ToString();
+                                customs.c_contracttel = dt_ctm.Rows[0]["c_contracttel"].ToString();
+                                customs.c_state = dt_ctm.Rows[0]["c_state"].ToString();
+                                customs.c_orderno = dt_ctm.Rows[0]["c_orderno"].ToString();
+                                customs.c_type = dt_ctm.Rows[0]["c_type"].ToString();
+                                customs.c_method = dt_ctm.Rows[0]["c_method"].ToString();
+                                customs.c_date = dt_ctm.Rows[0]["c_date"].ToString();
+                                customs.c_countryorigin = dt_ctm.Rows[0]["c_countryorigin"].ToString();
+                                customs.c_writeoff_orderno = dt_ctm.Rows[0]["c_writeoff_orderno"].ToString();
+                                customs.c_inspectionno = dt_ctm.Rows[0]["c_inspectionno"].ToString();
+                                customs.c_license_number = dt_ctm.Rows[0]["c_license_number"].ToString();
+                                customs.c_procode = dt_ctm.Rows[0]["c_procode"].ToString();
+                                customs.c_contractno = dt_ctm.Rows[0]["c_contractno"].ToString();
+                                customs.c_pre_entryno = dt_ctm.Rows[0]["c_pre_entryno"].ToString();
+                                customs.c_handbookno = dt_ctm.Rows[0]["c_handbookno"].ToString();
+                                customs.c_businessunit = dt_ctm.Rows[0]["c_businessunit"].ToString();
+                                customs.c_declare_currency = dt_ctm.Rows[0]["c_declare_currency"].ToString();
+                                customs.c_declare_account = dt_ctm.Rows[0]["c_declare_account"].ToString();
+                                customs.c_backpayaddr = dt_ctm.Rows[0]["c_backpayaddr"].ToString();
+                                customs.c_datasendaddr = dt_ctm.Rows[0]["c_datasendaddr"].ToString();
+                                customs.c_trancountry = dt_ctm.Rows[0]["c_trancountry"].ToString();
+                                customs.c_comfirmdate = dt_ctm.Rows[0]["c_comfirmdate"].ToString();
+                                customs.c_tranorder_time = dt_ctm.Rows[0]["c_tranorder_time"].ToString();
+                                customs.c_storehousedate = dt_ctm.Rows[0]["c_storehousedate"].ToString();
+                                customs.c_port = dt_ctm.Rows[0]["c_port"].ToString();
+                                customs.c_detail = dt_ctm.Rows[0]["c_detail"].ToString();
+                                customs.c_custbillno = dt_ctm.Rows[0]["c_custbillno"].ToString();
+                                customs.c_factorycustno = dt_ctm.Rows[0]["c_factorycustno"].ToString();
+                                customs.c_clearance = dt_ctm.Rows[0]["c_clearance"].ToString();
+                                customs.c_clearancedate = dt_ctm.Rows[0]["c_clearancedate"].ToString();
+                                customs.c_asktime = dt_ctm.Rows[0]["c_asktime"].ToString();
+                                customs.c_actdeliverdate = dt_ctm.Rows[0]["c_actdeliverdate"].ToString();
+                                customs.c_portdetail = dt_ctm.Rows[0]["c_portdetail"].ToString();
+                                customs.c_notice = dt_ctm.Rows[0]["c_notice"].ToString();
+                                customs.c_serialno = serialnumber;
+                                customs.airoperid = stateid;
 
                                 if (null!=dtairwork)
                                 {
                                     if (null!=dtairwork)
                                     {
-                                        tco.c_broker = dtairwork.Rows[0]["customerbroker"].ToString();
-                                        tco.c_contract = dtairwork.Rows[0]["customercontract"].ToString();
-                                        tco.c_contracttel = dtairwork.Rows[0]["customertel"].ToString();
-                                        tco.c_method = dtairwork.Rows[0]["declare_method"].ToString();
-                                        tco.c_detail = dtairwork.Rows[0]["ctmdetail"].ToString();
+                                        customs.c_broker = dtairwork.Rows[0]["customerbroker"].ToString();
+                                        customs.c_contract = dtairwork.Rows[0]["customercontract"].ToString();
+                                        customs.c_contracttel = dtairwork.Rows[0]["customertel"].ToString();
+                                        customs.c_method = dtairwork.Rows[0]["declare_method"].ToString();
+                                        customs.c_detail = dtairwork.Rows[0]["ctmdetail"].ToString();
                                     }
                                 }
-                                if (tco.Add(conn, tran, FormMain.user) == 0)
+                                if (customs.Add(conn, tran, FormMain.user) == 0)
                                 {
                                     throw new Exception("报关信息保存失败！");
                                 }
@@ -1316,52 +1316,52 @@ namespace cn.tordelix.sky
                             // The booking is rebuilt from defaults and work-order values. The rows
                             // read from the source job are not used.
                             DataTable dt_book = SqlHelper.DB_Select(conn, tran, "select * from trd_airbooking where ab_serialnumber=@serialnumber", new SqlParameter[] { new SqlParameter("@serialnumber", copyserialno) });
-                            trd_airbooking taoo = new trd_airbooking();
-                            taoo.ab_serialnumber = serialnumber;
-                            taoo.ab_proxy = "";
-                            taoo.ab_proxycontract = "";
-                            taoo.ab_proxytel = "";
-                            taoo.ab_transport = "";
-                            taoo.ab_trancontract = "";
-                            taoo.ab_trantel = "";
-                            taoo.ab_state = "未订舱";
-                            taoo.ab_airline = "";
-                            taoo.ab_flight = "";
-                            taoo.ab_writeoffdate = "";
-                            taoo.ab_date = "";
-                            taoo.ab_maintranno = "";
-                            taoo.ab_branchtranno = "";
-                            taoo.ab_flydate = "";
-                            taoo.ab_arrivedate = "";
-                            taoo.ab_detail1 = "";
-                            taoo.ab_transport2 = "";
-                            taoo.ab_changeairline = "";
-                            taoo.ab_changeflight = "";
-                            taoo.ab_changestate = "";
-                            taoo.ab_flyport = "";
-                            taoo.ab_arrivedate2 = "";
-                            taoo.ab_changeflydate = "";
-                            taoo.ab_change_hawno = "";
-                            taoo.ab_detail2 = "";
-                            taoo.ab_notice = "";
-                            taoo.airoperid = stateid;
+                            trd_airbooking booking = new trd_airbooking();
+                            booking.ab_serialnumber = serialnumber;
+                            booking.ab_proxy = "";
+                            booking.ab_proxycontract = "";
+                            booking.ab_proxytel = "";
+                            booking.ab_transport = "";
+                            booking.ab_trancontract = "";
+                            booking.ab_trantel = "";
+                            booking.ab_state = "未订舱";
+                            booking.ab_airline = "";
+                            booking.ab_flight = "";
+                            booking.ab_writeoffdate = "";
+                            booking.ab_date = "";
+                            booking.ab_maintranno = "";
+                            booking.ab_branchtranno = "";
+                            booking.ab_flydate = "";
+                            booking.ab_arrivedate = "";
+                            booking.ab_detail1 = "";
+                            booking.ab_transport2 = "";
+                            booking.ab_changeairline = "";
+                            booking.ab_changeflight = "";
+                            booking.ab_changestate = "";
+                            booking.ab_flyport = "";
+                            booking.ab_arrivedate2 = "";
+                            booking.ab_changeflydate = "";
+                            booking.ab_change_hawno = "";
+                            booking.ab_detail2 = "";
+                            booking.ab_notice = "";
+                            booking.airoperid = stateid;
                             if(null!=dtairwork)
                             {
-                                taoo.ab_proxy = dtairwork.Rows[0]["bookproxy"].ToString();
-                                taoo.ab_proxycontract = dtairwork.Rows[0]["bookcontract"].ToString();
-                                taoo.ab_proxytel = dtairwork.Rows[0]["booktel"].ToString();
-                                taoo.ab_airline = dtairwork.Rows[0]["airvoyage"].ToString();
-                                taoo.ab_flight = dtairwork.Rows[0]["flight"].ToString();
-                                taoo.ab_transport = dtairwork.Rows[0]["transport"].ToString();
-                                taoo.ab_trancontract = dtairwork.Rows[0]["trancontract"].ToString();
-                                taoo.ab_trantel = dtairwork.Rows[0]["trantel"].ToString();
-                                taoo.ab_flydate = dtairwork.Rows[0]["leaveportdate"].ToString();
-                                taoo.ab_arrivedate = dtairwork.Rows[0]["arriveportdate"].ToString();
-                                taoo.ab_writeoffdate = dtairwork.Rows[0]["offcontacttime"].ToString();
-                                taoo.ab_detail1 = dtairwork.Rows[0]["bookdetail"].ToString();
+                                booking.ab_proxy = dtairwork.Rows[0]["bookproxy"].ToString();
+                                booking.ab_proxycontract = dtairwork.Rows[0]["bookcontract"].ToString();
+                                booking.ab_proxytel = dtairwork.Rows[0]["booktel"].ToString();
+                                booking.ab_airline = dtairwork.Rows[0]["airvoyage"].ToString();
+                                booking.ab_flight = dtairwork.Rows[0]["flight"].ToString();
+                                booking.ab_transport = dtairwork.Rows[0]["transport"].ToString();
+                                booking.ab_trancontract = dtairwork.Rows[0]["trancontract"].ToString();
+                                booking.ab_trantel = dtairwork.Rows[0]["trantel"].ToString();
+                                booking.ab_flydate = dtairwork.Rows[0]["leaveportdate"].ToString();
+                                booking.ab_arrivedate = dtairwork.Rows[0]["arriveportdate"].ToString();
+                                booking.ab_writeoffdate = dtairwork.Rows[0]["offcontacttime"].ToString();
+                                booking.ab_detail1 = dtairwork.Rows[0]["bookdetail"].ToString();
                             }
                             
-                            if (taoo.Add(conn, tran, FormMain.user) == 0)
+                            if (booking.Add(conn, tran, FormMain.user) == 0)
                             {
                                 throw new Exception("订舱信息保存失败！");
                             }
@@ -1380,29 +1380,29 @@ namespace cn.tordelix.sky
                             etc = SqlHelper.DB_Select(conn, tran, "select * from trd_airetc where etcserialnumber=@serialnumber", new SqlParameter[] { new SqlParameter("@serialnumber", copyserialno) });
                             if (etc.Rows.Count > 0)
                             {
-                                trd_airetc tfo = new trd_airetc();
-                                tfo.etcfirm = etc.Rows[0]["etcfirm"].ToString();
-                                tfo.etccontract = etc.Rows[0]["etccontract"].ToString();
-                                tfo.etctel = etc.Rows[0]["etctel"].ToString();
-                                tfo.etcentrydate = "";
-                                tfo.etcoutdate = "";
+                                trd_airetc warehouse = new trd_airetc();
+                                warehouse.etcfirm = etc.Rows[0]["etcfirm"].ToString();
+                                warehouse.etccontract = etc.Rows[0]["etccontract"].ToString();
+                                warehouse.etctel = etc.Rows[0]["etctel"].ToString();
+                                warehouse.etcentrydate = "";
+                                warehouse.etcoutdate = "";
                                 if (null != etc.Rows[0]["etcentrydate"].ToString() && !"".Equals(etc.Rows[0]["etcentrydate"].ToString()))
                                 {
-                                    tfo.etcentrydate = etc.Rows[0]["etcentrydate"].ToString();
+                                    warehouse.etcentrydate = etc.Rows[0]["etcentrydate"].ToString();
                                 }
                                 if (null != etc.Rows[0]["etcoutdate"].ToString() && !"".Equals(etc.Rows[0]["etcoutdate"].ToString()))
                                 {
-                                    tfo.etcoutdate = etc.Rows[0]["etcoutdate"].ToString();
+                                    warehouse.etcoutdate = etc.Rows[0]["etcoutdate"].ToString();
                                 }
-                                tfo.etcnumber = etc.Rows[0]["etcnumber"].ToString();
-                                tfo.etcstate = etc.Rows[0]["etcstate"].ToString();
-                                tfo.etcleaveaddr = etc.Rows[0]["etcleaveaddr"].ToString();
-                                tfo.etchawb = etc.Rows[0]["etchawb"].ToString();
-                                tfo.etcmawb = etc.Rows[0]["etcmawb"].ToString();
-                                tfo.etcdetail = etc.Rows[0]["etcdetail"].ToString();
-                                tfo.etcserialnumber = serialnumber;
-                                tfo.airoperid = stateid;
-                                if (tfo.Add(conn, tran, FormMain.user) == 0)
+                                warehouse.etcnumber = etc.Rows[0]["etcnumber"].ToString();
+                                warehouse.etcstate = etc.Rows[0]["etcstate"].ToString();
+                                warehouse.etcleaveaddr = etc.Rows[0]["etcleaveaddr"].ToString();
+                                warehouse.etchawb = etc.Rows[0]["etchawb"].ToString();
+                                warehouse.etcmawb = etc.Rows[0]["etcmawb"].ToString();
+                                warehouse.etcdetail = etc.Rows[0]["etcdetail"].ToString();
+                                warehouse.etcserialnumber = serialnumber;
+                                warehouse.airoperid = stateid;
+                                if (warehouse.Add(conn, tran, FormMain.user) == 0)
                                 {
                                     throw new Exception("仓储信息保存失败！");
                                 }

@@ -41,7 +41,7 @@ namespace cn.tordelix.sky
             // Job status text. The literals "取消" and "已完成" compared against it below are the
             // status values that lock every part of the screen. The column value must not be
             // DBNull-less null; Value.ToString() throws on a null Value.
-            String str = ""; if (null != dgvBase1.CurrentRow) { str = dgvBase1["a_operstatus", dgvBase1.CurrentRow.Index].Value.ToString(); }
+            String jobstatus = ""; if (null != dgvBase1.CurrentRow) { jobstatus = dgvBase1["a_operstatus", dgvBase1.CurrentRow.Index].Value.ToString(); }
 
             if (dgvBase1.Rows.Count > 0)
             {
@@ -56,7 +56,7 @@ namespace cn.tordelix.sky
                         findentrust(); findbox();
                         // Re-read after findentrust()/findbox(), which may have changed the grid's
                         // current row or status.
-                        str = dgvBase1["a_operstatus", dgvBase1.CurrentRow.Index].Value.ToString();
+                        jobstatus = dgvBase1["a_operstatus", dgvBase1.CurrentRow.Index].Value.ToString();
                         // Rights override status. When the user holds G_H5_3 or G_H5_5, only the
                         // matching part is locked and the status is ignored. Otherwise a cancelled
                         // or completed job locks both the main fields and the trucking fields.
@@ -70,7 +70,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            if (str.Equals("取消") || str.Equals("已完成")) { setReadonly(true); setCarReadonly(true); }
+                            if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { setReadonly(true); setCarReadonly(true); }
                             else { setReadonly(false); setCarReadonly(false); }
                         }
                         boolfirst = false;
@@ -85,7 +85,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        if (str.Equals("取消") || str.Equals("已完成")) { setReadonly(true); setCarReadonly(true); }
+                        if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { setReadonly(true); setCarReadonly(true); }
                         else { setReadonly(false); setCarReadonly(false); }
                     }
 
@@ -381,7 +381,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        if (str.Equals("取消") || str.Equals("已完成")) { ordfrm.Enabled = false; }
+                        if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { ordfrm.Enabled = false; }
                     }
 
                     tabControlPanel4.Controls.Add(ordfrm);
@@ -434,7 +434,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            if (str.Equals("取消") || str.Equals("已完成")) { bookfrm.setReadOnly(true); }
+                            if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { bookfrm.setReadOnly(true); }
                             else { bookfrm.setReadOnly(false); }
                         }
 
@@ -553,7 +553,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            if (str.Equals("取消") || str.Equals("已完成")) { ctmfrm.setReadOnly(true); }
+                            if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { ctmfrm.setReadOnly(true); }
                             else { ctmfrm.setReadOnly(false); }
                         }
                         tabControlPanel3.Controls.Add(ctmfrm);
@@ -579,7 +579,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            if (str.Equals("取消") || str.Equals("已完成")) { warefrm.setReadOnly(true); }
+                            if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { warefrm.setReadOnly(true); }
                             else { warefrm.setReadOnly(false); }
                         }
                         
@@ -638,7 +638,7 @@ namespace cn.tordelix.sky
                             }
                         }
 
-                        if (str.Equals("取消") || str.Equals("已完成")) { payfrm.setReadOnly(true); }
+                        if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { payfrm.setReadOnly(true); }
                         else { payfrm.setReadOnly(false); }
 
                         // Settlement parties in fixed slots: 0 customs broker, 1 warehouse firm, 2
@@ -646,67 +646,67 @@ namespace cn.tordelix.sky
                         // sub-screen the user has already opened wins, because it may hold unsaved
                         // edits. Otherwise the saved grid row is used. Slots stay "" when neither
                         // is available.
-                        string[] strp = { "", "", "", "", "" };
+                        string[] settleparties = { "", "", "", "", "" };
                         // boolcarfirst still true means the trucking fields were never loaded, so
                         // ac_landfleet.Text would be empty. The grid value is used instead.
                         if (boolcarfirst)
                         {
                             if (null != dgvBase1.CurrentRow)
                             {
-                                strp[3] = dgvBase1["ac_landfleet", dgvBase1.CurrentRow.Index].Value.ToString();
+                                settleparties[3] = dgvBase1["ac_landfleet", dgvBase1.CurrentRow.Index].Value.ToString();
                             }
                         }
-                        else { strp[3] = ac_landfleet.Text.Trim(); }
+                        else { settleparties[3] = ac_landfleet.Text.Trim(); }
 
                         if (null != ctmfrm && !boolctmfirst)
                         {
-                            strp[0] = ctmfrm.getc_broker();
+                            settleparties[0] = ctmfrm.getc_broker();
                         }
                         else
                         {
                             if (null != dgvBase1.CurrentRow)
                             {
-                                strp[0] = dgvBase1["c_broker", dgvBase1.CurrentRow.Index].Value.ToString();
+                                settleparties[0] = dgvBase1["c_broker", dgvBase1.CurrentRow.Index].Value.ToString();
                             }
                         }
 
                         if (null != warefrm && !boolwarefirst)
                         {
-                            strp[1] = warefrm.getetcfirm();
+                            settleparties[1] = warefrm.getetcfirm();
                         }
                         else
                         {
                             if (null != dgvBase1.CurrentRow)
                             {
-                                strp[1] = dgvBase1["etcfirm", dgvBase1.CurrentRow.Index].Value.ToString();
+                                settleparties[1] = dgvBase1["etcfirm", dgvBase1.CurrentRow.Index].Value.ToString();
                             }
                         }
 
                         if (null != bookfrm && !boolbookfirst)
                         {
-                            strp[2] = bookfrm.getab_proxy();
+                            settleparties[2] = bookfrm.getab_proxy();
                         }
                         else
                         {
                             if (null != dgvBase1.CurrentRow)
                             {
-                                strp[2] = dgvBase1["ab_proxy", dgvBase1.CurrentRow.Index].Value.ToString();
+                                settleparties[2] = dgvBase1["ab_proxy", dgvBase1.CurrentRow.Index].Value.ToString();
                             }
                         }
 
                         if (null != bookfrm && !boolbookfirst)
                         {
-                            strp[4] = bookfrm.getab_transport;
+                            settleparties[4] = bookfrm.getab_transport;
                         }
                         else
                         {
                             if (null != dgvBase1.CurrentRow)
                             {
-                                strp[4] = dgvBase1["ab_transport", dgvBase1.CurrentRow.Index].Value.ToString();
+                                settleparties[4] = dgvBase1["ab_transport", dgvBase1.CurrentRow.Index].Value.ToString();
                             }
                         }
 
-                        payfrm.apsettle = strp;
+                        payfrm.apsettle = settleparties;
 
                     }
 
@@ -731,7 +731,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            if (str.Equals("取消") || str.Equals("已完成")) { sendfrm.Enabled = false; }
+                            if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { sendfrm.Enabled = false; }
                             else { sendfrm.Enabled = true; }
                         }
                         tabControlPanel10.Controls.Add(sendfrm);
@@ -751,7 +751,7 @@ namespace cn.tordelix.sky
                         filefrm.TopLevel = false;
                         filefrm.Dock = DockStyle.Fill;
                         filefrm.Show();
-                        if (str.Equals("取消") || str.Equals("已完成")) { filefrm.Enabled = false; }
+                        if (jobstatus.Equals("取消") || jobstatus.Equals("已完成")) { filefrm.Enabled = false; }
                         else { filefrm.Enabled = true; }
                         tabControlPanel6.Controls.Add(filefrm);
                     }
