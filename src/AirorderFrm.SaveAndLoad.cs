@@ -204,13 +204,13 @@ namespace cn.tordelix.sky
                     }
                 }
             }
-            // otherstr holds comma-separated ids of charge lines removed from the current booking;
-            // it is cleared whenever another booking is selected.
-            if (otherstr.Length > 0)
+            // delchargeids holds comma-separated ids of charge lines removed from the current
+            // booking; it is cleared whenever another booking is selected.
+            if (delchargeids.Length > 0)
             {
-                string[] other = otherstr.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] chargeids = delchargeids.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 trd_airaskorder_pay orderpay = new trd_airaskorder_pay();
-                orderpay.Delete(conn, tran, other, FormMain.user);
+                orderpay.Delete(conn, tran, chargeids, FormMain.user);
             }
             // For removed bookings, their charge lines are deleted before the bookings themselves,
             // so no charge line is left pointing at a deleted booking.
@@ -244,7 +244,7 @@ namespace cn.tordelix.sky
             {
                 // The connection is opened lazily on the first click and then reused.
                 if (null == conn) conn = SqlHelper.getConnection();
-                otherstr = "";
+                delchargeids = "";
                 int i = dgvBase4.CurrentRow.Index;
                 // A new booking row with no id loads as id zero, which shows an empty charge list.
                 int odrid = cn.tordelix.data.ERPSystem.Generic.ToInt32(dgvBase4["odr_id", i].Value.ToString());

@@ -50,9 +50,9 @@ namespace cn.tordelix.sky
                         i--;
                     }
                 }
-                // The ids of the removed charge lines are left in otherstr; an empty string means
-                // nothing was selected.
-                otherstr = sb.ToString();
+                // The ids of the removed charge lines are left in delchargeids; an empty string
+                // means nothing was selected.
+                delchargeids = sb.ToString();
 
                 if ("".Equals(sb.ToString()))
                 {
@@ -555,7 +555,7 @@ namespace cn.tordelix.sky
             {
                 System.Collections.Generic.List<string> payname =
                 new System.Collections.Generic.List<string>();
-                int curno = 0;
+                bool anycopied = false;
                 // The currency and transport are captured before the loop, so later edits to those
                 // boxes do not affect this batch.
                 strcur = this.odr_currency.Text.Trim();
@@ -575,14 +575,14 @@ namespace cn.tordelix.sky
                             payname.Add(dgvBase3["airpay_enname", i].Value.ToString());
                             // The currency warning is shown once, on the first copied row, and
                             // copying carries on even when no currency is set.
-                            if (curno == 0)
+                            if (!anycopied)
                             {
                                 if (this.odr_currency.Text.Trim().Equals(""))
                                 {
                                     System.Windows.Forms.MessageBox.Show("请选择Total币种!");
                                 }
                             }
-                            curno = 1;
+                            anycopied = true;
                             System.Data.DataRow dataRow = dttopay.NewRow();
                             foreach (System.Windows.Forms.DataGridViewColumn dc in dgvBase3.Columns)
                             {
@@ -594,9 +594,9 @@ namespace cn.tordelix.sky
                         }
                     }
                 }
-                // curno stays 0 only when no row was selected, and then the user is asked to pick
-                // data.
-                if (curno == 0)
+                // anycopied stays false only when no row was selected, and then the user is asked to
+                // pick data.
+                if (!anycopied)
                 {
                     System.Windows.Forms.MessageBox.Show("请选择数据!");
                 }

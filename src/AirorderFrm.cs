@@ -148,7 +148,7 @@ namespace cn.tordelix.sky
         private string a_odrnos = "";
         private string a_odrnohb = "";
         private bool boolset = true;
-        private string otherstr = "";
+        private string delchargeids = "";
         private string delodr = "";
         public DataTable dttopay = null;
         public string strcur = "";
