@@ -411,8 +411,8 @@ namespace cn.tordelix.sky
                 if (!dgvBasepay.CurrentCell.Value.ToString().Equals(this.lcur))
                 {
                     string rowcurrency = dgvBasepay.CurrentCell.Value.ToString();//输入币种
-                    // Unlike the lookups in paylist_SelectedIndexChanged and applyrecchargecode, this one
-                    // orders by enddate descending. So when several rates are still valid on
+                    // Unlike the lookups in paylist_SelectedIndexChanged and applyrecchargecode, this
+                    // one orders by enddate descending. So when several rates are still valid on
                     // operdate, the latest-ending one wins.
                     string strtax = "select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate)>0 " +
                          " then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate<=enddate order by enddate desc)" +

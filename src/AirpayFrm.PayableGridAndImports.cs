@@ -466,8 +466,8 @@ namespace cn.tordelix.sky
                     dgvBasepay["op_paysum", e.RowIndex].Value = dpaysum;
 
                     // op_tax is stored as a percent string. The sign is stripped before parsing.
-                    // Example: quantity 2, price 10.5 gives paysum 21; tax "6%" gives taxrate = 0.06 and
-                    // payTax = 22.26.
+                    // Example: quantity 2, price 10.5 gives paysum 21; tax "6%" gives taxrate = 0.06
+                    // and payTax = 22.26.
                     decimal taxrate = Generic.ToDecimal(dgvBasepay["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
                     decimal payTax = Generic.ToDecimal(dgvBasepay["op_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + taxrate);
                     // When the rounded taxed amount is below the net amount, as with a negative
