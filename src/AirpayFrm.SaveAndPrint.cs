@@ -28,14 +28,14 @@ namespace cn.tordelix.sky
             // payable ones not already listed. Row i of dt always matches lstrec[i].
             List<string> lstrec = new List<string>();
             DataTable dt = new DataTable();
-            DataColumn currency = new DataColumn("currency", System.Type.GetType("System.String"));
-            DataColumn rec = new DataColumn("rec", System.Type.GetType("System.Decimal"));
-            DataColumn pay = new DataColumn("pay", System.Type.GetType("System.Decimal"));
-            DataColumn notaxlr = new DataColumn("notaxlr", System.Type.GetType("System.Decimal"));
-            DataColumn taxrec = new DataColumn("taxrec", System.Type.GetType("System.Decimal"));
-            DataColumn taxpay = new DataColumn("taxpay", System.Type.GetType("System.Decimal"));
-            DataColumn taxlr = new DataColumn("taxlr", System.Type.GetType("System.Decimal"));
-            DataColumn tax = new DataColumn("tax", System.Type.GetType("System.Decimal"));
+            DataColumn currency = new DataColumn("currency", typeof(string));
+            DataColumn rec = new DataColumn("rec", typeof(decimal));
+            DataColumn pay = new DataColumn("pay", typeof(decimal));
+            DataColumn notaxlr = new DataColumn("notaxlr", typeof(decimal));
+            DataColumn taxrec = new DataColumn("taxrec", typeof(decimal));
+            DataColumn taxpay = new DataColumn("taxpay", typeof(decimal));
+            DataColumn taxlr = new DataColumn("taxlr", typeof(decimal));
+            DataColumn tax = new DataColumn("tax", typeof(decimal));
             dt.Columns.Add(currency);
             dt.Columns.Add(rec);
             dt.Columns.Add(pay);

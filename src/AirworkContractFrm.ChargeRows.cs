@@ -347,7 +347,7 @@ namespace cn.tordelix.sky
             frm.ShowDialog();
             if (!"".Equals(frm.id))
             {
-                DataTable temp = SqlHelper.DB_Select("select * from trd_aircost_otherpay where aoid=@aoid", new SqlParameter[] { new SqlParameter("@aoid", (object)frm.id) });
+                DataTable temp = SqlHelper.DB_Select("select * from trd_aircost_otherpay where aoid=@aoid", new SqlParameter[] { new SqlParameter("@aoid", frm.id) });
                 if (temp != null && temp.Rows.Count > 0)
                 {
                     dt_pay.Rows.Add(new object[]{ 0, airworkid, "", "", 

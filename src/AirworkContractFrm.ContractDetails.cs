@@ -346,7 +346,7 @@ namespace cn.tordelix.sky
                             // Any positive totalall in the first returned row refuses the customer
                             // before any field is touched. Zero or a negative value lets the order
                             // through, and so does an empty result set.
-                            if (cn.tordelix.data.ERPSystem.Generic.ToDecimal(table.Rows[0]["totalall"].ToString()) > (decimal)0)
+                            if (cn.tordelix.data.ERPSystem.Generic.ToDecimal(table.Rows[0]["totalall"].ToString()) > 0m)
                             {
                                 MessageBox.Show("该客户拖欠总额大于拖欠限额!禁止做单!");
                                 return;
