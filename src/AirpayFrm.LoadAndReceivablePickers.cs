@@ -283,7 +283,7 @@ namespace cn.tordelix.sky
             else
             {
                 // A charge already in the local currency always converts at exactly 1.
-                dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = 1m;
             }
         }
 
@@ -360,7 +360,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                        dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = 1m;
                     }
 
                     // The list stays visible after an unknown code, so the user can correct the
@@ -440,11 +440,11 @@ namespace cn.tordelix.sky
                 {
                     if (dgvBasepay.CurrentCell.ColumnIndex == 7)
                     {
-                        dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                        dgvBasepay["op_localtax", dgvBasepay.CurrentRow.Index].Value = 1m;
                     }
                     else if (dgvBasepay.CurrentCell.ColumnIndex == 21)
                     {
-                        dgvBasepay["op_exchangetax", dgvBasepay.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                        dgvBasepay["op_exchangetax", dgvBasepay.CurrentRow.Index].Value = 1m;
                     }
                 }
             }

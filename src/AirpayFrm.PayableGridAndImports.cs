@@ -138,7 +138,7 @@ namespace cn.tordelix.sky
                         bool sqbtag = false;
                         // A nonzero written-off amount locks the row in the same way as an audited
                         // line.
-                        if (Generic.ToDecimal(dgvBase6["ap_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0d))
+                        if (Generic.ToDecimal(dgvBase6["ap_writeoff", e.RowIndex].Value.ToString()) != 0m)
                         {
                             sqbtag = true;
                         }
@@ -469,7 +469,7 @@ namespace cn.tordelix.sky
                     // Example: quantity 2, price 10.5 gives paysum 21; tax "6%" gives taxrate = 0.06
                     // and payTax = 22.26.
                     decimal taxrate = Generic.ToDecimal(dgvBasepay["op_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
-                    decimal payTax = Generic.ToDecimal(dgvBasepay["op_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + taxrate);
+                    decimal payTax = Generic.ToDecimal(dgvBasepay["op_paysum", e.RowIndex].Value.ToString()) * (1m + taxrate);
                     // When the rounded taxed amount is below the net amount, as with a negative
                     // rate, the tax-inclusive sum falls back to the net sum rounded to 2 places.
                     if (Math.Round(payTax, 2) >= dpaysum)

@@ -108,7 +108,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    this.dgvBase6["ap_localtax", this.dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1d);
+                    this.dgvBase6["ap_localtax", this.dgvBase6.CurrentRow.Index].Value = 1m;
                 }
             }
         }
@@ -196,7 +196,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        this.dgvBase6["ap_localtax", this.dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1d);
+                        this.dgvBase6["ap_localtax", this.dgvBase6.CurrentRow.Index].Value = 1m;
                     }
                     // The message comes after the row has been updated, so the name cell keeps the
                     // unknown text.
@@ -270,11 +270,11 @@ namespace cn.tordelix.sky
                     {
                         if (dgvBase6.CurrentCell.ColumnIndex == 7)
                         {
-                            this.dgvBase6["ap_localtax", this.dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1d);
+                            this.dgvBase6["ap_localtax", this.dgvBase6.CurrentRow.Index].Value = 1m;
                         }
                         else if (dgvBase6.CurrentCell.ColumnIndex == 23)
                         {
-                            this.dgvBase6["ap_exchangetax", this.dgvBase6.CurrentRow.Index].Value = Generic.ToDecimal(1d);
+                            this.dgvBase6["ap_exchangetax", this.dgvBase6.CurrentRow.Index].Value = 1m;
                         }
                     }
                 }
@@ -407,7 +407,7 @@ namespace cn.tordelix.sky
                         bool iswrittenoff = false;
                         // Any non-zero write-off counts as received and locks the row, just as
                         // audited rows are locked.
-                        if (Generic.ToDecimal(dgvBasepay["op_writeoff", e.RowIndex].Value.ToString()) != Generic.ToDecimal(0.00))
+                        if (Generic.ToDecimal(dgvBasepay["op_writeoff", e.RowIndex].Value.ToString()) != 0m)
                         {
                             iswrittenoff = true;
                         }

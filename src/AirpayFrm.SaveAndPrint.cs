@@ -93,8 +93,8 @@ namespace cn.tordelix.sky
                 // empty cell.
                 dt.Rows[i]["rec"] = dectotalrecsum;
                 dt.Rows[i]["taxrec"] = dectotaltaxrecsum;
-                dectotalrecsum =Generic.ToDecimal(0);
-                dectotaltaxrecsum = Generic.ToDecimal(0);            
+                dectotalrecsum =0m;
+                dectotaltaxrecsum = 0m;            
             }
 
             // Payable totals use the same currency order. A currency found only among receivables
@@ -114,8 +114,8 @@ namespace cn.tordelix.sky
                 }
                 dt.Rows[i]["pay"] = dectotalpaysum;
                 dt.Rows[i]["taxpay"] = dectotaltaxpaysum;
-                dectotalpaysum = Generic.ToDecimal(0);
-                dectotaltaxpaysum = Generic.ToDecimal(0);
+                dectotalpaysum = 0m;
+                dectotaltaxpaysum = 0m;
             }
             // notaxlr, taxlr and tax are never filled here, so they reach CurrentOdrlr as DBNull.
             CurrentOdrlr s = new CurrentOdrlr(dt, operdate);
@@ -205,7 +205,7 @@ namespace cn.tordelix.sky
                     // Zero-amount rows are removed only if the user agrees; i-- keeps the next row
                     // from being skipped after RemoveAt shifts the indices. Declined rows are
                     // still saved.
-                    if (Generic.ToDecimal(dgvBasepay["op_paysum", i].Value.ToString()) == Generic.ToDecimal(0))
+                    if (Generic.ToDecimal(dgvBasepay["op_paysum", i].Value.ToString()) == 0m)
                     {
                         if (MessageBox.Show("有应收金额为零费用,是否自动删除!", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
@@ -227,7 +227,7 @@ namespace cn.tordelix.sky
                     MessageBox.Show("应付结算单位必须输入!");
                     return 0;
                 }
-                if (Generic.ToDecimal(dgvBase6["ap_paysum", i].Value.ToString()) == Generic.ToDecimal(0))
+                if (Generic.ToDecimal(dgvBase6["ap_paysum", i].Value.ToString()) == 0m)
                 {
                     if (MessageBox.Show("有应付金额为零费用,是否自动删除!", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -332,9 +332,9 @@ namespace cn.tordelix.sky
                     // op_thisoff 106.
                     item.op_nooff = Generic.ToDecimal(dgvBasepay["op_taxsum", i].Value.ToString());
                     item.op_thisoff = Generic.ToDecimal(dgvBasepay["op_taxsum", i].Value.ToString());
-                    item.op_offtax = Generic.ToDecimal(0);
-                    item.op_offtaxmoney = Generic.ToDecimal(0);
-                    item.op_noofftaxmoney = Generic.ToDecimal(0);
+                    item.op_offtax = 0m;
+                    item.op_offtaxmoney = 0m;
+                    item.op_noofftaxmoney = 0m;
                     item.op_offcurrency = "";
                     item.op_stateid = stateid;
                     if (item.Add(conn, tran, FormMain.user) <= 0)

@@ -109,7 +109,7 @@ namespace cn.tordelix.sky
                         decimal d1 = Math.Round(Generic.ToDecimal(dgvBase6["ap_numbers", e.RowIndex].Value.ToString()) * Generic.ToDecimal(dgvBase6["ap_price", e.RowIndex].Value.ToString()), 4);//保留4位小数
                         dgvBase6["ap_paysum", e.RowIndex].Value = d1;
                         decimal taxrate = Generic.ToDecimal(dgvBase6["ap_tax", e.RowIndex].Value.ToString().Replace("%", "")) / 100;
-                        decimal tax = Generic.ToDecimal(dgvBase6["ap_paysum", e.RowIndex].Value.ToString()) * (Generic.ToDecimal(1) + taxrate);
+                        decimal tax = Generic.ToDecimal(dgvBase6["ap_paysum", e.RowIndex].Value.ToString()) * (1m + taxrate);
                         if (Math.Round(tax, 2) >= d1)
                         {
                             dgvBase6["ap_taxsum", e.RowIndex].Value = Math.Round(tax, 2);//保留2位小数

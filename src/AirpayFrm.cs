@@ -461,7 +461,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    dtax = Generic.ToDecimal(1);
+                    dtax = 1m;
                 }
             }
 

@@ -168,8 +168,8 @@ namespace cn.tordelix.sky
             // columns changes this result.
             dgvBase2.CurrentRow.Cells["box_volume"].Value = Math.Round(Generic.ToDecimal(dgvBase2.CurrentRow.Cells[8].Value.ToString()) * Generic.ToDecimal(dgvBase2.CurrentRow.Cells[9].Value.ToString()) * Generic.ToDecimal(dgvBase2.CurrentRow.Cells[10].Value.ToString()) * Generic.ToInt32(dgvBase2.CurrentRow.Cells[5].Value.ToString()) / 1000000, 4);
             int boxcount = 0;//件数
-            decimal boxweight = Generic.ToDecimal(0);
-            decimal boxvolume = Generic.ToDecimal(0);
+            decimal boxweight = 0m;
+            decimal boxvolume = 0m;
             // All rows are re-totalled on every edit rather than adjusted by the delta, so pieces,
             // weight and volume always match the grid as it stands.
             for (int i = 0; i < dgvBase2.Rows.Count; i++)

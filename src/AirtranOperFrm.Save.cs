@@ -1042,7 +1042,7 @@ namespace cn.tordelix.sky
                                                 top.op_tax = dt_pay.Rows[i]["tax"].ToString();
                                                 top.op_taxsum = Generic.ToDecimal(dt_pay.Rows[i]["taxaccount"].ToString());
                                                 top.op_localtax = Generic.ToDecimal(dt_pay.Rows[i]["currencytax"].ToString());
-                                                top.op_writeoff = Generic.ToDecimal(0.0);
+                                                top.op_writeoff = 0m;
                                                 top.op_payaccount = "";
                                                 top.op_description = dt_pay.Rows[i]["detail"].ToString();
                                                 top.op_auditstate = "0";
@@ -1050,7 +1050,7 @@ namespace cn.tordelix.sky
                                                 top.op_packtype = "";
                                                 top.op_boxtype = dt_pay.Rows[i]["boxtype"].ToString();
                                                 top.op_exchangecurrency = "";
-                                                top.op_exchangetax = Generic.ToDecimal(0.0);
+                                                top.op_exchangetax = 0m;
                                                 top.op_print = "";
                                                 top.op_printtime = "";
                                                 top.op_belongfirm = "";
@@ -1071,10 +1071,10 @@ namespace cn.tordelix.sky
                                                 // taxaccount.
                                                 top.op_nooff = Generic.ToDecimal(dt_pay.Rows[i]["receiveaccount"].ToString());
                                                 top.op_thisoff = Generic.ToDecimal(dt_pay.Rows[i]["taxaccount"].ToString());
-                                                top.op_offtax = Generic.ToDecimal(0.0);
+                                                top.op_offtax = 0m;
                                                 top.op_offcurrency = "";
-                                                top.op_offtaxmoney = Generic.ToDecimal(0.0);
-                                                top.op_noofftaxmoney = Generic.ToDecimal(0.0);
+                                                top.op_offtaxmoney = 0m;
+                                                top.op_noofftaxmoney = 0m;
                                                 top.op_odrno = "";
                                                 top.op_boxno = "";
                                                 top.op_isback = "否";
@@ -1101,7 +1101,7 @@ namespace cn.tordelix.sky
                                                 tap.ap_tax = dt_pay.Rows[i]["tax"].ToString();
                                                 tap.ap_taxsum = Generic.ToDecimal(dt_pay.Rows[i]["taxaccount"].ToString());
                                                 tap.ap_localtax = Generic.ToDecimal(dt_pay.Rows[i]["currencytax"].ToString());
-                                                tap.ap_writeoff = Generic.ToDecimal(0.0);
+                                                tap.ap_writeoff = 0m;
                                                 tap.ap_payaccount = "";
                                                 tap.ap_applypay = "";
                                                 tap.ap_applypaydate = "";
@@ -1111,7 +1111,7 @@ namespace cn.tordelix.sky
                                                 tap.ap_packtype = "";
                                                 tap.ap_boxtype = dt_pay.Rows[i]["boxtype"].ToString();
                                                 tap.ap_exchangecurrency = "";
-                                                tap.ap_exchangetax = Generic.ToDecimal(0.0);
+                                                tap.ap_exchangetax = 0m;
                                                 tap.ap_print = "";
                                                 tap.ap_printtime = "";
                                                 tap.ap_belongfirm = "";
@@ -1445,7 +1445,7 @@ namespace cn.tordelix.sky
                                             top.op_tax = dt_pay.Rows[i]["tax"].ToString();
                                             top.op_taxsum = Generic.ToDecimal(dt_pay.Rows[i]["taxaccount"].ToString());
                                             top.op_localtax = Generic.ToDecimal(dt_pay.Rows[i]["currencytax"].ToString());
-                                            top.op_writeoff = Generic.ToDecimal(0.0);
+                                            top.op_writeoff = 0m;
                                             top.op_payaccount = "";
                                             top.op_description = dt_pay.Rows[i]["detail"].ToString();
                                             top.op_auditstate = "0";
@@ -1453,7 +1453,7 @@ namespace cn.tordelix.sky
                                             top.op_packtype = "";
                                             top.op_boxtype = dt_pay.Rows[i]["boxtype"].ToString();
                                             top.op_exchangecurrency = "";
-                                            top.op_exchangetax = Generic.ToDecimal(0.0);
+                                            top.op_exchangetax = 0m;
                                             top.op_print = "";
                                             top.op_printtime = "";
                                             top.op_belongfirm = "";
@@ -1469,10 +1469,10 @@ namespace cn.tordelix.sky
                                             top.op_sealno = "";
                                             top.op_nooff = Generic.ToDecimal(dt_pay.Rows[i]["receiveaccount"].ToString());
                                             top.op_thisoff = Generic.ToDecimal(dt_pay.Rows[i]["taxaccount"].ToString());
-                                            top.op_offtax = Generic.ToDecimal(0.0);
+                                            top.op_offtax = 0m;
                                             top.op_offcurrency = "";
-                                            top.op_offtaxmoney = Generic.ToDecimal(0.0);
-                                            top.op_noofftaxmoney = Generic.ToDecimal(0.0);
+                                            top.op_offtaxmoney = 0m;
+                                            top.op_noofftaxmoney = 0m;
                                             top.op_odrno = "";
                                             top.op_boxno = "";
                                             top.op_isback = "否";
@@ -1499,7 +1499,7 @@ namespace cn.tordelix.sky
                                             tap.ap_tax = dt_pay.Rows[i]["tax"].ToString();
                                             tap.ap_taxsum = Generic.ToDecimal(dt_pay.Rows[i]["taxaccount"].ToString());
                                             tap.ap_localtax = Generic.ToDecimal(dt_pay.Rows[i]["currencytax"].ToString());
-                                            tap.ap_writeoff = Generic.ToDecimal(0.0);
+                                            tap.ap_writeoff = 0m;
                                             tap.ap_payaccount = "";
                                             tap.ap_applypay = "";
                                             tap.ap_applypaydate = "";
@@ -1509,7 +1509,7 @@ namespace cn.tordelix.sky
                                             tap.ap_packtype = "";
                                             tap.ap_boxtype = dt_pay.Rows[i]["boxtype"].ToString();
                                             tap.ap_exchangecurrency = "";
-                                            tap.ap_exchangetax = Generic.ToDecimal(0.0);
+                                            tap.ap_exchangetax = 0m;
                                             tap.ap_print = "";
                                             tap.ap_printtime = "";
                                             tap.ap_belongfirm = "";
@@ -1568,7 +1568,7 @@ namespace cn.tordelix.sky
                                     top.op_tax = dt_pay_copy.Rows[i]["op_tax"].ToString();
                                     top.op_taxsum = Generic.ToDecimal(dt_pay_copy.Rows[i]["op_taxsum"].ToString());
                                     top.op_localtax = Generic.ToDecimal(dt_pay_copy.Rows[i]["op_localtax"].ToString());
-                                    top.op_writeoff = Generic.ToDecimal(0.0);
+                                    top.op_writeoff = 0m;
                                     top.op_payaccount = "";
                                     top.op_description = dt_pay_copy.Rows[i]["op_description"].ToString();
                                     top.op_auditstate = "0";
@@ -1594,10 +1594,10 @@ namespace cn.tordelix.sky
                                     // write-off amounts are set to the source op_taxsum.
                                     top.op_nooff = Generic.ToDecimal(dt_pay_copy.Rows[i]["op_taxsum"].ToString());
                                     top.op_thisoff = Generic.ToDecimal(dt_pay_copy.Rows[i]["op_taxsum"].ToString());
-                                    top.op_offtax = Generic.ToDecimal(0.0);
+                                    top.op_offtax = 0m;
                                     top.op_offcurrency = "";
-                                    top.op_offtaxmoney = Generic.ToDecimal(0.0);
-                                    top.op_noofftaxmoney = Generic.ToDecimal(0.0);
+                                    top.op_offtaxmoney = 0m;
+                                    top.op_noofftaxmoney = 0m;
                                     top.op_odrno = "";
                                     top.op_boxno = "";
                                     top.op_isback = "否";
@@ -1632,7 +1632,7 @@ namespace cn.tordelix.sky
                                     tap.ap_tax = dt_pay2.Rows[i]["ap_tax"].ToString();
                                     tap.ap_taxsum = Generic.ToDecimal(dt_pay2.Rows[i]["ap_taxsum"].ToString());
                                     tap.ap_localtax = Generic.ToDecimal(dt_pay2.Rows[i]["ap_localtax"].ToString());
-                                    tap.ap_writeoff = Generic.ToDecimal(0.0);
+                                    tap.ap_writeoff = 0m;
                                     tap.ap_payaccount = "";
                                     tap.ap_applypay = "";
                                     tap.ap_applypaydate = "";

@@ -121,7 +121,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                            dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = 1m;
                         }
                     }
                     #endregion
@@ -230,7 +230,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                    dgvBase2["currencytax", dgvBase2.CurrentRow.Index].Value = 1m;
                 }
             }
             #endregion
@@ -408,7 +408,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                    dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = 1m;
                 }
             }
             #endregion
@@ -495,7 +495,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = Generic.ToDecimal(1);
+                    dgvBase3["currencytax", dgvBase3.CurrentRow.Index].Value = 1m;
                 }
             }
             #endregion
