@@ -509,7 +509,7 @@ namespace cn.tordelix.sky
             // 3 × 12.345 = 37.035 becomes 37.04. It runs on every click in the row, so the amount
             // always follows the latest quantity and price. A null quantity or price cell would
             // throw here, before the try block below.
-            dgvBase3["airpay_account", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase3["airpay_counts", e.RowIndex].Value.ToString()) * Generic.ToDecimal(dgvBase3["airpay_price", e.RowIndex].Value.ToString()), 2); ;
+            dgvBase3["airpay_account", e.RowIndex].Value = Math.Round(Generic.ToDecimal(dgvBase3["airpay_counts", e.RowIndex].Value.ToString()) * Generic.ToDecimal(dgvBase3["airpay_price", e.RowIndex].Value.ToString()), 2);
             decimal total = 0;
             string result = "";
             // Rebuilds the running total and summary text from every row, so the order of rows
