@@ -78,8 +78,6 @@ namespace cn.tordelix.sky
         DataTable dtenbox = null;
         DataTable dtpt = null;
         bool booltabchange = false;
-        string lastsm = "";
-        string thissm = "1";
         bool boolcopy = false;
         public DataTable dtairwork = null;
         bool bpayget = false;

@@ -31,8 +31,6 @@ namespace cn.tordelix.sky
         {
             if ((dgvBase3.Rows.Count > 0))
             {
-                int rows;
-                rows = this.dgvBase3.RowCount;
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
                 for (int i = 0; i <= this.dgvBase3.RowCount - 1; i++)
                 {

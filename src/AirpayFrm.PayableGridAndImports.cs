@@ -311,15 +311,11 @@ namespace cn.tordelix.sky
                     strlist.Add(dgvBase6["ap_payname", j].Value.ToString());
                 }
             }
-            int vtag = 0;
 
             for (int i = 0; i < dgvBasepay.RowCount; i++)
             {
                 if (Generic.ToBoolean(dgvBasepay["IsSelected", i].Value.ToString()))
                 {
-                    vtag++;
-                    // vtag counts every selected receivable, including ones skipped here as
-                    // duplicates.
                     if (strlist.Contains(dgvBasepay["op_payname", i].Value.ToString()))
                     {
                         continue;

@@ -50,10 +50,6 @@ namespace cn.tordelix.sky
                     this.dgvBase1.CurrentCell = dgvBase1.Rows[current - 1].Cells[2];
                     serialnumber = dgvBase1["serialnumber", current - 1].Value.ToString();
                     id = Generic.ToInt32(dgvBase1["id", current - 1].Value.ToString());
-                    // The previous current serial is kept in lastsm before thissm takes the new
-                    // one.
-                    lastsm = thissm;
-                    thissm = serialnumber;
                     // Setting every first-load flag and dropping the cached tab forms makes each
                     // tab rebuild for the new serial number, instead of showing the previous
                     // shipment's data.
@@ -127,8 +123,6 @@ namespace cn.tordelix.sky
                     this.dgvBase1.CurrentCell = dgvBase1.Rows[current + 1].Cells[2];
                     serialnumber = dgvBase1["serialnumber", current + 1].Value.ToString();
                     id = Generic.ToInt32(dgvBase1["id", current + 1].Value.ToString());
-                    lastsm = thissm;
-                    thissm = serialnumber;
                     boolfirst = true;
                     boolorderfirst = true;
                     boolctmfirst = true;

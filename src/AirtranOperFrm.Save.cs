@@ -720,7 +720,7 @@ namespace cn.tordelix.sky
                 }
                 else
                 {
-                    DataTable dt = new DataTable();
+                    DataTable dt;
                     // The new serial must not exist in either list table. A count above 0 stops
                     // the save.
                     dt = SqlHelper.DB_Select(conn, tran, "select count(serialnumber) cs from (select * from trd_statelist union select * from trd_airoperlist)a where serialnumber=@serialnumber", new SqlParameter[] { new SqlParameter("@serialnumber", entrust_serialnumber.Text.Trim()) });
@@ -1374,7 +1374,7 @@ namespace cn.tordelix.sky
                         }
                         else
                         {
-                            DataTable etc = new DataTable();
+                            DataTable etc;
                             // Entry and exit dates are copied only when they are non-empty.
                             // Otherwise, they stay empty as in the default warehouse row.
                             etc = SqlHelper.DB_Select(conn, tran, "select * from trd_airetc where etcserialnumber=@serialnumber", new SqlParameter[] { new SqlParameter("@serialnumber", copyserialno) });

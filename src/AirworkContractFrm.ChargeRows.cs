@@ -157,11 +157,9 @@ namespace cn.tordelix.sky
         {
             contractno.Focus();
             int curindex = 0;
-            int aid1 = 0;
             if ( dgvBase1.Rows.Count > 0)
             {
                 curindex = dgvBase1.CurrentRow.Index;
-                aid1 = Generic.ToInt32(dgvBase1["airworkid", dgvBase1.CurrentRow.Index].Value.ToString());
                 airworkid = Generic.ToInt32(dgvBase1["airworkid", dgvBase1.CurrentRow.Index].Value.ToString());
                 if (Generic.ToInt32(dgvBase1["airworkid", curindex].Value) > 0 && bfirst)
                     setcontent(curindex);
@@ -186,7 +184,7 @@ namespace cn.tordelix.sky
                     #region 应收应付
                     if(!Util.IsAudit(FormMain.user.audit,"E_F7_7"))
                     {
-                        dt_receive = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='0' and airworkid=@aid", new SqlParameter("@aid", aid1));
+                        dt_receive = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='0' and airworkid=@aid", new SqlParameter("@aid", airworkid));
                         dgvBase2.DataSource = dt_receive;
                         dgvBase2.AllowUserToAddRows = false;
                         dgvBase2.SetDgvTitle("payname,费用简称", "payfullname,费用名称", "settleunit,结算单位",
@@ -203,7 +201,7 @@ namespace cn.tordelix.sky
                     }
                     if (!Util.IsAudit(FormMain.user.audit, "E_F7_8"))
                     {
-                        dt_pay = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='1' and airworkid=@aid", new SqlParameter("@aid", aid1));
+                        dt_pay = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='1' and airworkid=@aid", new SqlParameter("@aid", airworkid));
                         dgvBase3.DataSource = dt_pay;
                         dgvBase3.AllowUserToAddRows = false;
                         dgvBase3.SetDgvTitle("payname,费用简称", "payfullname,费用名称", "settleunit,结算单位",
