@@ -84,7 +84,7 @@ namespace cn.tordelix.sky
                     }
                     else
                     {
-                        delodr = delodr + "," + dgvBase4[odr_id.Name, currentrow].Value.ToString();
+                        delodr = delodr + "," + odrid;
                     }
                 }
                 // The row leaves the grid whether or not its id was recorded, so an unsaved row

@@ -650,8 +650,7 @@ namespace cn.tordelix.sky
                                 booking.airoperid = id;
                                 if ("".Equals(airline))
                                 {
-                                    string val = ordfrm.getodr_airline;
-                                    booking.ab_airline = val;
+                                    booking.ab_airline = ordfrm.getodr_airline;
                                 }
                                 else
                                 {
@@ -659,8 +658,7 @@ namespace cn.tordelix.sky
                                 }
                                 if ("".Equals(flight))
                                 {
-                                    string val = ordfrm.getodr_flight;
-                                    booking.ab_flight = val;
+                                    booking.ab_flight = ordfrm.getodr_flight;
                                 }
                                 else
                                 {
@@ -668,8 +666,7 @@ namespace cn.tordelix.sky
                                 }
                                 if ("".Equals(flydate))
                                 {
-                                    string val = ordfrm.getodr_flydate;
-                                    booking.ab_flydate = val;
+                                    booking.ab_flydate = ordfrm.getodr_flydate;
                                 }
                                 else
                                 {
@@ -677,8 +674,7 @@ namespace cn.tordelix.sky
                                 }
                                 if ("".Equals(transport))
                                 {
-                                    string val = ordfrm.getodr_transport;
-                                    booking.ab_transport = val;
+                                    booking.ab_transport = ordfrm.getodr_transport;
                                 }
                                 else
                                 {
