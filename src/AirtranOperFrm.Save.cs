@@ -538,15 +538,7 @@ namespace cn.tordelix.sky
                                 if ("".Equals(bookfrm.getab_flydate))
                                 {
                                     booking.ab_flydate = ordfrm.getodr_flydate;
-                                    string val = ordfrm.getodr_flydate;
-                                    if ("".Equals(val))
-                                    {
-                                        bookfrm.setab_flydate("");
-                                    }
-                                    else
-                                    {
-                                        bookfrm.setab_flydate(val);
-                                    }
+                                    bookfrm.setab_flydate(ordfrm.getodr_flydate);
                                 }
                                 else
                                 {
@@ -1285,14 +1277,11 @@ namespace cn.tordelix.sky
 
                                 if (null!=dtairwork)
                                 {
-                                    if (null!=dtairwork)
-                                    {
-                                        customs.c_broker = dtairwork.Rows[0]["customerbroker"].ToString();
-                                        customs.c_contract = dtairwork.Rows[0]["customercontract"].ToString();
-                                        customs.c_contracttel = dtairwork.Rows[0]["customertel"].ToString();
-                                        customs.c_method = dtairwork.Rows[0]["declare_method"].ToString();
-                                        customs.c_detail = dtairwork.Rows[0]["ctmdetail"].ToString();
-                                    }
+                                    customs.c_broker = dtairwork.Rows[0]["customerbroker"].ToString();
+                                    customs.c_contract = dtairwork.Rows[0]["customercontract"].ToString();
+                                    customs.c_contracttel = dtairwork.Rows[0]["customertel"].ToString();
+                                    customs.c_method = dtairwork.Rows[0]["declare_method"].ToString();
+                                    customs.c_detail = dtairwork.Rows[0]["ctmdetail"].ToString();
                                 }
                                 if (customs.Add(conn, tran, FormMain.user) == 0)
                                 {

@@ -396,9 +396,7 @@ namespace cn.tordelix.sky
                     ordfrm.setAirline(bookfrm.getab_airline);
                     ordfrm.setFligh(bookfrm.getab_flight);
                     ordfrm.setTransport(bookfrm.getab_transport);
-                    string str1 = bookfrm.getab_flydate;
-                    // Both branches pass the same value.
-                    if ("".Equals(str1)) { ordfrm.setFlydate(""); } else { ordfrm.setFlydate(str1); }
+                    ordfrm.setFlydate(bookfrm.getab_flydate);
                 }
 
                 if (null != ordfrm)
