@@ -145,8 +145,6 @@ namespace cn.tordelix.sky
         private DataTable dtbt2 = null;
         private DataTable dtpt2 = null;
 
-        DataTable dtairwork = null;
-
         /// <summary>
         /// 外币对本位币汇率 
         /// </summary>
