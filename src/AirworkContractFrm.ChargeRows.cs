@@ -157,11 +157,9 @@ namespace cn.tordelix.sky
         {
             contractno.Focus();
             int curindex = 0;
-            int aid1 = 0;
             if ( dgvBase1.Rows.Count > 0)
             {
                 curindex = dgvBase1.CurrentRow.Index;
-                aid1 = Generic.ToInt32(dgvBase1["airworkid", dgvBase1.CurrentRow.Index].Value.ToString());
                 airworkid = Generic.ToInt32(dgvBase1["airworkid", dgvBase1.CurrentRow.Index].Value.ToString());
                 if (Generic.ToInt32(dgvBase1["airworkid", curindex].Value) > 0 && bfirst)
                     setcontent(curindex);
@@ -186,7 +184,7 @@ namespace cn.tordelix.sky
                     #region 应收应付
                     if(!Util.IsAudit(FormMain.user.audit,"E_F7_7"))
                     {
-                        dt_receive = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='0' and airworkid=@aid", new SqlParameter("@aid", aid1));
+                        dt_receive = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='0' and airworkid=@aid", new SqlParameter("@aid", airworkid));
                         dgvBase2.DataSource = dt_receive;
                         dgvBase2.AllowUserToAddRows = false;
                         dgvBase2.SetDgvTitle("payname,费用简称", "payfullname,费用名称", "settleunit,结算单位",
@@ -203,7 +201,7 @@ namespace cn.tordelix.sky
                     }
                     if (!Util.IsAudit(FormMain.user.audit, "E_F7_8"))
                     {
-                        dt_pay = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='1' and airworkid=@aid", new SqlParameter("@aid", aid1));
+                        dt_pay = SqlHelper.DB_Select(conn, "select * from trd_airwork_receivepay where types='1' and airworkid=@aid", new SqlParameter("@aid", airworkid));
                         dgvBase3.DataSource = dt_pay;
                         dgvBase3.AllowUserToAddRows = false;
                         dgvBase3.SetDgvTitle("payname,费用简称", "payfullname,费用名称", "settleunit,结算单位",
@@ -211,7 +209,7 @@ namespace cn.tordelix.sky
                             "tax,税率", "taxaccount,含税金额", "paydate,费用日期", "currencytax,本位币汇率",
                             "commision,佣金", "boxtype,箱型", "detail,备注");
                         paytotal();
-                        toalprofit();
+                        totalprofit();
                     }
                     else
                     {
@@ -347,7 +345,7 @@ namespace cn.tordelix.sky
             frm.ShowDialog();
             if (!"".Equals(frm.id))
             {
-                DataTable temp = SqlHelper.DB_Select("select * from trd_aircost_otherpay where aoid=@aoid", new SqlParameter[] { new SqlParameter("@aoid", (object)frm.id) });
+                DataTable temp = SqlHelper.DB_Select("select * from trd_aircost_otherpay where aoid=@aoid", new SqlParameter[] { new SqlParameter("@aoid", frm.id) });
                 if (temp != null && temp.Rows.Count > 0)
                 {
                     dt_pay.Rows.Add(new object[]{ 0, airworkid, "", "", 
