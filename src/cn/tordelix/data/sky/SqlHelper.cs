@@ -106,15 +106,9 @@ namespace cn.tordelix.data.sky
                         {
                             cmd.Parameters.Add(parm);
                         }
-                        // result stays 0 when execution throws, so 0 covers both "no rows
-                        // affected" and failure.
                         result = cmd.ExecuteNonQuery();
                     }
                 }
-            }
-            catch(Exception )
-            {
-                throw;
             }
             finally
             {
@@ -169,26 +163,14 @@ namespace cn.tordelix.data.sky
         /// <returns>第一行第一列的值</returns>
         public static object ExecuteScalarSubmit(SqlCommand cmd, string cmdText, params SqlParameter[] cmdParameters)
         {
-            // If execution throws, this placeholder object is returned rather than null or a query
-            // value.
-            object result = new object();
-            try
+            cmd.CommandText = cmdText;
+            cmd.Parameters.Clear();
+            foreach (SqlParameter parm in cmdParameters)
             {
-                cmd.CommandText = cmdText;
-                cmd.Parameters.Clear();
-                foreach (SqlParameter parm in cmdParameters)
-                {
-                    cmd.Parameters.Add(parm);
-                }
-                // cmd must already have an open connection, and its transaction if one is in use.
-                result = cmd.ExecuteScalar();
+                cmd.Parameters.Add(parm);
             }
-            catch(Exception)
-            {
-                throw;
-
-            }
-            return result;
+            // cmd must already have an open connection, and its transaction if one is in use.
+            return cmd.ExecuteScalar();
         }
 
         /// <summary>
@@ -199,27 +181,17 @@ namespace cn.tordelix.data.sky
         /// <returns>新增記錄的主鍵</returns>
         public static int ExecuteCommit(SqlCommand cmd, string cmdText, params SqlParameter[] cmdParameters)
         {
-            int intPrimary = 0;
-            try
+            // The caller's command is reused, so its previous CommandText and parameters are
+            // replaced here.
+            cmd.CommandText = cmdText;
+            cmd.Parameters.Clear();
+            foreach (SqlParameter parm in cmdParameters)
             {
-                // The caller's command is reused, so its previous CommandText and parameters are
-                // replaced here.
-                cmd.CommandText = cmdText;
-                cmd.Parameters.Clear();
-                foreach (SqlParameter parm in cmdParameters)
-                {
-                    cmd.Parameters.Add(parm);
-                }
-                // The first column of the first row is read as the new key. A statement that
-                // returns no row (a log insert, an update, a delete) yields null, which gives 0.
-                intPrimary = Generic.ToInt32(cmd.ExecuteScalar());
+                cmd.Parameters.Add(parm);
             }
-            catch (Exception)
-            {
-                throw;
-
-            }
-            return intPrimary;
+            // The first column of the first row is read as the new key. A statement that
+            // returns no row (a log insert, an update, a delete) yields null, which gives 0.
+            return Generic.ToInt32(cmd.ExecuteScalar());
         }
         #endregion 數據操作
         #region
@@ -283,11 +255,6 @@ namespace cn.tordelix.data.sky
                     }
                 }
             }
-            catch (Exception )
-            {
-                throw;
-
-            }
             finally
             {
                 conn.Close();
@@ -304,20 +271,12 @@ namespace cn.tordelix.data.sky
         {
             // conn must not be null. Its open or closed state is left as the caller set it.
             DataTable dt = new DataTable();
-            try
+            using (SqlDataAdapter da = new SqlDataAdapter())
             {
-                using (SqlDataAdapter da = new SqlDataAdapter())
-                {
-                    da.SelectCommand = BuildQueryCommand(conn, cmdText, CommandType.Text, parameters);
-                    // Fill keeps the caller's connection state. An open connection stays open. A
-                    // closed one is opened and then closed again around the query.
-                    da.Fill(dt);
-                }
-            }
-            catch (Exception)
-            {
-                throw;
-
+                da.SelectCommand = BuildQueryCommand(conn, cmdText, CommandType.Text, parameters);
+                // Fill keeps the caller's connection state. An open connection stays open. A
+                // closed one is opened and then closed again around the query.
+                da.Fill(dt);
             }
             return dt;
         }
@@ -325,21 +284,13 @@ namespace cn.tordelix.data.sky
         public static DataTable DB_Select(SqlConnection conn,SqlTransaction tran, string cmdText, params SqlParameter[] parameters)
         {
             DataTable dt = new DataTable();
-            try
+            using (SqlDataAdapter da = new SqlDataAdapter())
             {
-                using (SqlDataAdapter da = new SqlDataAdapter())
-                {
-                    // While a connection has an open local transaction, SqlClient requires every
-                    // command on it to carry that transaction. Without the tran argument, Fill
-                    // would throw.
-                    da.SelectCommand = BuildQueryCommand(conn,tran, cmdText, CommandType.Text, parameters);
-                    da.Fill(dt);
-                }
-            }
-            catch (Exception)
-            {
-                throw;
-
+                // While a connection has an open local transaction, SqlClient requires every
+                // command on it to carry that transaction. Without the tran argument, Fill
+                // would throw.
+                da.SelectCommand = BuildQueryCommand(conn,tran, cmdText, CommandType.Text, parameters);
+                da.Fill(dt);
             }
             return dt;
         }
@@ -370,11 +321,6 @@ namespace cn.tordelix.data.sky
                         da.Fill(dt);
                     }
                 }
-            }
-            catch (Exception )
-            {
-                throw;
-
             }
             finally
             {
