@@ -452,31 +452,38 @@ namespace cn.tordelix.sky
                 this.dgvBasepay["op_settle", this.dgvBasepay.CurrentCell.RowIndex].Value = this.op_settle;
                 this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value = this.dtpn.Rows[i]["defaultcurrency"].ToString();
                 this.dgvBasepay["op_iscommission", this.dgvBasepay.CurrentCell.RowIndex].Value = this.dtpn.Rows[i]["commision"].ToString();
-                // A line in the local currency gets a rate of exactly 1. Any other currency looks
-                // up its rate for operdate.
-                if (!this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString().Equals(this.lcur))
-                {
-                    string cur = this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();
-                    // The rate is always expressed as local units per one unit of cur. A direct
-                    // lcur-to-cur row is inverted (basecount/tax) and a reverse cur-to-lcur row is
-                    // used as tax/basecount. Only rows whose startdate..enddate window holds
-                    // operdate count, and the latest enddate wins. With no match the query returns
-                    // -1.00, which is rounded and written to the cell as -1.
-                    DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ", new SqlParameter[]
+                setlocaltax();
+            }
+        }
+        /// <summary>
+        /// Writes the current line's local-currency rate (op_localtax) for its op_currency.
+        /// </summary>
+        private void setlocaltax()
+        {
+            // A line in the local currency gets a rate of exactly 1. Any other currency looks
+            // up its rate for operdate.
+            if (!this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString().Equals(this.lcur))
+            {
+                string cur = this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();
+                // The rate is always expressed as local units per one unit of cur. A direct
+                // lcur-to-cur row is inverted (basecount/tax) and a reverse cur-to-lcur row is
+                // used as tax/basecount. Only rows whose startdate..enddate window holds
+                // operdate count, and the latest enddate wins. With no match the query returns
+                // -1.00, which is rounded and written to the cell as -1.
+                DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ", new SqlParameter[]
 					{
 						new SqlParameter("@lcur", this.lcur ?? ""),
 						new SqlParameter("@cur", cur),
 						new SqlParameter("@operdate", this.operdate ?? "")
 					});
-                    if (dt != null && dt.Rows.Count > 0)
-                    {
-                        this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dt.Rows[0]["tax"].ToString()),2);
-                    }
-                }
-                else
+                if (dt != null && dt.Rows.Count > 0)
                 {
-                    this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = 1m;
+                    this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dt.Rows[0]["tax"].ToString()),2);
                 }
+            }
+            else
+            {
+                this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = 1m;
             }
         }
         private void paylist_Leave(object sender, EventArgs e)
@@ -543,26 +550,7 @@ namespace cn.tordelix.sky
                     }
                     // The rate is refreshed even when no fee matched. In that case op_currency
                     // still holds its previous value.
-                    if (!this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString().Equals(this.lcur))
-                    {
-                        string cur = this.dgvBasepay["op_currency", this.dgvBasepay.CurrentCell.RowIndex].Value.ToString();
-                        // Like the dropdown handler, this lookup only counts rows whose
-                        // startdate..enddate window holds operdate, and the latest enddate wins.
-                        DataTable dt = SqlHelper.DB_Select("select case when (select count(*) from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),basecount)/convert(decimal(18, 2),tax)  from trd_tax where oldcurrency=@lcur and sucurrency=@cur and @operdate>=startdate and @operdate<=enddate order by enddate desc)  when (select count(*) from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate)>0 then (select top 1 convert(decimal(18,2),tax)/convert(decimal(18, 0),basecount)  from trd_tax where oldcurrency=@cur and sucurrency=@lcur and @operdate>=startdate and @operdate<=enddate order by enddate desc) else -1.00 end as tax ", new SqlParameter[]
-						{
-							new SqlParameter("@lcur", this.lcur ?? ""),
-							new SqlParameter("@cur", cur),
-							new SqlParameter("@operdate", this.operdate ?? "")
-						});
-                        if (dt != null && dt.Rows.Count > 0)
-                        {
-                            this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = Math.Round(Generic.ToDecimal(dt.Rows[0]["tax"].ToString()), 2);
-                        }
-                    }
-                    else
-                    {
-                        this.dgvBasepay["op_localtax", this.dgvBasepay.CurrentRow.Index].Value = 1m;
-                    }
+                    setlocaltax();
                     if (!ok)
                     {
                         MessageBox.Show("没有名为" + this.paylist.Text + "的费用！");
