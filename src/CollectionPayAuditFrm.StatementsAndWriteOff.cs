@@ -284,6 +284,12 @@ namespace cn.tordelix.sky
                 int rowCount = dgvBase5.RowCount;
                 for (int i = 0; i < rowCount; i++)
                 {
+                    // A ticked line whose write-off exceeds its open amount, which the grid only
+                    // warns about, stops the posting before an open balance goes below zero.
+                    if (Generic.ToBoolean(dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(dgvBase5["ap_thisoff", i].Value) > Generic.ToDecimal(dgvBase5["ap_nooff", i].Value))
+                    {
+                        throw new Exception("本次核销金额不能大于未核销金额!");
+                    }
                     // Only selected rows with a non-negative rate are applied. types "1" is a
                     // payable row (trd_oceanpayable) and types "0" is a receivable row
                     // (trd_oceanpay). Both kinds set anyApplied, so any selected row creates the
@@ -472,8 +478,9 @@ namespace cn.tordelix.sky
                         {
                             bankEntry.inout = "1"; //Collection-Payment 标志
                         }
-                        bankEntry.depoamount = 0;//存入
-                        bankEntry.amountspend = Generic.ToDecimal(this.total.Text); //支出
+                        // A payable voucher pays the total out; a receivable one takes it in.
+                        bankEntry.depoamount = wf >= 0 ? 0 : Generic.ToDecimal(this.total.Text);//存入
+                        bankEntry.amountspend = wf >= 0 ? Generic.ToDecimal(this.total.Text) : 0; //支出
                         bankEntry.currency = currency; //币种
                         bankEntry.origcurrbalance = 0;//账面原币余额
 

@@ -622,10 +622,21 @@ FROM            trd_oceanpayable LEFT OUTER JOIN
             {
                 string strId = "";
 
-                // This uses the same rule as approve-all. Every row on the current page is reset
-                // to '0', whatever its state, and there is no check for statements or write-offs.
+                // Every row on the current page is reset to '0', whatever its state. As with a
+                // single un-approve, a row on a statement or with a write-off stops the action
+                // before any update.
                 for (int i = 0; i < dgvBase2.Rows.Count; i++)
                 {
+                    if (!"".Equals(dgvBase2["ap_accountno", i].Value.ToString()))
+                    {
+                        MessageBox.Show("流水号" + dgvBase2["ap_serialnumber", i].Value.ToString() + "已生成对账单,请先取消对账单!");
+                        return;
+                    }
+                    if (SqlHelper.DB_Select("select op_id from trd_haswriteoff_list where payment_type='2' and op_id=@op_id", new SqlParameter("@op_id", dgvBase2["ap_id", i].Value.ToString())).Rows.Count > 0)
+                    {
+                        MessageBox.Show("操作失败,已核销单据不能反审核,请先取消核销!");
+                        return;
+                    }
                     if ("".Equals(strId))
                     {
                         strId = dgvBase2["ap_id", i].Value.ToString();

@@ -34,6 +34,13 @@ namespace cn.tordelix.sky
                     for (int i = 0; i < rowCount; i++)
                     {
                         trd_oceanpayable oceanPayable;
+                        // A ticked line whose write-off exceeds its open amount, which the grid
+                        // only warns about, stops the posting before an open balance goes below
+                        // zero.
+                        if (Generic.ToBoolean(this.dgvBase5["IsSelected", i].Value.ToString()) && Generic.ToDecimal(this.dgvBase5["op_thisoff", i].Value) > Generic.ToDecimal(this.dgvBase5["op_nooff", i].Value))
+                        {
+                            throw new Exception("本次核销金额不能大于未核销金额!");
+                        }
                         // A row is written off here only if it is ticked, has a rate of at least
                         // zero and is of type "0". A rate of -1 marks a currency pair with no
                         // stored rate, so such rows are skipped. Type "0" rows update
@@ -231,14 +238,15 @@ namespace cn.tordelix.sky
                             {
                                 prepayment.inout = "2";
                             }
-                            prepayment.depoamount = Generic.ToDecimal(this.total.Text);
-                            prepayment.amountspend = decimal.Zero;
+                            // A receivable voucher takes the total in; a payable one pays it out.
+                            prepayment.depoamount = this.wf >= decimal.Zero ? Generic.ToDecimal(this.total.Text) : decimal.Zero;
+                            prepayment.amountspend = this.wf >= decimal.Zero ? decimal.Zero : Generic.ToDecimal(this.total.Text);
                             prepayment.currency = offCurrency;
                             prepayment.origcurrbalance = decimal.Zero;
                             prepayment.currencytax = exchangeRate;
-                            // The amount in firm currency is the deposit times the firm rate shown
+                            // The amount in firm currency is the total times the firm rate shown
                             // in offtax. Example: a total of 200 at a rate of 7.1 gives 1420.
-                            prepayment.currencyaccount = exchangeRate * prepayment.depoamount;
+                            prepayment.currencyaccount = exchangeRate * Generic.ToDecimal(this.total.Text);
                             prepayment.currbalance = decimal.Zero;
                             prepayment.detail = this.remarks.Text;
                             prepayment.description = "";

@@ -139,10 +139,10 @@ namespace cn.tordelix.sky
                                     {
                                         op.ap_nooff = Generic.ToDecimal(OP_DT.Rows[0]["ap_nooff"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
                                         op.ap_thisoff = Generic.ToDecimal(OP_DT.Rows[0]["ap_thisoff"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
-                                        op.ap_offtaxmoney = Generic.ToDecimal(OP_DT.Rows[0]["ap_thisoff"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
-                                        // ap_writeoff is set to the negative of this amount, not
-                                        // taken off the stored value. Example: 50 written off
-                                        // gives -50.
+                                        op.ap_offtaxmoney = Generic.ToDecimal(OP_DT.Rows[0]["ap_offtaxmoney"].ToString()) + Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
+                                        // ap_writeoff carries the negative of this amount, which
+                                        // Update2 adds to the stored total. Example: 50 written
+                                        // off takes 50 off it.
                                         op.ap_writeoff = -1 * Generic.ToDecimal(DT.Rows[j]["ap_thisoff"].ToString());
                                         // Same gross-to-net division as the receivable case, using
                                         // ap_tax.

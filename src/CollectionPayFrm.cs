@@ -491,6 +491,18 @@ namespace cn.tordelix.sky
                 string op_ids = "";
                 for (int i = 0; i < dgvBase2.Rows.Count; i++)
                 {
+                    // As with a single un-approve, a row on a statement or with a write-off stops
+                    // the action before any update.
+                    if (!"".Equals(dgvBase2["op_accountno", i].Value.ToString()))
+                    {
+                        MessageBox.Show("流水号" + dgvBase2["op_serialnumber", i].Value.ToString() + "已生成对账单,请先取消对账单!");
+                        return;
+                    }
+                    if (SqlHelper.DB_Select("select op_id from trd_haswriteoff_list where payment_type='1' and op_id=@op_id", new SqlParameter("@op_id", dgvBase2["op_id", i].Value.ToString())).Rows.Count > 0)
+                    {
+                        MessageBox.Show("操作失败,已核销单据不能反审核,请先取消核销!");
+                        return;
+                    }
                     if (op_ids.Equals(""))
                     {
                         op_ids = dgvBase2["op_id", i].Value.ToString();

@@ -112,6 +112,10 @@ namespace SkyERP.Tests
                 Tick(g, 0);
                 Click(f, "btnnoaudit_Click");
                 Assert.Contains("已生成对账单,请先取消对账单!", m.All);
+                m.Texts.Clear();
+                Click(f, "btnallno_Click");
+                Assert.Contains("已生成对账单,请先取消对账单!", m.All);
+                Assert.Equal("1", Db.Scalar("select ap_auditstate from trd_oceanpayable where ap_id=" + a2));
                 Tick(g, 0);
                 Click(f, "buttonX5_Click");
                 Assert.Equal("", g["ap_accountno", 0].Value);
@@ -179,6 +183,13 @@ namespace SkyERP.Tests
                 Click(f, "buttonX9_Click");
                 Assert.Equal("请勾选数据!", m.All);
                 m.Texts.Clear();
+                g["ap_thisoff", 0].Value = 300m;
+                Tick(g, 0);
+                Click(f, "buttonX9_Click");
+                Assert.Contains("本次核销金额不能大于未核销金额!", m.All);
+                Assert.Equal(200m, Db.Scalar("select ap_nooff from trd_oceanpayable where ap_id=" + id));
+                m.Texts.Clear();
+                g["ap_thisoff", 0].Value = 200m;
                 Tick(g, 0);
                 Assert.Equal("S1", f.dtprint().Rows[0]["流水号"]);
                 Click(f, "buttonX9_Click");
@@ -242,6 +253,7 @@ namespace SkyERP.Tests
         {
             long p1 = Payable("甲公司", "1", 100, "P1");
             long r1 = Pay("甲公司", 30, "R1"), r2 = Pay("甲公司", 20, "R2");
+            SqlHelper.ExecuteNonQuery("insert into trd_banknumber_manage(banknumber) values('622')");
             bool only = true;
             using (CollectionPayAuditFrm f = Open("H_J4_6,H_J4_7", "tabItem3"))
             using (Modal m = new Modal(d =>
@@ -259,8 +271,10 @@ namespace SkyERP.Tests
                 Click(f, "buttonX10_Click");
                 Assert.Equal("R1", g5["ap_serialnumber", 0].Value);
                 Assert.Equal("R1", f.dtprint().Rows[0]["流水号"]);
+                ((Control)Get(f, "op_payaccount")).Text = "622";
                 Click(f, "buttonX9_Click");
                 Assert.Contains("费用核销成功", m.All);
+                Assert.Equal("30.00|0.00", Db.Scalar("select concat(depoamount,'|',amountspend) from trd_prepayment"));
                 Assert.Equal(Db.Scalar("select id from trd_haswriteoff where payment_order like 'AR%'").ToString(), Db.Scalar("select ha_id from trd_haswriteoff_list where op_id=" + r1).ToString());
                 Assert.Equal(35m, Db.Scalar("select op_writeoff from trd_oceanpay where op_id=" + r1));
                 Assert.Equal(30m, Db.Scalar("select tax_total from trd_haswriteoff"));

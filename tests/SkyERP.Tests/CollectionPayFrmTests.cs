@@ -131,6 +131,10 @@ namespace SkyERP.Tests
                 Click(f, "btnnoselect_Click");
                 Assert.Contains("已核销单据不能反审核", m.All);
                 Assert.Equal("1", Db.Scalar("select op_auditstate from trd_oceanpay where op_id=" + id));
+                m.Texts.Clear();
+                Click(f, "btnallnoaudit_Click");
+                Assert.Contains("已核销单据不能反审核", m.All);
+                Assert.Equal("1", Db.Scalar("select op_auditstate from trd_oceanpay where op_id=" + id));
             }
         }
 
@@ -156,6 +160,12 @@ namespace SkyERP.Tests
                 Click(f, "buttonX9_Click");
                 Assert.Equal("请勾选数据!", m.All);
                 m.Texts.Clear();
+                g["op_thisoff", 0].Value = 300m;
+                WriteOffFirst(f, g);
+                Assert.Contains("本次核销金额不能大于未核销金额!", m.All);
+                Assert.Equal(200m, Db.Scalar("select op_nooff from trd_oceanpay where op_id=" + id));
+                m.Texts.Clear();
+                g["op_thisoff", 0].Value = 200m;
                 WriteOffFirst(f, g);
                 Assert.Equal("费用核销成功", m.All);
                 DataTable h = SqlHelper.DB_Select("select * from trd_haswriteoff");
@@ -166,6 +176,9 @@ namespace SkyERP.Tests
                 Assert.Equal(205m, Db.Scalar("select op_writeoff from trd_oceanpay where op_id=" + id));
                 Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from trd_haswriteoff_list where ha_id=" + h.Rows[0]["id"])));
                 Assert.Equal(1400m, Db.Scalar("select currencyaccount from trd_prepayment where ha_id=" + h.Rows[0]["id"]));
+                // a payable line under the same header, written off by 50 from a tax-inclusive 80
+                SqlHelper.ExecuteNonQuery("insert into trd_oceanpayable(ap_nooff,ap_thisoff,ap_offtaxmoney,ap_writeoff,ap_tax) values(0,0,30,50,'0%')");
+                SqlHelper.ExecuteNonQuery("insert into trd_haswriteoff_list(ha_id,op_id,ap_thisoff,payment_type) select " + h.Rows[0]["id"] + ",max(ap_id),50,'2' from trd_oceanpayable");
 
                 ((DevComponents.DotNetBar.TabControl)Get(f, "tabControl1")).SelectedTab = (TabItem)Get(f, "tabItem2");
                 DgvBase hg = Grid(f, "dgvBase3");
@@ -189,6 +202,7 @@ namespace SkyERP.Tests
                 Assert.Contains("取消核销成功!", m.All);
                 Assert.Equal(200m, Db.Scalar("select op_nooff from trd_oceanpay where op_id=" + id));
                 Assert.Equal(5m, Db.Scalar("select op_writeoff from trd_oceanpay where op_id=" + id));
+                Assert.Equal("50.00|80.00|0.00", Db.Scalar("select concat(ap_nooff,'|',ap_offtaxmoney,'|',ap_writeoff) from trd_oceanpayable"));
                 Assert.Equal(0, Convert.ToInt32(Db.Scalar("select (select count(*) from trd_haswriteoff)+(select count(*) from trd_haswriteoff_list)+(select count(*) from trd_prepayment)")));
             }
         }
