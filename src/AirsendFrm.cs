@@ -135,12 +135,15 @@ namespace cn.tordelix.sky
             s_contel.Text = dgvBase9["s_contel", rowindex].Value.ToString();
             s_confax.Text = dgvBase9["s_confax", rowindex].Value.ToString();
             s_business.Text = dgvBase9["s_business", rowindex].Value.ToString();
-            // A date left empty in the row is not copied, so the picker keeps its previous value,
-            // possibly the one from the row shown before. The same holds for the ports and the
-            // warehouse dates below.
+            // A date left empty in the row empties the picker, so the date of the row shown before
+            // is not carried over. An empty port below still leaves the previous text in place.
             if (dgvBase9["s_getorderdate", rowindex].Value.ToString() != null && !"".Equals(dgvBase9["s_getorderdate", rowindex].Value.ToString()))
             {
                 s_getorderdate.Text = dgvBase9["s_getorderdate", rowindex].Value.ToString();
+            }
+            else
+            {
+                s_getorderdate.Text = "";
             }
             s_ticketdemand.Text = dgvBase9["s_ticketdemand", rowindex].Value.ToString();
             s_goodsname.Text = dgvBase9["s_goodsname", rowindex].Value.ToString();
@@ -197,14 +200,22 @@ namespace cn.tordelix.sky
             s_waretel.Text = dgvBase9["s_waretel", rowindex].Value.ToString();
             s_warestate.Text = dgvBase9["s_warestate", rowindex].Value.ToString();
             s_wareno.Text = dgvBase9["s_wareno", rowindex].Value.ToString();
-            // Empty in and out dates keep whatever the date controls already show.
+            // Empty in and out dates empty their pickers, as the order date does.
             if (dgvBase9["s_wareindate", rowindex].Value.ToString() != null && !"".Equals(dgvBase9["s_wareindate", rowindex].Value.ToString()))
             {
                 s_wareindate.Text = dgvBase9["s_wareindate", rowindex].Value.ToString();
             }
+            else
+            {
+                s_wareindate.Text = "";
+            }
             if (dgvBase9["s_wareoutdate", rowindex].Value.ToString() != null && !"".Equals(dgvBase9["s_wareoutdate", rowindex].Value.ToString()))
             {
                 s_wareoutdate.Text = dgvBase9["s_wareoutdate", rowindex].Value.ToString();
+            }
+            else
+            {
+                s_wareoutdate.Text = "";
             }
             s_wareaddress.Text = dgvBase9["s_wareaddress", rowindex].Value.ToString();
             s_waredetail.Text = dgvBase9["s_waredetail", rowindex].Value.ToString();

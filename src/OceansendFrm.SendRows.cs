@@ -239,12 +239,16 @@ namespace cn.tordelix.sky
                 s_contel.Text = dgvBase9["s_contel", rowindex].Value.ToString();
                 s_confax.Text = dgvBase9["s_confax", rowindex].Value.ToString();
                 s_business.Text = dgvBase9["s_business", rowindex].Value.ToString();
-                // An empty order date leaves the control as it was instead of writing empty text
-                // into it. The departure time, ports and warehouse dates below follow the same
-                // rule.
+                // An empty order date empties the picker, so the date of the row clicked before is
+                // not carried over. The departure time and warehouse dates below do the same; an
+                // empty port leaves the control as it was.
                 if (!"".Equals(dgvBase9["s_getorderdate", rowindex].Value.ToString()))
                 {
                     s_getorderdate.Text = dgvBase9["s_getorderdate", rowindex].Value.ToString();
+                }
+                else
+                {
+                    s_getorderdate.Text = "";
                 }
                 s_ticketdemand.Text = dgvBase9["s_ticketdemand", rowindex].Value.ToString();
                 s_goodsname.Text = dgvBase9["s_goodsname", rowindex].Value.ToString();
@@ -278,6 +282,10 @@ namespace cn.tordelix.sky
                 if (!"".Equals(dgvBase9["s_offtime", rowindex].Value.ToString()))
                 {
                     s_offtime.Text = dgvBase9["s_offtime", rowindex].Value.ToString();
+                }
+                else
+                {
+                    s_offtime.Text = "";
                 }
 
                 //订单要求
@@ -316,15 +324,22 @@ namespace cn.tordelix.sky
                 s_waretel.Text = dgvBase9["s_waretel", rowindex].Value.ToString();
                 s_warestate.Text = dgvBase9["s_warestate", rowindex].Value.ToString();
                 s_wareno.Text = dgvBase9["s_wareno", rowindex].Value.ToString();
-                // Empty warehouse in/out dates leave the date fields unchanged, so values from a
-                // previously clicked row can remain.
+                // Empty warehouse in/out dates empty the date fields.
                 if (dgvBase9["s_wareindate", rowindex].Value.ToString() != null && !"".Equals(dgvBase9["s_wareindate", rowindex].Value.ToString()))
                 {
                     s_wareindate.Text = dgvBase9["s_wareindate", rowindex].Value.ToString();
                 }
+                else
+                {
+                    s_wareindate.Text = "";
+                }
                 if (dgvBase9["s_wareoutdate", rowindex].Value.ToString() != null && !"".Equals(dgvBase9["s_wareoutdate", rowindex].Value.ToString()))
                 {
                     s_wareoutdate.Text = dgvBase9["s_wareoutdate", rowindex].Value.ToString();
+                }
+                else
+                {
+                    s_wareoutdate.Text = "";
                 }
                 s_wareaddress.Text = dgvBase9["s_wareaddress", rowindex].Value.ToString(); 
                 s_waredetail.Text = dgvBase9["s_waredetail", rowindex].Value.ToString();
@@ -351,8 +366,8 @@ namespace cn.tordelix.sky
             }
         }
         /// <summary>
-        /// The same lookup fills the warehouse firm, contact and phone. The fax value goes into
-        /// s_fax, the client fax box.
+        /// The same lookup fills the warehouse firm, contact and phone. The warehouse block has no
+        /// fax box, so the client's fax stays as it is.
         /// </summary>
         private void btnsendware_Click(object sender, EventArgs e)
         {
@@ -363,7 +378,6 @@ namespace cn.tordelix.sky
                 s_warefirm.Text = findmsfrm.custname;
                 s_warecontact.Text = findmsfrm.cust_contact;
                 s_waretel.Text = findmsfrm.tel;
-                s_fax.Text = findmsfrm.fax;
 
             }
         }

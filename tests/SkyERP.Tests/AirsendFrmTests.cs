@@ -71,6 +71,19 @@ namespace SkyERP.Tests
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from trd_airgoodsend")));
         }
 
+        // a row without dates, clicked after a dated one, shows empty pickers and keeps them empty on an edit
+        [Fact]
+        public void UndatedRowAfterADatedOneStaysUndated()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_airgoodsend(s_serialnumber,s_getorderdate,s_wareindate,s_wareoutdate) values('S1','2024-05-01','2024-05-02','2024-05-03'),('S1','','','')");
+            AirsendFrm f = Open();
+            DataGridView g = (DataGridView)Get(f, "dgvBase9");
+            g.CurrentCell = g.Rows[1].Cells["s_serialnumber"];
+            f.GetType().GetMethod("dgvBase9_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, null });
+            ((Control)Get(f, "s_carname")).Text = "车队丙";
+            Assert.Equal(",,", string.Join(",", new[] { "s_getorderdate", "s_wareindate", "s_wareoutdate" }.Select(n => g[n, 1].Value)));
+        }
+
         [Fact]
         public void PickersAndLongTexts()
         {

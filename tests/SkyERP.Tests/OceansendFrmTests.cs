@@ -73,6 +73,23 @@ namespace SkyERP.Tests
             Assert.Equal("NEW:3:5", Rows());
         }
 
+        // a row without dates, clicked after a dated one, shows empty pickers and keeps them empty on an edit
+        [Fact]
+        public void UndatedRowAfterADatedOneStaysUndated()
+        {
+            SqlHelper.ExecuteNonQuery("insert into trd_goodsend(s_serialnumber,s_statelistid,s_getorderdate,s_offtime,s_wareindate,s_wareoutdate) values('SN1',5,'2024-05-01','2024-05-01','2024-05-02','2024-05-03'),('SN1',5,'','','','')");
+            using (OceansendFrm f = Open())
+            {
+                DataGridView g = OceanorderFrmTests.Ctl<DataGridView>(f, "dgvBase9");
+                g.CurrentCell = g.Rows[0].Cells["s_serialnumber"];
+                OceanorderFrmTests.Call(f, "dgvBase9_CellClick", null, null);
+                g.CurrentCell = g.Rows[1].Cells["s_serialnumber"];
+                OceanorderFrmTests.Call(f, "dgvBase9_CellClick", null, null);
+                LoginTests.Click(f, "s_entrust_Leave");
+                Assert.Equal(",,,", string.Join(",", new[] { "s_getorderdate", "s_offtime", "s_wareindate", "s_wareoutdate" }.Select(n => g[n, 1].Value)));
+            }
+        }
+
         [Fact]
         public void PickersAndLongTexts()
         {
@@ -86,6 +103,9 @@ namespace SkyERP.Tests
             }))
             {
                 LoginTests.Click(f, "btnctm_Click");
+                C(f, "s_fax").Text = "999";
+                LoginTests.Click(f, "btnsendware_Click");
+                Assert.Equal("cust|999", C(f, "s_warefirm").Text + "|" + C(f, "s_fax").Text);
                 LoginTests.Click(f, "s_waredetail_DoubleClick");
                 Assert.Equal("cust|tom|123|456", C(f, "s_customs").Text + "|" + C(f, "s_ctmcontact").Text + "|" + C(f, "s_ctmtel").Text + "|" + C(f, "s_ctmfax").Text);
                 Assert.Equal("long text", C(f, "s_waredetail").Text);
