@@ -191,8 +191,9 @@ namespace cn.tordelix.sky
             {
                 box = "gp_dry45";
             }
-            // Only the first row of the table is used as the price source.
-            DataTable dt = SqlHelper.DB_Select("select " + box + " from trd_oceanquote_otherpay");
+            // Only the first row of the table is used as the price source. A label mapped to no
+            // column looks up no price.
+            DataTable dt = "".Equals(box) ? null : SqlHelper.DB_Select("select " + box + " from trd_oceanquote_otherpay");
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -462,8 +463,9 @@ namespace cn.tordelix.sky
                 box = "gp_dry45";
             }
             // dgvBase3 takes its prices from trd_oceancost_otherpay, while dgvBase2 uses
-            // trd_oceanquote_otherpay. The column names are the same in both.
-            DataTable dt = SqlHelper.DB_Select("select " + box + " from trd_oceancost_otherpay");
+            // trd_oceanquote_otherpay. The column names are the same in both. A label mapped to no
+            // column looks up no price.
+            DataTable dt = "".Equals(box) ? null : SqlHelper.DB_Select("select " + box + " from trd_oceancost_otherpay");
 
             if (dt != null && dt.Rows.Count > 0)
             {

@@ -322,8 +322,9 @@ namespace cn.tordelix.sky
             {
                 fieldname="gp_dry45";
             }
-            // A container text that matches none of the cases above leaves fieldname empty.
-            DataTable dt = SqlHelper.DB_Select("select "+fieldname+" from trd_oceancost_otherpay");
+            // A container text that matches none of the cases above leaves fieldname empty, and
+            // then no price is looked up.
+            DataTable dt = "".Equals(fieldname) ? null : SqlHelper.DB_Select("select "+fieldname+" from trd_oceancost_otherpay");
             if (dt != null && dt.Rows.Count > 0)
             {
                 int i = dgvBase2.CurrentRow.Index;

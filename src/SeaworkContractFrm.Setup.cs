@@ -472,7 +472,8 @@ namespace cn.tordelix.sky
             //选择金额
             string str_boxtype = "";
             // Maps the container label shown in boxlist to its price column name in
-            // trd_oceanquote_otherpay. These seven labels are the only ones mapped.
+            // trd_oceanquote_otherpay. These seven labels are the only ones mapped; any other
+            // label has no price column, so no price is looked up.
             if (boxlist.Text.Equals("20'GP DRY"))
             {
                 str_boxtype = "gp_dry20";
@@ -501,7 +502,7 @@ namespace cn.tordelix.sky
             {
                 str_boxtype = "gp_dry45";
             }
-            DataTable dt_boxquote = SqlHelper.DB_Select("select " + str_boxtype + " from trd_oceanquote_otherpay");
+            DataTable dt_boxquote = "".Equals(str_boxtype) ? null : SqlHelper.DB_Select("select " + str_boxtype + " from trd_oceanquote_otherpay");
             if (dt_boxquote != null && dt_boxquote.Rows.Count > 0)
             {
                 int current_index = dgvBase3.CurrentRow.Index;

@@ -237,7 +237,7 @@ namespace SkyERP.Tests
         public void BoxTypePriceFromQuoteForReceivableAndCostForPayable()
         {
             Work("A1");
-            SqlHelper.ExecuteNonQuery("insert into trd_box_typesize(boxtypesize) values('45''GP DRY'),('20''GP DRY'),('40''GP DRY')");
+            SqlHelper.ExecuteNonQuery("insert into trd_box_typesize(boxtypesize) values('45''GP DRY'),('20''GP DRY'),('40''GP DRY'),('20''OT')");
             SqlHelper.ExecuteNonQuery("insert into trd_oceanquote_otherpay(gp_dry20,gp_dry40) values(100,400)");
             SqlHelper.ExecuteNonQuery("insert into trd_oceancost_otherpay(gp_dry20,gp_dry40) values(80,300)");
             AirworkContractFrm f = Open();
@@ -250,6 +250,9 @@ namespace SkyERP.Tests
             p.CurrentCell = p["boxtype", 0];
             G<ComboBox>(f, "boxlist2").SelectedIndex = 2;
             Assert.Equal("20'GP DRY|100.00|40'GP DRY|300.00", r["boxtype", 0].Value + "|" + r["price", 0].Value + "|" + p["boxtype", 0].Value + "|" + p["price", 0].Value);
+            // a type with no price column is taken without a price lookup
+            G<ComboBox>(f, "boxlist2").SelectedIndex = 3;
+            Assert.Equal("20'OT|300.00", p["boxtype", 0].Value + "|" + p["price", 0].Value);
             f.Close();
         }
 

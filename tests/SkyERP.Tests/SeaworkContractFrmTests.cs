@@ -29,7 +29,7 @@ namespace SkyERP.Tests
         static SeaworkContractFrm Open(string audit = All, params string[] seed)
         {
             Db.Clean("trd_oceanwork", "trd_oceanwork_receivepay", "trd_must", "trd_customer", "trd_oceanpay", "trd_pay", "trd_tax", "trd_oceanquoteprice",
-                "trd_oceanquote_otherpay", "trd_oceancost_charge");
+                "trd_oceanquote_otherpay", "trd_oceancost_charge", "trd_box_typesize");
             Sql("update trd_control set ctr5='false'");
             Sql("insert into trd_oceanwork(contractno,dealstate,auditstate,reoper,serialnumber,entrustunit,business,ordersdate) values"
                 + "('W1','未处理','未审核','tester','S1','C1','B1','2024-01-02'),('W2','未处理','未审核','other','S2','C2','B2','2024-01-03'),"
@@ -196,7 +196,7 @@ namespace SkyERP.Tests
         [Fact]
         public void PickedChargeTakesRateOfLocalToForeignPair()
         {
-            using (SeaworkContractFrm f = Open(All, "insert into trd_pay(payname,payfullname,defaultcurrency,paytypeid) values('THC','码头费','RMB','6'),('OF','海运费','USD','6')", "insert into trd_customer(custname) values('ACME')",
+            using (SeaworkContractFrm f = Open(All, "insert into trd_pay(payname,payfullname,defaultcurrency,paytypeid) values('THC','码头费','RMB','6'),('OF','海运费','USD','6')", "insert into trd_customer(custname) values('ACME')", "insert into trd_box_typesize(boxtypesize) values('20''GP DRY'),('20''OT')",
                 "insert into trd_tax(oldcurrency,sucurrency,basecount,tax,startdate,enddate) values('RMB','USD','100','650','2000-01-01','2099-12-31')"))
             {
                 DataGridView rec = C<DataGridView>(f, "dgvBase3");
@@ -205,6 +205,10 @@ namespace SkyERP.Tests
                 rec.CurrentCell = rec["payname", 0];
                 C<ComboBox>(f, "paylist").SelectedIndex = 1;
                 Assert.Equal(new object[] { "OF", "USD", "0.15" }, new[] { rec["payname", 0].Value, rec["currency", 0].Value, rec["currencytax", 0].Value });
+                // a container type with no price column is taken without a price lookup
+                rec.CurrentCell = rec["boxtype", 0];
+                C<ComboBox>(f, "boxlist").SelectedIndex = 1;
+                Assert.Equal("20'OT", rec["boxtype", 0].Value);
                 DataGridView pay = C<DataGridView>(f, "dgvBase2");
                 Call(f, "btnpayadd_Click");
                 pay.CurrentCell = pay["payname", 0];
