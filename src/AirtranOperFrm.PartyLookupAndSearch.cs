@@ -382,8 +382,8 @@ namespace cn.tordelix.sky
             dtenbox.AcceptChanges();
             dgvBase2.DataSource = dtenbox;
             // The column lookups by name below need dtenbox to carry IsSelected and the listed
-            // trd_airpacklist columns. A null result from DB_Select reaches here without the
-            // column being added.
+            // trd_airpacklist columns. DB_Select always gives a table (a failed query throws), so
+            // the column has been added.
             dgvBase2.Columns["IsSelected"].DisplayIndex = 0;
             dgvBase2.Columns["IsSelected"].HeaderText = "";
             dgvBase2.Columns["IsSelected"].Visible = true;
@@ -459,13 +459,16 @@ namespace cn.tordelix.sky
         }
 
         /// <summary>
-        /// This assumes every item in business is a MyItem. A null SelectedItem, such as after the
-        /// list is cleared, would throw here.
+        /// This assumes every item in business is a MyItem. An empty selection, such as after the
+        /// list is cleared, leaves the department as it is.
         /// </summary>
         private void business_SelectedIndexChanged(object sender, EventArgs e)
         {
             MyItem tmpitem = business.SelectedItem as MyItem;
-            dept.Text = tmpitem.textenname;
+            if (tmpitem != null)
+            {
+                dept.Text = tmpitem.textenname;
+            }
         }
 
         private void btncar_Click(object sender, EventArgs e)

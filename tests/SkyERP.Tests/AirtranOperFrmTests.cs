@@ -83,10 +83,18 @@ namespace SkyERP.Tests
         [Fact]
         public void NewJobSavesAllRecordsThenCopyGetsItsOwnCustomsRow()
         {
+            Db.Clean("trd_staffinfo");
+            SqlHelper.ExecuteNonQuery("insert into trd_staffinfo(staffname,deptname) values('业务甲','销售部')");
             using (Modal m = new Modal())
             {
                 AirtranOperFrm f = Open();
                 Run(f, "btnairadd_Click");
+                // a chosen salesman gives the department; emptying the choice (as business.Text = "" of a
+                // new job does under .NET) keeps it, without an error
+                Ctl<ComboBox>(f, "business").SelectedIndex = 0;
+                Assert.Equal("销售部", Ctl<Control>(f, "dept").Text);
+                Ctl<ComboBox>(f, "business").SelectedIndex = -1;
+                Assert.Equal("销售部", Ctl<Control>(f, "dept").Text);
                 Ctl<TextBox>(f, "entrust_serialnumber").Text = "AN01";
                 Ctl<TextBox>(f, "entrustunit").Text = "客户丙";
                 Run(f, "btnsave_Click");
