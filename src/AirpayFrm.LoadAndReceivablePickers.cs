@@ -165,8 +165,9 @@ namespace cn.tordelix.sky
                 rectotal();
                 paytotal();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -472,11 +472,12 @@ namespace cn.tordelix.sky
 
                     tran.Commit();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // The exception is not rethrown, so the grid below is reloaded either way and
-                    // then shows only what the database holds.
+                    // The failure is shown and not rethrown, so the grid below is reloaded either
+                    // way and then shows only what the database holds.
                     tran.Rollback();
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
