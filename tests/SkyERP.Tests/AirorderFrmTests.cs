@@ -38,7 +38,7 @@ namespace SkyERP.Tests
         }
 
         // the tab panel of AirtranOperFrm the form is embedded in
-        internal static Form Host { get { if (host == null || host.IsDisposed) { host = new Form { Width = 1300, Height = 800 }; host.Show(); } host.Controls.Clear(); return host; } }
+        internal static Form Host { get { if (host == null || host.IsDisposed) { host = new Form { Width = 1300, Height = 800 }; host.Show(); } while (host.Controls.Count > 0) host.Controls[0].Dispose(); return host; } }
         private static Form host;
 
         private static DataGridView Grid(AirorderFrm f, string name) { return (DataGridView)Get(f, name); }
