@@ -106,8 +106,8 @@ namespace cn.tordelix.sky
             data.OrderStr = " p_id desc ";
             data.PageIndex = pagerpay.PageCurrent;
             data.PageSize = PageSize;
-            // Limits the grid to this customer's payment methods. While the customer id is still
-            // 0, it lists the unattached entries that cancelling removes.
+            // Limits the grid to this customer's payment methods. While the customer is new, it
+            // lists this user's unattached entries (newcustid) that cancelling removes.
             data.QueryCondition =" pay_custid="+id ;
             data.QueryFieldName = "*";
             data.SortType = SortType;
@@ -155,26 +155,26 @@ namespace cn.tordelix.sky
         {
             if (dgvAccount.Rows.Count>0)
             {
-                // Entries added before the customer has an id are stored with customer id 0.
+                // Entries added before the customer has an id are stored under the user's newcustid.
                 // Cancelling removes them for each grid that shows rows, so none are left
                 // unattached when the form closes.
-                new trd_customer_account { acc_custid=0 }.Delete(FormMain.user);
+                new trd_customer_account { acc_custid = FormMain.user.newcustid }.Delete(FormMain.user);
             }
             if (this.dgvBase2.Rows.Count > 0)
             {
-                new trd_customer_contract { customerid = 0 }.Delete(FormMain.user);
+                new trd_customer_contract { customerid = FormMain.user.newcustid }.Delete(FormMain.user);
             }
             if (this.dgvBaseunit.Rows.Count > 0)
             {
-                new trd_customer_unit { unit_custid = 0 }.Delete(FormMain.user);
+                new trd_customer_unit { unit_custid = FormMain.user.newcustid }.Delete(FormMain.user);
             }
             if (this.dgvBasepay.Rows.Count > 0)
             {
-                new trd_customer_pay { pay_custid = 0 }.Delete(FormMain.user);
+                new trd_customer_pay { pay_custid = FormMain.user.newcustid }.Delete(FormMain.user);
             }
             if (this.dgvBaseload.Rows.Count > 0)
             {
-                new trd_customer_loadaddr { load_custid = 0 }.Delete(FormMain.user);
+                new trd_customer_loadaddr { load_custid = FormMain.user.newcustid }.Delete(FormMain.user);
             }
             this.Close();
         }

@@ -27,7 +27,8 @@ namespace cn.tordelix.sky
          */
         int SortType = 1;
         /// <summary>
-        /// 0 means a new customer; a positive value is the trd_customer id being edited.
+        /// A new customer has the user's newcustid (not above 0); a positive value is the
+        /// trd_customer id being edited.
         /// </summary>
         int id = 0;
         /// <summary>
@@ -122,7 +123,7 @@ namespace cn.tordelix.sky
         public CustomerManageFrm(int id, string rdotype)
             : this()
         {
-            this.id = id;
+            this.id = id > 0 ? id : FormMain.user.newcustid;
             this.rdotype = rdotype;
 
             DataTable dt_custinfo = SqlHelper.DB_Select("select * from trd_customer where id=@id", new SqlParameter("@id", id));
@@ -299,8 +300,8 @@ namespace cn.tordelix.sky
            
         }
         /// <summary>
-        /// Binds the accounts grid and the four paged grids for this customer. With id 0 the
-        /// filters match rows whose customer id is 0.
+        /// Binds the accounts grid and the four paged grids for this customer. For a new customer
+        /// the filters match the rows this user left under newcustid.
         /// </summary>
         private void CustomerManageFrm_Load(object sender, EventArgs e)
         {
@@ -815,7 +816,7 @@ namespace cn.tordelix.sky
                             int custid = tcust.Add(conn, sqt, FormMain.user);
                             if (custid > 0)
                             {
-                                // For a new customer the grids were loaded with id 0. Each child
+                                // For a new customer the grids were loaded with newcustid. Each child
                                 // table is given the new key through UpdateCid inside the same
                                 // transaction.
                                 trd_customer_account t_acc = new trd_customer_account();

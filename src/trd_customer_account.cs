@@ -234,7 +234,7 @@ namespace cn.tordelix.sky
         /// <param name="user"></param>
         public int UpdateCid(SqlConnection conn, SqlTransaction tran, UserManage user)
         {
-            // Reassigns to acc_custid every account row whose customer id is still 0. It runs in
+            // Reassigns to acc_custid every account row this user left under user.newcustid. It runs in
             // the caller's connection and transaction and neither commits, rolls back nor closes
             // them. The caller decides the outcome from the returned row count, which is 0 on
             // error.
@@ -244,11 +244,11 @@ namespace cn.tordelix.sky
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("update [trd_customer_account] set ");
                 strSql.Append("acc_custid=@acc_custid");
-                // Only rows with acc_custid exactly 0 match. Rows holding NULL or another id are
-                // left alone.
-                strSql.Append(" where acc_custid=0 ");
+                // Only rows with acc_custid exactly user.newcustid match. Rows holding NULL,
+                // another user's key or another id are left alone.
+                strSql.Append(" where acc_custid=@newcustid ");
                 SqlParameter[] parameters = {
-					new SqlParameter("@acc_custid", SqlDbType.Int,4)};
+					new SqlParameter("@acc_custid", SqlDbType.Int,4), new SqlParameter("@newcustid", user.newcustid)};
                 parameters[0].Value = acc_custid;
 
               

@@ -524,7 +524,7 @@ namespace cn.tordelix.sky
             return re_str;
         }
         /// <summary>
-        /// 修改客户id: contacts still held under customer id 0 go to customerid (the new customer)
+        /// 修改客户id: contacts still held under user.newcustid go to customerid (the new customer)
         /// </summary>
         public int UpdateCid(SqlConnection conn, SqlTransaction tran, UserManage user)
         {
@@ -534,9 +534,9 @@ namespace cn.tordelix.sky
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("update [trd_customer_contract] set ");
                 strSql.Append("customerid=@customerid");
-                strSql.Append(" where customerid=0 ");
+                strSql.Append(" where customerid=@newcustid ");
                 SqlParameter[] parameters = {
-					new SqlParameter("@customerid", SqlDbType.BigInt,8)
+					new SqlParameter("@customerid", SqlDbType.BigInt,8), new SqlParameter("@newcustid", user.newcustid)
                                              };
                 parameters[0].Value = customerid;
 

@@ -225,12 +225,12 @@ namespace cn.tordelix.sky
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("update [trd_customer_loadaddr] set ");
                 strSql.Append("load_custid=@load_custid");
-                // Only rows still holding customer id 0 are claimed, so addresses saved before
-                // their customer existed get attached to the newly saved customer; rows already
-                // owned by another customer are left alone.
-                strSql.Append(" where load_custid=0 ");
+                // Only rows still held under this user's user.newcustid are claimed, so addresses
+                // saved before their customer existed get attached to the newly saved customer;
+                // rows owned by another customer or waiting for another user are left alone.
+                strSql.Append(" where load_custid=@newcustid ");
                 SqlParameter[] parameters = {
-					new SqlParameter("@load_custid", SqlDbType.Int,4)};
+					new SqlParameter("@load_custid", SqlDbType.Int,4), new SqlParameter("@newcustid", user.newcustid)};
                 parameters[0].Value = this.load_custid;
                 SqlCommand cmd = new SqlCommand();
                 cmd.Transaction = tran;

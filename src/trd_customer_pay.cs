@@ -252,11 +252,10 @@ namespace cn.tordelix.sky
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("update [trd_customer_pay] set ");
                 strSql.Append("pay_custid=@pay_custid");
-                // This touches every row with pay_custid 0 in the table, not only rows made in
-                // this session.
-                strSql.Append(" where pay_custid=0 ");
+                // This touches every row this user left under user.newcustid, not another user's.
+                strSql.Append(" where pay_custid=@newcustid ");
                 SqlParameter[] parameters = {
-					new SqlParameter("@pay_custid", SqlDbType.Int,4)};
+					new SqlParameter("@pay_custid", SqlDbType.Int,4), new SqlParameter("@newcustid", user.newcustid)};
                 parameters[0].Value = pay_custid;
 
                 SqlCommand cmd = new SqlCommand();

@@ -259,15 +259,14 @@ namespace cn.tordelix.sky
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("update [trd_customer_unit] set ");
                 strSql.Append("unit_custid=@unit_custid");
-                // Only rows still holding customer id 0 are moved to unit_custid, so units saved
-                // before their customer had an id get attached to that customer once it is
-                // inserted. Every such row is affected, not just this instance's.
-                strSql.Append(" where unit_custid=0 ");
+                // Only rows still held under this user's user.newcustid are moved to unit_custid,
+                // so units saved before their customer had an id get attached to that customer
+                // once it is inserted. Another user's unsaved rows are left alone.
+                strSql.Append(" where unit_custid=@newcustid ");
                 SqlParameter[] parameters = {
-					new SqlParameter("@unit_custid", SqlDbType.Int,4)
+					new SqlParameter("@unit_custid", SqlDbType.Int,4), new SqlParameter("@newcustid", user.newcustid)
                                              };
-                // unit_custid must already hold the new customer's id; if it is 0 the statement
-                // changes nothing.
+                // unit_custid must already hold the new customer's id.
                 parameters[0].Value = unit_custid;
 
 

@@ -105,7 +105,7 @@ namespace SkyERP.Tests
                 Assert.Equal(0L, Count("trd_customer"));
 
                 Call(f, "btnaddaccount_Click");
-                Assert.Equal("6222", Db.Scalar("select acc_number from trd_customer_account where acc_custid=0"));
+                Assert.Equal("6222", Db.Scalar("select acc_number from trd_customer_account where acc_custid=-1"));
                 C(f, "businesstype").Text = "海运";
                 ((CheckBox)C(f, "cbtax")).Checked = true;
                 C(f, "taxrate").Text = "0.06";
@@ -247,10 +247,39 @@ namespace SkyERP.Tests
         }
 
         [Fact]
+        public void TwoUsersNewCustomersKeepTheirOwnUnsavedRows()
+        {
+            UserManage first = FormMain.user;
+            CustomerManageFrm a = Open(0);
+            using (Modal m = Fill("acc_number", "甲", "unit_name", "甲", "pay_name", "甲", "pay_account", "1", "load_unit", "甲", "con_name", "甲"))
+            {
+                foreach (string[] c in Children) Call(a, "btnadd" + c[3] + "_Click");
+                Call(a, "itemadd_Click");
+            }
+            FormMain.user = new UserManage { staffid = 2, staffname = "other", UserIP = "127.0.0.1" };
+            using (CustomerManageFrm b = Open(0))
+            {
+                using (Modal m = Fill("acc_number", "乙", "unit_name", "乙", "pay_name", "乙", "pay_account", "1", "load_unit", "乙", "con_name", "乙"))
+                {
+                    foreach (string[] c in Children) Call(b, "btnadd" + c[3] + "_Click");
+                    Call(b, "itemadd_Click");
+                }
+                Assert.Equal(1, ((DataGridView)C(b, "dgvBaseload")).RowCount);
+                C(b, "custname").Text = "乙";
+                Call(b, "btnsave_Click");
+            }
+            FormMain.user = first;
+            using (a) Call(a, "btncancel_Click");
+            object id = Db.Scalar("select id from trd_customer");
+            foreach (string[] c in Children.Concat(new[] { new[] { "trd_customer_contract", "id", "customerid", "", "", "con_name" } }))
+                Assert.Equal("乙" + id, Db.Scalar("select group_concat(concat(" + c[5] + "," + c[2] + ")) from " + c[0]));
+        }
+
+        [Fact]
         public void NewCustomerDropsRowsDeletedBeforeSave()
         {
             foreach (string[] c in Children)
-                SqlHelper.ExecuteNonQuery("insert into " + c[0] + "(" + c[2] + "," + c[5] + ") values(0,'a'),(0,'b')");
+                SqlHelper.ExecuteNonQuery("insert into " + c[0] + "(" + c[2] + "," + c[5] + ") values(-1,'a'),(-1,'b')");
             using (CustomerManageFrm f = Open(0))
             {
                 foreach (string[] c in Children)
@@ -267,8 +296,8 @@ namespace SkyERP.Tests
         public void CancelRemovesRowsNotYetTiedToACustomer()
         {
             foreach (string[] c in Children)
-                SqlHelper.ExecuteNonQuery("insert into " + c[0] + "(" + c[2] + "," + c[5] + ") values(0,'a'),(5,'b')");
-            SqlHelper.ExecuteNonQuery("insert into trd_customer_contract(customerid,con_name) values(0,'a'),(5,'b')");
+                SqlHelper.ExecuteNonQuery("insert into " + c[0] + "(" + c[2] + "," + c[5] + ") values(-1,'a'),(5,'b')");
+            SqlHelper.ExecuteNonQuery("insert into trd_customer_contract(customerid,con_name) values(-1,'a'),(5,'b')");
             using (CustomerManageFrm f = Open(0))
                 Call(f, "btncancel_Click");
             foreach (string[] c in Children.Concat(new[] { new[] { "trd_customer_contract", "id", "customerid", "", "", "con_name" } }))

@@ -132,6 +132,14 @@ namespace cn.tordelix.data.ERPSystem
 			get{return _staffid;}
 		}
 		/// <summary>
+		/// Customer id under which this user's child rows wait until the new customer is saved: the
+		/// negative staff id, so two users' unsaved rows stay apart; the built-in account keeps 0.
+		/// </summary>
+		public int newcustid
+		{
+			get{return staffid > 0 ? -(int)staffid : 0;}
+		}
+		/// <summary>
 		/// 员工英文名
 		/// </summary>
 		public string staffname
