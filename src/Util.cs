@@ -452,7 +452,9 @@ namespace cn.tordelix.sky
                 excelapp.Visible = false;
                 excelapp.DisplayAlerts = false;
                 excelapp.AlertBeforeOverwriting = false;
-                excelapp.Save("C:\\sheet1.xls");
+                SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FileName = now + ".xls" };
+                if (dialog.ShowDialog() != DialogResult.OK) { excelapp.Quit(); return false; }
+                excelapp.Save(dialog.FileName);
                 excelapp.Quit();
                 excelapp = null;
                 return true;
@@ -542,7 +544,9 @@ namespace cn.tordelix.sky
                 excelapp.Visible = false;
                 excelapp.DisplayAlerts = false;
                 excelapp.AlertBeforeOverwriting = false;
-                excelapp.Save("C:\\sheet1.xls");
+                SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FileName = now + ".xls" };
+                if (dialog.ShowDialog() != DialogResult.OK) { excelapp.Quit(); return false; }
+                excelapp.Save(dialog.FileName);
                 excelapp.Quit();
                 excelapp = null;
                 return true;
@@ -599,7 +603,9 @@ namespace cn.tordelix.sky
                 excelapp.Visible = false;
                 excelapp.DisplayAlerts = false;
                 excelapp.AlertBeforeOverwriting = false;
-                excelapp.Save("C:\\sheet1.xls");
+                SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FileName = now + ".xls" };
+                if (dialog.ShowDialog() != DialogResult.OK) { excelapp.Quit(); return false; }
+                excelapp.Save(dialog.FileName);
                 excelapp.Quit();
                 excelapp = null;
                 return true;
@@ -773,7 +779,9 @@ namespace cn.tordelix.sky
                 excelapp.Visible = false;
                 excelapp.DisplayAlerts = false;
                 excelapp.AlertBeforeOverwriting = false;
-                excelapp.Save("C:\\sheet1.xls");
+                SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop), FileName = now + ".xls" };
+                if (dialog.ShowDialog() != DialogResult.OK) { excelapp.Quit(); return false; }
+                excelapp.Save(dialog.FileName);
                 excelapp.Quit();
                 excelapp = null;
                 return true;
